@@ -1,0 +1,78 @@
+using Alphaleonis.Win32.Filesystem;
+
+namespace Cynotia.ReplaceMagic
+{
+    public class CFileAttributes
+    {
+        /// <summary>
+        /// Holds the value last read by GetFileAttributes. SetAttributes writes it back, so read it
+        /// first from the same file.
+        /// </summary>
+        public System.IO.FileAttributes attributes;
+
+        public CFileAttributes()
+        {
+        }
+
+        /// <summary>
+        /// Clears the read-only flag; a missing file is silently skipped.
+        /// </summary>
+        public void RemoteReadOnly(string officeDocument)
+        {
+            if (File.Exists(officeDocument))
+            {
+                FileInfo objFileInfo = new FileInfo(officeDocument);
+                objFileInfo.IsReadOnly = false;
+            }
+        }
+
+        public void SetReadOnly(string officeDocument)
+        {
+            if (File.Exists(officeDocument))
+            {
+                FileInfo objFileInfo = new FileInfo(officeDocument);
+                objFileInfo.IsReadOnly = true;
+            }
+        }
+
+
+
+        /// <summary>
+        /// When the file does not exist, the previously cached value is returned unchanged.
+        /// </summary>
+        public System.IO.FileAttributes GetFileAttributes(string officeDocument)
+        {
+            if (File.Exists(officeDocument))
+            {
+                attributes = File.GetAttributes(officeDocument);
+                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(Microsoft.VisualBasic.CompilerServices.Conversions.ToString((int)attributes) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(2)) == 2 | Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(Microsoft.VisualBasic.CompilerServices.Conversions.ToString((int)attributes) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(1)) == 1)
+                {
+                    attributes = RemoveAttribute(attributes, 0);
+                }
+            }
+            return attributes;
+        }
+
+        /// <summary>
+        /// Clears only the given flags. For example, ReadOnly|Archive minus ReadOnly leaves
+        /// Archive.
+        /// </summary>
+        public static System.IO.FileAttributes RemoveAttribute(System.IO.FileAttributes attributes, System.IO.FileAttributes attributesToRemove)
+        {
+            return attributes & ~attributesToRemove;
+        }
+
+        public void SetAttributes(string officeDocument)
+        {
+            File.SetAttributes(officeDocument, attributes);
+        }
+
+        public void GetTimeAttributes()
+        {
+        }
+
+        public void SetTimeAttributes()
+        {
+        }
+    }
+}

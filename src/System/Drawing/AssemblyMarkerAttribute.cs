@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace System.Drawing
+{
+    [AttributeUsage(AttributeTargets.Assembly)]
+    internal class AssemblyMarkerAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace Telerik.Windows.Diagrams.Core
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Represents event data for dragging items.
+    /// </summary>
+    public class DragItemsEventArgs : PositionChangedEventArgs
+    {
+        /// <summary>
+        /// DragOverShape stays null until a handler or raiser sets it.
+        /// </summary>
+        public DragItemsEventArgs(Point oldPosition, Point newPosition, IEnumerable<IDiagramItem> items)
+            : base(oldPosition, newPosition, items)
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets the shape that is dragged over.
+        /// </summary>
+        public IDragDropAware DragOverShape { get; set; }
+    }
+}
