@@ -14,6 +14,7 @@ namespace Cynotia.ReplaceMagic.My
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // SPLASH
         }
     }
 }
