@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using Microsoft.VisualBasic.CompilerServices;
-using OfficeDevPnP.Core;
 
 namespace Cynotia.ReplaceMagic
 {

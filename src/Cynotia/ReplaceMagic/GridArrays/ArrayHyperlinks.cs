@@ -1,12 +1,4 @@
-using OfficeDevPnP.Core;
-using OfficeDevPnP.Core.Framework.Provisioning;
-using OfficeDevPnP.Core.Framework.Provisioning.ObjectHandlers;
-using OfficeDevPnP.Core.Framework.Provisioning.Providers;
-using OfficeDevPnP.Core.Framework.Provisioning.Providers.Xml;
-using Microsoft.SharePoint.Client;
-using Aspose.Words;
 using Microsoft.VisualBasic;
-using Cynotia.ReplaceMagic.My.Resources;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

@@ -1,5 +1,3 @@
-using Microsoft.SharePoint.Client;
-using Aspose.Cells;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

@@ -1,12 +1,3 @@
-using OfficeDevPnP.Core;
-using OfficeDevPnP.Core.Framework.Provisioning;
-using OfficeDevPnP.Core.Framework.Provisioning.ObjectHandlers;
-using OfficeDevPnP.Core.Framework.Provisioning.Providers;
-using OfficeDevPnP.Core.Framework.Provisioning.Providers.Xml;
-using Microsoft.SharePoint.Client;
-using Aspose.Cells;
-using CSharpTest.Net.Collections;
-using Cynotia.ReplaceMagic.My.Resources;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

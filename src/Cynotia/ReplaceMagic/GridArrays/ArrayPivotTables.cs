@@ -1,7 +1,4 @@
 using System.Security;
-using Alphaleonis.Win32.Filesystem;
-using Microsoft.SharePoint.Client;
-using Aspose.Cells;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {
