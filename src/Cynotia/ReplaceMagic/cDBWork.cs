@@ -913,9 +913,16 @@ namespace Cynotia.ReplaceMagic
             // cleartext
             SQLiteConnection connection = new SQLiteConnection(fileName);
             connection.Open();
-            connection.ChangePassword(myPass);
+            // The SQLCipher engine cannot rekey a plain file in place: the data goes into an
+            // encrypted copy, which then takes the file's place.
+            SQLiteCommand command = new SQLiteCommand("ATTACH DATABASE @File AS encrypted KEY @Key; SELECT sqlcipher_export('encrypted'); DETACH DATABASE encrypted;", connection);
+            command.Parameters.AddWithValue("@File", DBName + ".encrypted");
+            command.Parameters.AddWithValue("@Key", myPass);
+            command.ExecuteNonQuery();
             connection.Close();
             connection.Dispose();
+            System.IO.File.Delete(DBName);
+            System.IO.File.Move(DBName + ".encrypted", DBName);
         }
     }
 }

@@ -1,4 +1,6 @@
+using Aspose.Words;
 using Microsoft.VisualBasic;
+using Cynotia.ReplaceMagic.My.Resources;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

@@ -1,3 +1,5 @@
+using CSharpTest.Net.Collections;
+using Cynotia.ReplaceMagic.My.Resources;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

@@ -1,4 +1,5 @@
 using System.Security;
+using Alphaleonis.Win32.Filesystem;
 
 namespace Cynotia.ReplaceMagic.GridArrays
 {

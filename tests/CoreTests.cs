@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Cynotia.ReplaceMagic;
+using Cynotia.ReplaceMagic.DocuHelpers;
+using Cynotia.ReplaceMagic.GridArrays;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>MMain's start-up, helpers and databases, and the replace rules. Every test keeps
+    /// the program's data in a temp folder and puts MMain's fields back afterwards.</summary>
+    public class CoreTests : IDisposable
+    {
+        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid().ToString("N"));
+
+        public CoreTests()
+        {
+            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                saved[f] = f.GetValue(null);
+            Directory.CreateDirectory(dir);
+            MMain.LocalFolderOverride = dir;
+        }
+
+        public void Dispose()
+        {
+            foreach (var kv in saved)
+                kv.Key.SetValue(null, kv.Value);
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private static string R(string input, string find, string replace, bool whole = false, bool matchCase = true, bool wild = false, bool regex = false, string pattern = "")
+            => new ReplacementFactory().ReplaceString(input, find, replace, whole, matchCase, wild, regex, pattern);
+
+        [Fact]
+        public void ReplaceString_FollowsTheOptions()
+        {
+            Assert.Equal(@"\\new\share\new.docx", R(@"\\old\share\old.docx", "old", "new"));
+            Assert.Equal("a$1b", R("a.b", ".", "$1"));
+            Assert.Equal("Old path", R("Old path", "old", "new"));
+            Assert.Equal("new path", R("Old path", "old", "new", matchCase: false));
+            Assert.Equal("dog dogegory", R("cat category", "cat", "dog"));
+            Assert.Equal("dog category", R("cat category", "cat", "dog", whole: true));
+            Assert.Equal(@"d:\docs\a.xlsx", R(@"c:\old\docs\a.xlsx", @"c:\o*\", @"d:\", wild: true));
+            Assert.Equal("X X", R("f1.txt f2.txt", "f?.txt", "X", wild: true));
+            Assert.Equal("2024-03-15", R("15.03.2024", @"(\d+)\.(\d+)\.(\d+)", "$3-$2-$1", regex: true));
+            Assert.Equal("X", R("x", "X", "X", matchCase: false, regex: true));
+            // The pattern box limits the pair to text it matches.
+            Assert.Equal("http://a/old", R("http://a/old", "old", "new", regex: true, pattern: "^file:"));
+            Assert.Equal("file://a/new", R("file://a/old", "old", "new", regex: true, pattern: "^file:"));
+            string input = "nothing here";
+            Assert.Same(input, R(input, "zzz", "y", whole: true, matchCase: false));
+            Assert.Null(R(null, "a", "b"));
+        }
+
+        [Fact]
+        public void StartUp_ReadsTheConfigurationAndRefusesTheKey()
+        {
+            // Lines as FrmConfigurationTabbed WriteData writes them (that window is not in the build yet).
+            File.WriteAllLines(Path.Combine(dir, "ReplaceMagicConfiguration.dat"), new[]
+            {
+                "PasswordUnprotect=secret", "ChangeReadOnlyDocuments=True", "SkipFilelinkChangeLonger255=True", "ContinueReplacements=False",
+                "FileExportType=Unicode", "URLTypeMethod=GET", "FileSize=3", "CheckURLSleep=250", "NumberOfThreads=8", "MaxMemory=400",
+                "SPQueryRowCount=2000", "HTTPRequestTimeout=1500", "LogsLocation=" + dir, "ImportSeparator=|", "FDImportDelimiter=,",
+                "RestartOfficeApplicationsAfterProcessing=True", "MaxDocumentProcessingTime=notanumber"
+            });
+            File.WriteAllLines(Path.Combine(dir, "license.dat"), new[]
+            {
+                "RegistrationName=A", "Email=a@b", "ProductID=300651715", "PurchaseID=1", "PurchaseDate=2024.03.15", "RegistrationKey=ANYKEY"
+            });
+
+            MMain.Initialize();
+
+            Assert.Equal("secret", MMain.PasswordUnprotect);
+            Assert.True(MMain.ChangeReadOnlyDocuments);
+            Assert.True(MMain.SkipFileLinkChangeLonger255);
+            Assert.False(MMain.ContinueReplacements);
+            Assert.Equal("Unicode", MMain.FileExportType);
+            Assert.Equal("GET", MMain.URLTypeMethod);
+            Assert.Equal(3, MMain.FileSize);
+            Assert.Equal(250L, MMain.CheckURLSleep);
+            Assert.Equal((short)2000, MMain.SPQueryRowCount);
+            Assert.Equal("|", MMain.ImportSeparator);
+            Assert.Equal(180, MMain.MaxDocumentProcessingTime);
+            // Standard edition: one thread and 100 MB whatever the file says.
+            Assert.Equal(1, MMain.NumberOfThreads);
+            Assert.Equal(100, MMain.MaxMemory);
+            Assert.Equal("ANYKEY", MMain.RMSchlussel);
+            Assert.Equal("300651715", MMain.SPID);
+            Assert.Equal("Trial", MMain.LStatus);
+            Assert.Equal("LRM", MMain.LicenseProductID);
+            Assert.Empty(MMain.myTSCFindDocuments);
+        }
+
+        [Fact]
+        public void Databases_SaveSearchPairsAndPasswordProtectedLogons()
+        {
+            MMain.Initialize();
+            var db = new cDBWork();
+            db.AddSearchReplaceString(Environment.UserName, "set1", "old", "new");
+            db.AddConnectionData("http://127.0.0.1/site", 3, "user", "pw");
+            db.AddConnectionData("http://127.0.0.1/site", 3, "user", "pw");
+            db.UpdateScanEntry(@"c:\docs", 1);
+
+            using (var cn = new SQLiteConnection(MMain.sqlConnMainSettings + "Password=" + MMain.ProcessingStarter))
+            {
+                cn.Open();
+                using (var cmd = new SQLiteCommand("SELECT SaveName, SearchString, ReplaceString FROM SearchAndReplace", cn))
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("set1|old|new", r.GetString(0) + "|" + r.GetString(1) + "|" + r.GetString(2));
+                }
+                using (var cmd = new SQLiteCommand("SELECT COUNT(*), MAX(Password) FROM SharePointLogon", cn))
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(1L, r.GetInt64(0));
+                    Assert.Equal("pw", r.GetString(1));
+                }
+            }
+            // The settings file is encrypted: without the password it is not a database.
+            Assert.ThrowsAny<SQLiteException>(() =>
+            {
+                using (var cn = new SQLiteConnection(MMain.sqlConnMainSettings))
+                {
+                    cn.Open();
+                    new SQLiteCommand("SELECT COUNT(*) FROM SearchAndReplace", cn).ExecuteScalar();
+                }
+            });
+            Assert.Equal("1|" + @"c:\docs", db.ReadScanEntry());
+        }
+
+        [Fact]
+        public void SetDBPassword_EncryptsAPlainDatabase()
+        {
+            string file = Path.Combine(dir, "plain.db");
+            using (var cn = new SQLiteConnection("Data Source=" + file + ";Version=3;"))
+            {
+                cn.Open();
+                new SQLiteCommand("CREATE TABLE t (v TEXT); INSERT INTO t VALUES ('x');", cn).ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+            new cDBWork().SetDBPassword(file, "pass1");
+            using (var cn = new SQLiteConnection("Data Source=" + file + ";Version=3;Password=pass1"))
+            {
+                cn.Open();
+                Assert.Equal("x", new SQLiteCommand("SELECT v FROM t", cn).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void BadFilesAndActiveDocuments()
+        {
+            MMain.Initialize();
+            MMain.BadFilesCounter = 0;
+            MMain.BadFilesAdding("c:\\a\u00A0b.docx", "Document password protected", "owner");
+            var bad = Assert.Single(MMain.myTSCAdditionalInfo);
+            Assert.Equal("Document password protected", bad.AdditionalInfo);
+            Assert.Equal("n.a", bad.SharePointURL);
+            Assert.Equal(1, MMain.BadFilesCounter);
+
+            var entry = new ArrayActiveDocuments { Filename = "c:\\x.docx" };
+            MMain.myTSCActiveDocuments.Add(entry);
+            MMain.ClearThread(entry, "c:\\x.docx");
+            MMain.ClearThread(entry, "c:\\x.docx");
+            Assert.Empty(MMain.myTSCActiveDocuments);
+
+            // A worker that hangs on a document is stopped by name.
+            var started = new ManualResetEventSlim();
+            var worker = new Thread(() =>
+            {
+                MMain.myTSCActiveDocuments.Add(new ArrayActiveDocuments { Filename = "c:\\my\u00A0doc.xlsx" });
+                started.Set();
+                Thread.Sleep(Timeout.Infinite);
+            });
+            worker.Start();
+            Assert.True(started.Wait(5000));
+            MMain.KillSingleRunningThreads("c:\\my doc.xlsx");
+            Assert.True(worker.Join(5000));
+            Assert.Empty(MMain.myTSCActiveDocuments);
+        }
+
+        [Fact]
+        public void BackupDocument_CopiesBesideTheDocument()
+        {
+            string doc = Path.Combine(dir, "report.docx");
+            File.WriteAllText(doc, "content");
+            File.SetAttributes(doc, FileAttributes.ReadOnly);
+            MMain.BackupDocument(".RMBackup", doc);
+            MMain.BackupDocument(".RMBackup", doc);
+            Assert.Equal("content", File.ReadAllText(doc + ".RMBackup"));
+            File.SetAttributes(doc, FileAttributes.Normal);
+        }
+
+        [Fact]
+        public void CheckLinks_LocalFiles()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "sub", "target.txt"), "x");
+            Assert.Equal("OK", MMain.CheckLinks("sub\\target.txt", dir, "\\"));
+            Assert.Equal("OK", MMain.CheckLinks("sub\\target.txt#part", dir, "\\"));
+            Assert.Equal("OK", MMain.CheckLinks(new Uri(Path.Combine(dir, "sub", "target.txt")).AbsoluteUri, "", "\\"));
+            Assert.StartsWith("Broken link", MMain.CheckLinks("sub\\missing.txt", dir, "\\"));
+            Assert.StartsWith("Broken link", MMain.CheckLinks("", dir, "\\"));
+        }
+    }
+}
