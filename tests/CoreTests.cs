@@ -210,5 +210,39 @@ namespace Tests
             Assert.StartsWith("Broken link", MMain.CheckLinks("sub\\missing.txt", dir, "\\"));
             Assert.StartsWith("Broken link", MMain.CheckLinks("", dir, "\\"));
         }
+
+        [Fact]
+        public void CheckLinks_WebAddressOnLoopback()
+        {
+            int port = new Random().Next(20000, 40000);
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var methods = new List<string>();
+            var server = new Thread(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var ctx = listener.GetContext();
+                    methods.Add(ctx.Request.HttpMethod);
+                    ctx.Response.StatusCode = ctx.Request.Url.AbsolutePath == "/ok" ? 200 : 404;
+                    ctx.Response.Close();
+                }
+            });
+            server.Start();
+            try
+            {
+                MMain.URLTypeMethod = "GET";
+                MMain.HTTPRequestTimeout = 5000;
+                Assert.Equal("OK", MMain.CheckLinks("http://127.0.0.1:" + port + "/ok", "", "\\"));
+                Assert.StartsWith("Broken link (HTTP 404", MMain.CheckLinks("missing", "http://127.0.0.1:" + port + "/docs", "/"));
+                Assert.True(server.Join(5000));
+                Assert.Equal(new[] { "GET", "GET" }, methods);
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
     }
 }

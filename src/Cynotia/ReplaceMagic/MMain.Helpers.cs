@@ -24,7 +24,16 @@ namespace Cynotia.ReplaceMagic
         public static string ReturnLocalFolderAllUsers()
         {
             string folder = LocalFolderOverride ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), System.Windows.Forms.Application.ProductName);
-            Directory.CreateDirectory(folder);
+            try
+            {
+                Directory.CreateDirectory(folder);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // Where the all-users folder is closed to this user, the user's own one serves.
+                folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), System.Windows.Forms.Application.ProductName);
+                Directory.CreateDirectory(folder);
+            }
             return folder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? folder : folder + Path.DirectorySeparatorChar;
         }
 
