@@ -161,7 +161,7 @@ namespace Aspose.Words
             {
                 DocumentSettingsPart sp = Package.MainDocumentPart.DocumentSettingsPart;
                 string id = sp?.Settings?.GetFirstChild<W.AttachedTemplate>()?.Id?.Value;
-                return id == null ? "" : sp.ExternalRelationships.FirstOrDefault(r => r.Id == id)?.Uri.OriginalString ?? "";
+                return id == null ? "" : Link.Target(sp, id) ?? "";
             }
             set
             {

@@ -265,14 +265,18 @@ namespace Aspose.Words
     /// <summary>Relationship helpers shared by hyperlinks, linked objects and the attached template.</summary>
     internal static class Link
     {
-        internal static Uri ToUri(string value) => new Uri(value ?? "", UriKind.RelativeOrAbsolute);
+        /// <summary>A path is kept as written where the runtime allows a relative URI for it (else it is
+        /// stored as a file:/// URI).</summary>
+        internal static Uri ToUri(string value) => Uri.TryCreate(value ?? "", UriKind.Relative, out Uri u) ? u : new Uri(value, UriKind.RelativeOrAbsolute);
 
-        /// <summary>The target of the part's external or hyperlink relationship id, null when there is none.</summary>
+        /// <summary>The target of the part's external or hyperlink relationship id, null when there is none.
+        /// A file:/// target of a linked object, picture or template is given as a plain path.</summary>
         internal static string Target(OpenXmlPart part, string id)
         {
             if (string.IsNullOrEmpty(id)) return null;
             ReferenceRelationship r = part.ExternalRelationships.Cast<ReferenceRelationship>().Concat(part.HyperlinkRelationships).FirstOrDefault(x => x.Id == id);
-            return r?.Uri.OriginalString;
+            string s = r?.Uri.OriginalString;
+            return s != null && !(r is HyperlinkRelationship) && s.StartsWith("file:///", StringComparison.OrdinalIgnoreCase) ? Uri.UnescapeDataString(s.Substring(8)) : s;
         }
 
         /// <summary>Points the relationship id at a new target, keeping its id and type.</summary>
