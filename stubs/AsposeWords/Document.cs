@@ -1,7 +1,7 @@
 // Stands in for Aspose.Words' Document, LoadOptions, SaveFormat, FileFormatUtil and its load exceptions,
 // the part of that library the program's Word engine calls. The work is done through DocumentFormat.OpenXml
 // on docx, docm, dotx and dotm. Word 97-2003 files (.doc/.dot) and other formats are refused with
-// UnsupportedFileFormatException; encrypted (password-to-open) files with IncorrectPasswordException.
+// UnsupportedFileFormatException. Encrypted (password-to-open) files: see Encryption.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -112,8 +112,8 @@ namespace Aspose.Words
             FileFormatInfo info = FileFormatUtil.Detect(bytes);
             if (info.IsEncrypted)
             {
-                // Decrypting an encrypted package is not done here: every password is refused.
-                throw new IncorrectPasswordException("The document password is incorrect.");
+                bytes = AgileEncryption.Decrypt(bytes, loadOptions?.Password);
+                info = FileFormatUtil.Detect(bytes);
             }
             if (info.LoadFormat == LoadFormat.Doc || info.LoadFormat == LoadFormat.Rtf || (info.LoadFormat == LoadFormat.Unknown && !(bytes.Length >= 2 && bytes[0] == 'P' && bytes[1] == 'K')))
             {
@@ -214,13 +214,9 @@ namespace Aspose.Words
                 case SaveFormat.Dotm: type = WordprocessingDocumentType.MacroEnabledTemplate; break;
                 default: throw new UnsupportedFileFormatException("Saving as " + o.SaveFormat + " is not supported.");
             }
-            if (!string.IsNullOrEmpty(o.Password))
-            {
-                throw new NotSupportedException("Saving with a password to open is not supported.");
-            }
             if (Package.DocumentType != type) Package.ChangeDocumentType(type);
             Package.Save();
-            return data.ToArray();
+            return string.IsNullOrEmpty(o.Password) ? data.ToArray() : AgileEncryption.Encrypt(data.ToArray(), o.Password);
         }
     }
 }
