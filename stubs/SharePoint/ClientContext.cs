@@ -143,7 +143,9 @@ namespace Microsoft.SharePoint.Client
 
         public ClientContext(Uri webFullUrl) : base(webFullUrl.AbsoluteUri) { }
 
-        public Web Web => new Web(this, WebServerRelativeUrl);
+        private Web m_web;
+
+        public Web Web => m_web ?? (m_web = new Web(this, WebServerRelativeUrl));
 
         public Site Site => new Site(this);
     }

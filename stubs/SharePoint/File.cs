@@ -53,7 +53,9 @@ namespace Microsoft.SharePoint.Client
 
         public CheckOutType CheckOutType => Read("CheckedOutBy", "") == "" ? CheckOutType.None : CheckOutType.Online;
 
-        public ListItem ListItemAllFields => new ListItem(this);
+        private ListItem m_item;
+
+        public ListItem ListItemAllFields => m_item ?? (m_item = new ListItem(this));
 
         internal string Library => LocalSites.LibraryOf(Context.WebFolder, Disk);
 

@@ -44,9 +44,12 @@ namespace Microsoft.SharePoint.Client
             }
         }
 
-        public WebCollection Webs => new WebCollection(this);
+        private WebCollection m_webs;
+        private ListCollection m_lists;
 
-        public ListCollection Lists => new ListCollection(this);
+        public WebCollection Webs => m_webs ?? (m_webs = new WebCollection(this));
+
+        public ListCollection Lists => m_lists ?? (m_lists = new ListCollection(this));
 
         public Folder GetFolderByServerRelativeUrl(string serverRelativeUrl) => new Folder(Context, serverRelativeUrl);
 
@@ -106,7 +109,9 @@ namespace Microsoft.SharePoint.Client
 
         public string ParentWebUrl => m_web.ServerRelativeUrl;
 
-        public Folder RootFolder => new Folder(Context, m_web.Child(Title));
+        private Folder m_root;
+
+        public Folder RootFolder => m_root ?? (m_root = new Folder(Context, m_web.Child(Title)));
 
         private string Setting(string name, string fallback) =>
             LocalSites.Get(LocalSites.Fields(LocalSites.ReadState(RootFolder.Disk), "*"), name, fallback);
@@ -138,9 +143,12 @@ namespace Microsoft.SharePoint.Client
 
         public string Name => Path.GetFileName(Disk);
 
-        public FolderCollection Folders => new FolderCollection(this);
+        private FolderCollection m_folders;
+        private FileCollection m_files;
 
-        public FileCollection Files => new FileCollection(this);
+        public FolderCollection Folders => m_folders ?? (m_folders = new FolderCollection(this));
+
+        public FileCollection Files => m_files ?? (m_files = new FileCollection(this));
 
         internal override void Refresh()
         {
