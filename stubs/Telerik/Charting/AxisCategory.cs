@@ -1,0 +1,11 @@
+// Part of the stand-in for the UI library's chart engine.
+namespace Telerik.Charting
+{
+    /// <summary>One category of a categorical axis: its key and what its label shows.</summary>
+    public class AxisCategory
+    {
+        public object Key;
+        public object KeySource;
+        public System.Collections.Generic.List<DataPoint> Points = new System.Collections.Generic.List<DataPoint>();
+    }
+}

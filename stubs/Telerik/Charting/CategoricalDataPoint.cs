@@ -1,0 +1,99 @@
+// Part of the stand-in for the UI library's chart engine.
+namespace Telerik.Charting
+{
+    /// <summary>A value in a category: the point of bar, line and area series.</summary>
+    public class CategoricalDataPoint : CategoricalDataPointBase
+    {
+        public static readonly int ValuePropertyKey = PropertyKeys.Register(typeof(CategoricalDataPoint), "Value", ChartAreaInvalidateFlags.All);
+        internal NumericalAxisPlotInfo numericalPlot;
+        internal bool isInNumericalRange;
+
+        public CategoricalDataPoint()
+        {
+        }
+
+        public CategoricalDataPoint(double value)
+        {
+            this.Value = value;
+        }
+
+        public CategoricalDataPoint(double value, object category)
+            : this(value)
+        {
+            this.Category = category;
+        }
+
+        public double? Value
+        {
+            get { return this.GetTypedValue<double?>(ValuePropertyKey, null); }
+            set { this.SetValue(ValuePropertyKey, value); }
+        }
+
+        public override bool IsInPlotRange
+        {
+            get { return this.isInNumericalRange && this.isInCategoricalRange; }
+        }
+
+        internal override object GetDefaultLabel()
+        {
+            return this.Value;
+        }
+
+        internal override bool CheckIsEmpty()
+        {
+            return !this.Value.HasValue;
+        }
+
+        internal override object GetTooltipValue()
+        {
+            return string.Format("Value: {0}{2}Category: {1}", this.Value, this.GetDisplayCategoryForTooltip(), System.Environment.NewLine);
+        }
+
+        internal override object GetValueForAxis(AxisModel axis)
+        {
+            if (axis is NumericalAxisModel)
+            {
+                return this.Value;
+            }
+            return this.Category;
+        }
+
+        internal override void SetValueFromAxis(AxisModel axis, object value)
+        {
+            if (axis is NumericalAxisModel)
+            {
+                this.numericalPlot = value as NumericalAxisPlotInfo;
+                this.isInNumericalRange = this.numericalPlot != null;
+                this.isPositive = this.numericalPlot == null || this.numericalPlot.NormalizedValue >= this.numericalPlot.PlotOriginOffset;
+            }
+            else
+            {
+                this.categoricalPlot = value as CategoricalAxisPlotInfo;
+                this.isInCategoricalRange = this.categoricalPlot != null;
+            }
+        }
+
+        internal override void SetNotInRange(AxisModel axis)
+        {
+            if (axis is NumericalAxisModel)
+            {
+                this.numericalPlot = null;
+                this.isInNumericalRange = false;
+            }
+            else
+            {
+                this.categoricalPlot = null;
+                this.isInCategoricalRange = false;
+            }
+        }
+
+        internal override void OnPropertyChanged(RadPropertyEventArgs e)
+        {
+            if (e.Key == ValuePropertyKey)
+            {
+                this.isEmpty = !this.Value.HasValue;
+            }
+            base.OnPropertyChanged(e);
+        }
+    }
+}

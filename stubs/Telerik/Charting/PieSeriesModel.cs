@@ -1,0 +1,56 @@
+// Part of the stand-in for the UI library's chart engine.
+using System;
+
+namespace Telerik.Charting
+{
+    /// <summary>Pie slices: each point's sweep is its share of the series total of the range's sweep.</summary>
+    public class PieSeriesModel : DataPointSeriesModel<PieDataPoint>
+    {
+        public static readonly int RangePropertyKey = PropertyKeys.Register(typeof(PieSeriesModel), "Range", ChartAreaInvalidateFlags.InvalidateSeries);
+
+        public AngleRange Range
+        {
+            get { return this.GetTypedValue<AngleRange>(RangePropertyKey, AngleRange.Default); }
+            set { this.SetValue(RangePropertyKey, value); }
+        }
+
+        internal override RadRect ArrangeOverride(RadRect rect)
+        {
+            this.UpdateAngles();
+            foreach (PieDataPoint point in this.DataPoints)
+            {
+                point.Arrange(rect, false);
+            }
+            return rect;
+        }
+
+        /// <summary>Sets each point's share, start and sweep; negative and empty values count as nothing.</summary>
+        internal void UpdateAngles()
+        {
+            double total = 0;
+            foreach (PieDataPoint point in this.DataPoints)
+            {
+                if (point.Value.HasValue && point.Value.Value > 0)
+                {
+                    total += point.Value.Value;
+                }
+            }
+            AngleRange range = this.Range;
+            double start = range.StartAngle;
+            foreach (PieDataPoint point in this.DataPoints)
+            {
+                double value = point.Value.HasValue && point.Value.Value > 0 ? point.Value.Value : 0;
+                point.normalizedValue = total > 0 ? value / total : 0;
+                point.startAngle = start;
+                point.sweepAngle = point.normalizedValue * range.SweepAngle;
+                start += point.sweepAngle;
+            }
+        }
+
+        internal override void OnDataPointsModified()
+        {
+            base.OnDataPointsModified();
+            this.UpdateAngles();
+        }
+    }
+}
