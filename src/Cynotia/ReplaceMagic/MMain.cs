@@ -99,6 +99,7 @@ namespace Cynotia.ReplaceMagic
         // SharePoint state.
         public static string claimsDomain = "", claimsIDPLD = "", claimsSTS = "";
         public static bool SharePointAddCancelled;
+        public static Microsoft.SharePoint.Client.ClientContext mainCtx;
         public static SharePointCollection spData = new SharePointCollection();
         public static Collection sPointCollection = new Collection();
         public static Collection sSelectedSharePointNodes = new Collection();
