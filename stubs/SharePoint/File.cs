@@ -261,10 +261,12 @@ namespace Microsoft.SharePoint.Client
             FieldValues["FileLeafRef"] = m_file.Name;
             FieldValues["File_x0020_Size"] = m_file.Length;
             FieldValues["Created"] = m_file.TimeCreated;
-            FieldValues["Modified"] = m_file.TimeLastModified;
+            FieldValues["Modified"] = FieldValues["Last_x0020_Modified"] = FieldValues["SMLastModifiedDate"] = m_file.TimeLastModified;
             FieldValues["Author"] = User(m_file.Read("Author", Environment.UserName));
             FieldValues["Editor"] = User(m_file.Read("Editor", m_file.Read("Author", Environment.UserName)));
             FieldValues["CheckoutUser"] = User(m_file.Read("CheckedOutBy", ""));
+            FieldValues["CheckedOutUserId"] = m_file.Read("CheckedOutBy", "");
+            FieldValues["_Level"] = m_file.Read("CheckedOutBy", "") != "" ? 255 : m_file.Read("_UIVersionString", "1.0").EndsWith(".0") ? 1 : 2;
             FieldValues["_UIVersionString"] = m_file.Read("_UIVersionString", "1.0");
             FieldValues["_ModerationStatus"] = int.Parse(m_file.Read("_ModerationStatus", "0"));
             FieldValues["_ModerationComments"] = m_file.Read("_ModerationComments", "");

@@ -150,6 +150,10 @@ namespace Microsoft.SharePoint.Client
 
         public FileCollection Files => m_files ?? (m_files = new FileCollection(this));
 
+        /// <summary>The server-relative URLs of the folder's subfolders or files, hidden ones left out.</summary>
+        internal IEnumerable<string> Entries(Func<string, string[]> list) =>
+            list(Disk).Where(p => !LocalSites.Hidden(p)).OrderBy(p => p, StringComparer.OrdinalIgnoreCase).Select(p => ServerRelativeUrl + "/" + Path.GetFileName(p));
+
         internal override void Refresh()
         {
             if (!Directory.Exists(Disk))
@@ -166,9 +170,7 @@ namespace Microsoft.SharePoint.Client
             m_folder = folder;
         }
 
-        protected override IEnumerable<Folder> Read() =>
-            Directory.GetDirectories(m_folder.Disk).Where(d => !LocalSites.Hidden(d)).OrderBy(d => d, StringComparer.OrdinalIgnoreCase)
-                .Select(d => new Folder(Context, m_folder.ServerRelativeUrl + "/" + Path.GetFileName(d)));
+        protected override IEnumerable<Folder> Read() => m_folder.Entries(Directory.GetDirectories).Select(url => new Folder(Context, url));
     }
 
     public class FileCollection : ClientObjectCollection<File>
@@ -180,8 +182,6 @@ namespace Microsoft.SharePoint.Client
             m_folder = folder;
         }
 
-        protected override IEnumerable<File> Read() =>
-            Directory.GetFiles(m_folder.Disk).Where(f => !LocalSites.Hidden(f)).OrderBy(f => f, StringComparer.OrdinalIgnoreCase)
-                .Select(f => new File(Context, m_folder.ServerRelativeUrl + "/" + Path.GetFileName(f)));
+        protected override IEnumerable<File> Read() => m_folder.Entries(Directory.GetFiles).Select(url => new File(Context, url));
     }
 }
