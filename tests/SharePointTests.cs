@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using Cynotia.ReplaceMagic;
+using Cynotia.ReplaceMagic.GridArrays;
+using Microsoft.SharePoint.Client;
+using Microsoft.VisualBasic;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>SharePoint through the program's own code against a site folder the test makes:
+    /// http://intranet/sites/team is SHAREPOINT_FOLDER/intranet/sites/team. MMain's fields are put back.</summary>
+    public class SharePointTests : IDisposable
+    {
+        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
+        private readonly string root = Path.Combine(Path.GetTempPath(), "sp-" + Guid.NewGuid().ToString("N"));
+        private readonly string library;
+        private const string Site = "http://intranet/sites/team";
+
+        /// <summary>The scan row the engines read late-bound (library settings and the item's fields).</summary>
+        public class Row
+        {
+            public bool EnableVersioning { get; set; } = true;
+            public bool EnableModeration { get; set; }
+            public bool EnableMinorVersions { get; set; }
+            public bool EnableAttachments { get; set; }
+            public DateTime created { get; set; }
+            public DateTime Last_X0020_Modified { get; set; }
+            public DateTime SMLastModifiedDate { get; set; }
+            public FieldUserValue Author { get; set; }
+            public FieldUserValue Editor { get; set; }
+            public int Level { get; set; } = 1;
+            public string SiteURL { get; set; } = Site;
+            public string fileref { get; set; }
+            public string CheckedOutUserID { get; set; } = "";
+        }
+
+        public SharePointTests()
+        {
+            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                saved[f] = f.GetValue(null);
+            MMain.myTSCSearchReplace = new ConcurrentQueue<ArraySearchReplace>();
+            MMain.myTSCHyperlinks = new ConcurrentQueue<ArrayHyperlinks>();
+            MMain.myTSCAdditionalInfo = new ConcurrentQueue<ArrayAdditionalInfo>();
+            MMain.C = new Collection();
+            library = Path.Combine(root, "intranet", "sites", "team", "Shared Documents");
+            Directory.CreateDirectory(Path.Combine(library, "Plans"));
+            System.IO.File.WriteAllLines(Path.Combine(library, ".library"), new[] { "*\tEnableVersioning\ttrue", "Plans/Plan #2.docx\tEditor\talice" });
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", root);
+            MMain.mainCtx = new ClientContext(Site) { Credentials = new NetworkCredential("bob", "pw") };
+        }
+
+        public void Dispose()
+        {
+            foreach (var kv in saved)
+                kv.Key.SetValue(null, kv.Value);
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", null);
+            try { Directory.Delete(root, true); } catch (IOException) { }
+        }
+
+        /// <summary>A Word document holding one hyperlink field to link.</summary>
+        private string MakeDocument(string link)
+        {
+            string path = Path.Combine(library, "Plans", "Plan #2.docx");
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                void Add(string name, string xml)
+                {
+                    using (var w = new StreamWriter(zip.CreateEntry(name).Open()))
+                        w.Write(xml);
+                }
+                Add("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
+                Add("_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>");
+                Add("word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:fldSimple w:instr=\" HYPERLINK &quot;" + link + "&quot; \"><w:r><w:t>plan</w:t></w:r></w:fldSimple></w:p></w:body></w:document>");
+            }
+            System.IO.File.SetLastWriteTime(path, new DateTime(2021, 5, 4, 3, 2, 1));
+            return path;
+        }
+
+        private static string DocumentXml(string path)
+        {
+            using (var zip = ZipFile.OpenRead(path))
+            using (var r = new StreamReader(zip.GetEntry("word/document.xml").Open()))
+                return r.ReadToEnd();
+        }
+
+        private static bool Replace(Row row) => new cWordTotal().OpenDocumentReplacementSharePoint(
+            Site + "/Shared Documents/Plans/Plan #2.docx", "Plan #2.docx", Site + "/Shared Documents/Plans", 100, false, false, true, false, false, "",
+            true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "bob",
+            row.fileref, row);
+
+        private ListItem Item()
+        {
+            var ctx = new ClientContext(Site);
+            var item = ctx.Web.GetFileByServerRelativePath(ResourcePath.FromDecodedUrl("/sites/team/Shared Documents/Plans/Plan #2.docx")).ListItemAllFields;
+            ctx.Load(item);
+            ctx.ExecuteQuery();
+            return item;
+        }
+
+        [Fact]
+        public void Scan_DownloadsTheDocumentAndListsItsLinks()
+        {
+            MakeDocument("http://old-server/budget.xlsx");
+
+            new cWordTotal().OpenDocumentScanSharePoint(Site + "/Shared Documents/Plans/Plan #2.docx", "Plan #2.docx", Site + "/Shared Documents/Plans",
+                100, false, "", "", "bob", ".docx", "/sites/team/Shared Documents/Plans/Plan #2.docx");
+
+            Assert.Equal("http://old-server/budget.xlsx", Assert.Single(MMain.myTSCHyperlinks).Hyperlink);
+            Assert.Empty(MMain.myTSCAdditionalInfo);
+        }
+
+        [Fact]
+        public void Replace_ChecksOutUploadsAndChecksInAMajorVersionKeepingTheEditor()
+        {
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            MMain.C.Add("old-server");
+            MMain.C.Add("new-server");
+            MMain.SPReplaceMagicCheckOut = true;
+            MMain.SPRequireVersioning = true;
+            MMain.SPVersioningType = 0;
+            MMain.SPLastModifiedDate = true;
+            var modified = System.IO.File.GetLastWriteTime(path);
+            var row = new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx", Editor = new FieldUserValue { LookupValue = "alice" }, Last_X0020_Modified = modified };
+
+            Assert.True(Replace(row));
+
+            Assert.Contains("new-server", DocumentXml(path));
+            Assert.Empty(MMain.myTSCAdditionalInfo);
+            Assert.Single(MMain.myTSCSearchReplace);
+            var item = Item();
+            Assert.Equal("2.0", item["_UIVersionString"]);
+            Assert.Null(item["CheckoutUser"]);
+            Assert.Equal("alice", ((FieldUserValue)item["Editor"]).LookupValue);
+            Assert.Equal(modified, item["Modified"]);
+            Assert.True(System.IO.File.Exists(Path.Combine(library, ".versions", "Plans", "Plan #2.docx", "2.0")));
+        }
+
+        [Fact]
+        public void Replace_LeavesADocumentCheckedOutByAnotherUser()
+        {
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "Plans/Plan #2.docx\tCheckedOutBy\tcarol\n");
+            MMain.C.Add("old-server");
+            MMain.C.Add("new-server");
+            MMain.SPReplaceMagicCheckOut = true;
+
+            Assert.False(Replace(new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx", CheckedOutUserID = "carol" }));
+
+            Assert.Equal("Document checked-out by carol and cannot be changed!", Assert.Single(MMain.myTSCAdditionalInfo).AdditionalInfo);
+            Assert.Contains("old-server", DocumentXml(path));
+            Assert.Equal("carol", ((FieldUserValue)Item()["CheckoutUser"]).LookupValue);
+        }
+    }
+}
