@@ -1,0 +1,22 @@
+// Part of the stand-in for the UI library: a form that raises Initialized when the designer ends
+// its initialisation.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadForm : Form, ISupportInitialize
+    {
+        public event EventHandler Initialized;
+
+        public string ThemeName { get; set; }
+
+        public virtual void BeginInit() { }
+
+        public virtual void EndInit()
+        {
+            Initialized?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+// Part of the stand-in for the UI library: a data grid whose rows and columns are seen through
+// the library's row and column types.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadGridView : DataGridView
+    {
+        public RadGridView()
+        {
+            MasterTemplate = new MasterGridViewTemplate(this);
+            Columns = new GridViewColumnCollection(this);
+            Rows = new GridViewRowCollection(this);
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
+        public MasterGridViewTemplate MasterTemplate { get; }
+
+        public new GridViewColumnCollection Columns { get; }
+
+        public new GridViewRowCollection Rows { get; }
+
+        public new GridViewRowInfo CurrentRow => base.CurrentRow == null ? null : new GridViewDataRowInfo(base.CurrentRow);
+
+        public bool EnableFiltering
+        {
+            get { return MasterTemplate.EnableFiltering; }
+            set { MasterTemplate.EnableFiltering = value; }
+        }
+
+        public bool ShowFilteringRow
+        {
+            get { return MasterTemplate.ShowFilteringRow; }
+            set { MasterTemplate.ShowFilteringRow = value; }
+        }
+
+        public bool AutoScroll { get; set; }
+
+        public new event GridViewCellEventHandler CellDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            GridViewRowInfo row = e.RowIndex < 0 ? new GridViewTableHeaderRowInfo() : (GridViewRowInfo)new GridViewDataRowInfo(base.Rows[e.RowIndex]);
+            CellDoubleClick?.Invoke(this, new GridViewCellEventArgs(row, e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex]));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+// Part of the stand-in for the UI library: a label that sizes itself to its text.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadLabel : Label, ISupportInitialize
+    {
+        public RadLabel()
+        {
+            AutoSize = true;
+        }
+
+        public bool TextWrap { get; set; } = true;
+
+        public bool AutoScroll { get; set; }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}

@@ -1,0 +1,127 @@
+// Part of the stand-in for the UI library: lays its visible split panels side by side (Vertical)
+// or one above the other (Horizontal), with a splitter between them that the mouse can drag.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI.Docking;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadSplitContainer : Panel, ISupportInitialize
+    {
+        private Orientation orientation = Orientation.Vertical;
+        private int splitterWidth = 4;
+        private int dragIndex = -1, dragStart;
+
+        public Orientation Orientation
+        {
+            get { return orientation; }
+            set { orientation = value; PerformLayout(); }
+        }
+
+        public int SplitterWidth
+        {
+            get { return splitterWidth; }
+            set { splitterWidth = value; PerformLayout(); }
+        }
+
+        private List<SplitPanel> VisiblePanels => Controls.OfType<SplitPanel>().Where(p => p.Visible).ToList();
+
+        private int Along(Size size) => orientation == Orientation.Vertical ? size.Width : size.Height;
+
+        private float Along(SizeF size) => orientation == Orientation.Vertical ? size.Width : size.Height;
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            var panels = VisiblePanels;
+            if (panels.Count == 0) return;
+            var client = DisplayRectangle;
+            int free = Along(client.Size) - splitterWidth * (panels.Count - 1);
+            var sizes = new int[panels.Count];
+            float weights = 0;
+            for (int i = 0; i < panels.Count; i++)
+            {
+                if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) sizes[i] = Along(panels[i].SizeInfo.AbsoluteSize);
+                else weights += Math.Max(0.05f, 1 + Along(panels[i].SizeInfo.AutoSizeScale));
+            }
+            int rest = Math.Max(0, free - sizes.Sum());
+            for (int i = 0; i < panels.Count; i++)
+            {
+                var info = panels[i].SizeInfo;
+                if (info.SizeMode != SplitPanelSizeMode.Absolute)
+                    sizes[i] = (int)(rest * Math.Max(0.05f, 1 + Along(info.AutoSizeScale)) / weights);
+                sizes[i] = Math.Max(sizes[i], Along(info.MinimumSize));
+                if (Along(info.MaximumSize) > 0) sizes[i] = Math.Min(sizes[i], Along(info.MaximumSize));
+            }
+            int offset = 0;
+            for (int i = 0; i < panels.Count; i++)
+            {
+                panels[i].Bounds = orientation == Orientation.Vertical
+                    ? new Rectangle(client.X + offset, client.Y, sizes[i], client.Height)
+                    : new Rectangle(client.X, client.Y + offset, client.Width, sizes[i]);
+                offset += sizes[i] + splitterWidth;
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            var panels = VisiblePanels;
+            int at = orientation == Orientation.Vertical ? e.X : e.Y;
+            if (dragIndex >= 0 && e.Button == MouseButtons.Left)
+            {
+                // The panels either side of the splitter trade the distance moved, as auto-sized shares.
+                SplitPanel a = panels[dragIndex], b = panels[dragIndex + 1];
+                int sa = Along(a.Size) + at - dragStart, sb = Along(b.Size) - at + dragStart;
+                if (sa <= 0 || sb <= 0) return;
+                int total = panels.Sum(p => Along(p.Size));
+                SetShare(a, sa, total, panels.Count);
+                SetShare(b, sb, total, panels.Count);
+                dragStart = at;
+                return;
+            }
+            Cursor = SplitterAt(panels, at) >= 0 ? (orientation == Orientation.Vertical ? Cursors.VSplit : Cursors.HSplit) : Cursors.Default;
+        }
+
+        private void SetShare(SplitPanel panel, int size, int total, int count)
+        {
+            if (panel.SizeInfo.SizeMode == SplitPanelSizeMode.Absolute)
+            {
+                panel.SizeInfo.AbsoluteSize = orientation == Orientation.Vertical ? new Size(size, panel.Height) : new Size(panel.Width, size);
+                return;
+            }
+            float scale = (float)size * count / total - 1;
+            panel.SizeInfo.AutoSizeScale = orientation == Orientation.Vertical ? new SizeF(scale, 0) : new SizeF(0, scale);
+        }
+
+        private int SplitterAt(List<SplitPanel> panels, int at)
+        {
+            for (int i = 0; i < panels.Count - 1; i++)
+            {
+                int end = orientation == Orientation.Vertical ? panels[i].Right : panels[i].Bottom;
+                if (at >= end && at < end + splitterWidth) return i;
+            }
+            return -1;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            dragStart = orientation == Orientation.Vertical ? e.X : e.Y;
+            dragIndex = SplitterAt(VisiblePanels, dragStart);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            dragIndex = -1;
+        }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}

@@ -1,0 +1,20 @@
+// Part of the stand-in for the UI library: a text box with a hint text for when it is empty.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadTextBox : TextBox, ISupportInitialize
+    {
+        public string NullText { get; set; }
+
+        public bool ShowNullText { get; set; }
+
+        public bool AutoScroll { get; set; }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}
