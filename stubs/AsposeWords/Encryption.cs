@@ -26,13 +26,17 @@ namespace Aspose.Words
         /// <summary>The package inside an encrypted compound file, or IncorrectPasswordException.</summary>
         public static byte[] Decrypt(byte[] file, string password)
         {
+            if (string.IsNullOrEmpty(password))
+            {
+                throw new IncorrectPasswordException("The document password is incorrect.");
+            }
             byte[] info, package;
             using (var root = RootStorage.Open(new MemoryStream(file)))
             {
                 info = ReadStream(root, "EncryptionInfo");
                 package = ReadStream(root, "EncryptedPackage");
             }
-            if (string.IsNullOrEmpty(password) || info.Length < 8 || BitConverter.ToUInt16(info, 0) != 4 || BitConverter.ToUInt16(info, 2) != 4)
+            if (info.Length < 8 || BitConverter.ToUInt16(info, 0) != 4 || BitConverter.ToUInt16(info, 2) != 4)
             {
                 throw new IncorrectPasswordException("The document password is incorrect.");
             }

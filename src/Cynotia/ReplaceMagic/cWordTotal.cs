@@ -1842,7 +1842,7 @@ namespace Cynotia.ReplaceMagic
                     }
                     catch (Exception ex1)
                     {
-                        fs.Dispose();
+                        fs?.Dispose();
                         fs = null;
 
                         MMain.ClearThread(gActiveDocument, path);
@@ -3661,10 +3661,7 @@ namespace Cynotia.ReplaceMagic
                                 // a non-empty address. An empty one is recorded as "".
                                 if (Operators.CompareString(LinkTitle, null, false) != 0)
                                 {
-                                    // Addresses shorter than seven characters make Substring
-                                    // throw. The catch then leaves LinkTitle as it was and
-                                    // gHyperlink.Hyperlink unset.
-                                    if (Operators.CompareString(Conversions.ToString(LinkTitle.Substring(0, 7).Last<char>()), @"\", false) != 0)
+                                    if (Operators.CompareString(Conversions.ToString(LinkTitle.Substring(0, Math.Min(7, LinkTitle.Length)).Last<char>()), @"\", false) != 0)
                                     {
                                         if (LinkTitle.ToLower().StartsWith("file://"))
                                         {
