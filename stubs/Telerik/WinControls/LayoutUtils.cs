@@ -1,0 +1,33 @@
+// Part of the stand-in for the UI library: places a size inside a rectangle by a content alignment.
+using System.Drawing;
+
+namespace Telerik.WinControls
+{
+    public static class LayoutUtils
+    {
+        public static RectangleF Align(SizeF size, RectangleF rectangle, ContentAlignment alignment)
+        {
+            float x = rectangle.X;
+            float y = rectangle.Y;
+            if ((alignment & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+            {
+                x += (rectangle.Width - size.Width) / 2f;
+            }
+            else if ((alignment & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0)
+            {
+                x += rectangle.Width - size.Width;
+            }
+
+            if ((alignment & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
+            {
+                y += (rectangle.Height - size.Height) / 2f;
+            }
+            else if ((alignment & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
+            {
+                y += rectangle.Height - size.Height;
+            }
+
+            return new RectangleF(x, y, size.Width, size.Height);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+// Part of the stand-in for the UI library: the default value and options of a registered property.
+namespace Telerik.WinControls
+{
+    public class RadPropertyMetadata
+    {
+        public RadPropertyMetadata()
+        {
+        }
+
+        public RadPropertyMetadata(object defaultValue)
+        {
+            this.DefaultValue = defaultValue;
+        }
+
+        public RadPropertyMetadata(object defaultValue, ElementPropertyOptions options)
+            : this(defaultValue)
+        {
+            this.Options = options;
+        }
+
+        public object DefaultValue { get; set; }
+
+        public ElementPropertyOptions Options { get; set; }
+
+        public bool IsInherited
+        {
+            get { return (this.Options & ElementPropertyOptions.CanInheritValue) != 0; }
+        }
+    }
+}
