@@ -285,8 +285,8 @@ namespace Cynotia.ReplaceMagic
 					}
 
 					// Saving only when a field changed leaves untouched shortcuts as they are on
-					// disk.
-					if (IsDocumentDirty)
+					// disk, and a preview run saves nothing.
+					if (!MMain.ReplacePreview && IsDocumentDirty)
 					{
 						// This backup runs before Save, while the file on disk still holds the old
 						// field values.
