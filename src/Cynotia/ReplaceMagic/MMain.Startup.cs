@@ -73,13 +73,13 @@ namespace Cynotia.ReplaceMagic
         {
             string folder = ReturnLocalFolderAllUsers();
             var values = ReadKeyFile(folder + "license.dat");
-            values.TryGetValue("RegistrationName", out RMDocName);
-            values.TryGetValue("Email", out LEDate);
-            values.TryGetValue("ProductID", out SPID);
-            values.TryGetValue("PurchaseID", out LPID);
-            values.TryGetValue("PurchaseDate", out LPDD);
-            if (!values.TryGetValue("RegistrationKey", out RMSchlussel))
-                RMSchlussel = "N/A";
+            string Value(string key, string missing) => values.TryGetValue(key, out string text) ? text : missing;
+            RMDocName = Value("RegistrationName", "");
+            LEDate = Value("Email", "");
+            SPID = Value("ProductID", "");
+            LPID = Value("PurchaseID", "");
+            LPDD = Value("PurchaseDate", "");
+            RMSchlussel = Value("RegistrationKey", "N/A");
             string key = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(
                 TestNewDocument(LPID), TestNewDocument(LEDate)), TestNewDocument(RMDocName)), TestNewDocument(SPID)), TestNewDocument(LPDD)));
             LStatus = Operators.CompareString(key, RMSchlussel, false) == 0 ? "Registered" : "Trial";

@@ -26,7 +26,7 @@ namespace Cynotia.ReplaceMagic.DocuHelpers
             if (string.IsNullOrEmpty(input) || string.IsNullOrEmpty(find))
                 return input;
             replace = replace ?? "";
-            var options = matchCase ? RegexOptions.None : RegexOptions.IgnoreCase;
+            var options = matchCase ? RegexOptions.None : RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
 
             if ((useRegex || matchWildCards) && !string.IsNullOrEmpty(regexPattern) && !Regex.IsMatch(input, regexPattern, options))
                 return input;
