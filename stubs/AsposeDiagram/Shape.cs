@@ -106,7 +106,7 @@ namespace Aspose.Diagram
     }
 
     /// <summary>One named value: the V attribute of a Cell N=name (package) or the text of an element name (vdx).
-    /// A missing value reads as ""; writing creates it, and a package cell loses its formula.</summary>
+    /// A missing value reads as ""; writing a text creates it, and a package cell loses its formula.</summary>
     public class StringValue
     {
         private readonly XElement m_owner;
@@ -136,6 +136,8 @@ namespace Aspose.Diagram
             set
             {
                 XElement e = Find();
+                if (e == null && string.IsNullOrEmpty(value))
+                    return;
                 if (e == null && m_parent != null && m_owner.Element(m_owner.Name.Namespace + m_parent) == null)
                     m_owner.Add(new XElement(m_owner.Name.Namespace + m_parent));
                 XElement owner = m_parent == null ? m_owner : m_owner.Element(m_owner.Name.Namespace + m_parent);

@@ -919,7 +919,7 @@ namespace Cynotia.ReplaceMagic
 
                     mStream = new MemoryStream();
 
-                    switch (extension ?? "")
+                    switch ((extension ?? "").ToLower())
                     {
                         case ".vsdx":
                             {
@@ -1511,7 +1511,7 @@ namespace Cynotia.ReplaceMagic
                     // Only the diagram formats listed below are saved, and only those add to
                     // LoopCounter.
                     string extension = new Alphaleonis.Win32.Filesystem.FileInfo(path).Extension;
-                    switch (extension ?? "")
+                    switch ((extension ?? "").ToLower())
                     {
                         case ".vsdx":
                             {
@@ -2424,7 +2424,7 @@ namespace Cynotia.ReplaceMagic
                                             {
                                                 case 1:
                                                     {
-                                                        objHyperlink.Address.Value = sReplace;
+                                                        objHyperlink.Address.Value = sReplace; objHyperlink.ExtraInfo.Value = ""; // sReplace already holds "?" + ExtraInfo
                                                         MMain.myTSCSearchReplace.Enqueue(gArraySearchReplace);
                                                         IsDocumentDirty = true;
 
@@ -2440,7 +2440,7 @@ namespace Cynotia.ReplaceMagic
                                                     {
                                                         if (Operators.CompareString(gArraySearchReplace.Type, "File link", false) == 0)
                                                         {
-                                                            objHyperlink.Address.Value = sReplace;
+                                                            objHyperlink.Address.Value = sReplace; objHyperlink.ExtraInfo.Value = "";
                                                             MMain.myTSCSearchReplace.Enqueue(gArraySearchReplace);
                                                             IsDocumentDirty = true;
 
@@ -2454,7 +2454,7 @@ namespace Cynotia.ReplaceMagic
                                                     {
                                                         if (Operators.CompareString(gArraySearchReplace.Type, "File link", false) != 0)
                                                         {
-                                                            objHyperlink.Address.Value = sReplace;
+                                                            objHyperlink.Address.Value = sReplace; objHyperlink.ExtraInfo.Value = "";
                                                             MMain.myTSCSearchReplace.Enqueue(gArraySearchReplace);
                                                             IsDocumentDirty = true;
 
