@@ -409,6 +409,11 @@ namespace Telerik.WinControls
             return this.PointFromControl(control != null ? control.PointToClient(point) : point);
         }
 
+        public RadElement GetChildAt(int index)
+        {
+            return this.children[index];
+        }
+
         public T FindAncestor<T>() where T : RadElement
         {
             for (RadElement element = this.Parent; element != null; element = element.Parent)

@@ -1,14 +1,18 @@
-// Part of the stand-in for the UI library: the base of every element: stores property values over their defaults and tells of changes.
+// Part of the stand-in for the UI library: the base of every element: holds property values in layers over their defaults, binds properties and tells of changes.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
+using Telerik.WinControls.Styles;
 
 namespace Telerik.WinControls
 {
     public class RadObject : INotifyPropertyChanged, IDisposable
     {
-        private readonly Dictionary<RadProperty, object> localValues = new Dictionary<RadProperty, object>();
-        private readonly Dictionary<RadProperty, object> defaultOverrides = new Dictionary<RadProperty, object>();
+        private readonly RadPropertyValueCollection propertyValues;
+
+        public RadObject()
+        {
+            this.propertyValues = new RadPropertyValueCollection(this);
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -18,23 +22,26 @@ namespace Telerik.WinControls
 
         public event EventHandler Disposed;
 
+        [Browsable(false)]
         public bool IsDisposed { get; private set; }
 
+        [Browsable(false)]
         public bool IsDisposing { get; private set; }
+
+        protected internal RadPropertyValueCollection PropertyValues
+        {
+            get { return this.propertyValues; }
+        }
 
         public virtual object GetValue(RadProperty property)
         {
+            RadPropertyValue entry = this.propertyValues.GetEntry(property, false);
+            if (entry != null)
+            {
+                return entry.GetCurrentValue(true);
+            }
+
             object value;
-            if (this.localValues.TryGetValue(property, out value))
-            {
-                return value;
-            }
-
-            if (this.defaultOverrides.TryGetValue(property, out value))
-            {
-                return value;
-            }
-
             if (property.DefaultMetadata.IsInherited && this.TryGetInheritedValue(property, out value))
             {
                 return value;
@@ -45,20 +52,13 @@ namespace Telerik.WinControls
 
         public virtual ValueUpdateResult SetValue(RadProperty property, object value)
         {
+            RadPropertyValue entry = this.propertyValues.GetEntry(property, true);
             if (value == RadProperty.UnsetValue)
             {
                 return this.ResetValue(property, ValueResetFlags.Local);
             }
 
-            object oldValue = this.GetValue(property);
-            ValueSource oldSource = this.GetValueSource(property);
-            if (!object.Equals(oldValue, value) && this.RaiseChanging(property, oldValue, ref value))
-            {
-                return ValueUpdateResult.Canceled;
-            }
-
-            this.localValues[property] = value;
-            return this.Changed(property, oldValue, oldSource);
+            return this.SetValueCore(entry, null, value, ValueSource.Local);
         }
 
         public ValueUpdateResult ResetValue(RadProperty property)
@@ -68,54 +68,73 @@ namespace Telerik.WinControls
 
         public virtual ValueUpdateResult ResetValue(RadProperty property, ValueResetFlags flags)
         {
-            object oldValue = this.GetValue(property);
-            ValueSource oldSource = this.GetValueSource(property);
-            bool removed = false;
-            if ((flags & ValueResetFlags.Local) != 0)
+            RadPropertyValue entry = this.propertyValues.GetEntry(property, false);
+            if (entry == null)
             {
-                removed |= this.localValues.Remove(property);
+                return ValueUpdateResult.NotUpdated;
             }
 
-            if ((flags & ValueResetFlags.DefaultValueOverride) != 0)
-            {
-                removed |= this.defaultOverrides.Remove(property);
-            }
-
-            return removed ? this.Changed(property, oldValue, oldSource) : ValueUpdateResult.NotUpdated;
+            object oldValue = entry.GetCurrentValue(true);
+            ValueSource oldSource = entry.ValueSource;
+            return entry.Reset(flags) ? this.Changed(entry, oldValue, oldSource) : ValueUpdateResult.NotUpdated;
         }
 
         public ValueUpdateResult SetDefaultValueOverride(RadProperty property, object value)
         {
-            object oldValue = this.GetValue(property);
-            ValueSource oldSource = this.GetValueSource(property);
-            this.defaultOverrides[property] = value;
-            return this.Changed(property, oldValue, oldSource);
+            return this.SetValueCore(this.propertyValues.GetEntry(property, true), null, value, ValueSource.DefaultValueOverride);
         }
 
         public virtual ValueSource GetValueSource(RadProperty property)
         {
+            RadPropertyValue entry = this.propertyValues.GetEntry(property, false);
+            if (entry != null)
+            {
+                return entry.ValueSource;
+            }
+
             object value;
-            if (this.localValues.ContainsKey(property))
-            {
-                return ValueSource.Local;
-            }
-
-            if (this.defaultOverrides.ContainsKey(property))
-            {
-                return ValueSource.DefaultValueOverride;
-            }
-
-            if (property.DefaultMetadata.IsInherited && this.TryGetInheritedValue(property, out value))
-            {
-                return ValueSource.Inherited;
-            }
-
-            return ValueSource.DefaultValue;
+            return property.DefaultMetadata.IsInherited && this.TryGetInheritedValue(property, out value) ? ValueSource.Inherited : ValueSource.DefaultValue;
         }
 
         public bool IsPropertySet(RadProperty property)
         {
-            return this.localValues.ContainsKey(property);
+            RadPropertyValue entry = this.propertyValues.GetEntry(property, false);
+            return entry != null && entry.LocalValue != RadProperty.UnsetValue;
+        }
+
+        /// <summary>Makes the property follow the source's property (OneWay), or both follow each other (TwoWay).</summary>
+        public void BindProperty(RadProperty propertyToBind, RadObject sourceObject, RadProperty sourceProperty, PropertyBindingOptions options)
+        {
+            RadPropertyValue entry = this.propertyValues.GetEntry(propertyToBind, true);
+            this.UnbindProperty(propertyToBind);
+            entry.BindingSourceObject = sourceObject;
+            entry.BindingSourceProperty = sourceProperty;
+            entry.BindingOptions = options;
+            sourceObject.RadPropertyChanged += this.OnBindingSourcePropertyChanged;
+            if ((options & PropertyBindingOptions.TwoWay) != 0)
+            {
+                this.RadPropertyChanged += sourceObject.OnTwoWayTargetPropertyChanged;
+            }
+
+            this.SetValueCore(entry, null, sourceObject.GetValue(sourceProperty), ValueSource.PropertyBinding);
+        }
+
+        public ValueUpdateResult UnbindProperty(RadProperty boundProperty)
+        {
+            RadPropertyValue entry = this.propertyValues.GetEntry(boundProperty, false);
+            if (entry == null || entry.BindingSourceObject == null)
+            {
+                return ValueUpdateResult.NotUpdated;
+            }
+
+            entry.BindingSourceObject.RadPropertyChanged -= this.OnBindingSourcePropertyChanged;
+            this.RadPropertyChanged -= entry.BindingSourceObject.OnTwoWayTargetPropertyChanged;
+            object current = entry.GetCurrentValue(true);
+            bool keep = (entry.BindingOptions & PropertyBindingOptions.PreserveAsLocalValue) != 0;
+            entry.BindingSourceObject = null;
+            entry.BindingSourceProperty = null;
+            ValueUpdateResult result = this.ResetValue(boundProperty, ValueResetFlags.Binding);
+            return keep ? this.SetValue(boundProperty, current) : result;
         }
 
         public void Dispose()
@@ -137,10 +156,50 @@ namespace Telerik.WinControls
             }
         }
 
+        /// <summary>Sets one layer of the entry (source tells which) and raises the change notice when the current value changes.</summary>
+        protected internal virtual ValueUpdateResult SetValueCore(RadPropertyValue propVal, IPropertySetting propertySetting, object newValue, ValueSource source)
+        {
+            object oldValue = propVal.GetCurrentValue(true);
+            ValueSource oldSource = propVal.ValueSource;
+            if (propertySetting != null && newValue == null)
+            {
+                newValue = propertySetting.GetCurrentValue(this);
+            }
+
+            if (source == ValueSource.Local && this.RadPropertyChanging != null && !object.Equals(oldValue, newValue))
+            {
+                RadPropertyChangingEventArgs args = new RadPropertyChangingEventArgs(propVal.Property, oldValue, newValue);
+                this.OnPropertyChanging(args);
+                if (args.Cancel)
+                {
+                    return ValueUpdateResult.Canceled;
+                }
+
+                newValue = args.NewValue;
+            }
+
+            propVal.SetLayer(source, newValue, propertySetting);
+            return this.Changed(propVal, oldValue, oldSource);
+        }
+
+        /// <summary>Takes a style's value for a property (weaker than a local value).</summary>
+        protected internal virtual ValueUpdateResult AddStylePropertySetting(IPropertySetting setting)
+        {
+            return this.SetValueCore(this.propertyValues.GetEntry(setting.Property, true), setting, null, ValueSource.Style);
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
+                foreach (RadPropertyValue entry in this.propertyValues)
+                {
+                    if (entry.BindingSourceObject != null)
+                    {
+                        entry.BindingSourceObject.RadPropertyChanged -= this.OnBindingSourcePropertyChanged;
+                    }
+                }
+
                 this.DisposeManagedResources();
             }
 
@@ -165,6 +224,16 @@ namespace Telerik.WinControls
         {
             value = null;
             return false;
+        }
+
+        internal bool TryGetInheritedValueInternal(RadProperty property, out object value)
+        {
+            return this.TryGetInheritedValue(property, out value);
+        }
+
+        internal object GetDefaultValueInternal(RadProperty property)
+        {
+            return this.GetDefaultValue(property);
         }
 
         protected virtual void OnPropertyChanging(RadPropertyChangingEventArgs args)
@@ -210,28 +279,37 @@ namespace Telerik.WinControls
             this.OnPropertyChanged(e);
         }
 
-        private bool RaiseChanging(RadProperty property, object oldValue, ref object value)
+        private void OnBindingSourcePropertyChanged(object sender, RadPropertyChangedEventArgs e)
         {
-            if ((property.DefaultMetadata.Options & ElementPropertyOptions.Cancelable) == 0 && this.RadPropertyChanging == null)
+            foreach (RadPropertyValue entry in this.propertyValues)
             {
-                return false;
+                if (entry.BindingSourceObject == sender && entry.BindingSourceProperty == e.Property)
+                {
+                    this.SetValueCore(entry, null, e.NewValue, ValueSource.PropertyBinding);
+                    return;
+                }
             }
-
-            RadPropertyChangingEventArgs args = new RadPropertyChangingEventArgs(property, oldValue, value);
-            this.OnPropertyChanging(args);
-            value = args.NewValue;
-            return args.Cancel;
         }
 
-        private ValueUpdateResult Changed(RadProperty property, object oldValue, ValueSource oldSource)
+        private void OnTwoWayTargetPropertyChanged(object sender, RadPropertyChangedEventArgs e)
         {
-            object newValue = this.GetValue(property);
+            RadObject target = (RadObject)sender;
+            RadPropertyValue entry = target.propertyValues.GetEntry(e.Property, false);
+            if (entry != null && entry.BindingSourceObject == this && !object.Equals(this.GetValue(entry.BindingSourceProperty), e.NewValue))
+            {
+                this.SetValue(entry.BindingSourceProperty, e.NewValue);
+            }
+        }
+
+        private ValueUpdateResult Changed(RadPropertyValue entry, object oldValue, ValueSource oldSource)
+        {
+            object newValue = entry.GetCurrentValue(true);
             if (object.Equals(oldValue, newValue))
             {
                 return ValueUpdateResult.Updated;
             }
 
-            this.RaisePropertyChanged(property, oldValue, newValue, oldSource);
+            this.RaisePropertyChanged(entry.Property, oldValue, newValue, oldSource);
             return ValueUpdateResult.UpdatedChanged;
         }
     }
