@@ -225,7 +225,8 @@ namespace Aspose.Cells
 
         internal static void RelSet(OpenXmlPartContainer p, string id, string target)
         {
-            var uri = new Uri(target, UriKind.RelativeOrAbsolute);
+            // A relative URI keeps a path such as C:\x or \\server\x exactly as given.
+            var uri = Uri.TryCreate(target, UriKind.Relative, out var rel) ? rel : new Uri(target);
             var e = p.ExternalRelationships.FirstOrDefault(r => r.Id == id);
             if (e != null)
             {

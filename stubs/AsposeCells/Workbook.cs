@@ -1,6 +1,7 @@
 // Stands in for Aspose.Cells (paid, not used): the workbook, its load and save options and the
 // format enums. The work is done by DocumentFormat.OpenXml (xlsx, xlsm, xltx, xltm, xlam) and NPOI
 // (xls, xlt, xla); reports are written as xlsx, CSV, HTML or PDF (PDFsharp). xlsb is refused.
+// Password-to-open of OOXML files uses the agile encryption written for the Word stand-in.
 using System;
 using System.IO;
 using System.Linq;
@@ -114,7 +115,7 @@ namespace Aspose.Cells
                     var bytes = book.Write(format);
                     if (!string.IsNullOrEmpty(Settings.Password))
                         bytes = book is BiffBook ? throw new CellsException("Saving an xls workbook with a password to open is not supported.")
-                            : Crypto.Encrypt(bytes, Settings.Password);
+                            : Aspose.Words.AgileEncryption.Encrypt(bytes, Settings.Password);
                     stream.Write(bytes, 0, bytes.Length);
                     break;
             }
@@ -132,7 +133,10 @@ namespace Aspose.Cells
             {
                 var fs = new NPOI.POIFS.FileSystem.POIFSFileSystem(new MemoryStream(bytes));
                 if (fs.Root.HasEntry("EncryptionInfo"))
-                    return OoxmlBook.Open(Crypto.Decrypt(fs, password));
+                {
+                    try { return OoxmlBook.Open(Aspose.Words.AgileEncryption.Decrypt(bytes, password)); }
+                    catch (Aspose.Words.IncorrectPasswordException e) { throw new CellsException(e.Message); }
+                }
                 return BiffBook.Open(bytes, password);
             }
             return OoxmlBook.Open(bytes);

@@ -507,17 +507,17 @@ namespace Cynotia.ReplaceMagic
 		}
 
 		/// <summary>
-		/// Finds cells whose value contains findWhat, then applies every pair in MMain.C to the
-		/// whole cell text. Cells that contain only another pair's find text are not visited.
+		/// Finds cells whose value contains findWhat (every cell with a value for the empty findWhat
+		/// the callers pass), then applies every pair in MMain.C to the whole cell text.
 		/// </summary>
 		public void updateText(Workbook officeDocument, string strFileName, string strDirectoryName, string findWhat, string replaceWith, bool wholeWordOnly = false, bool matchCase = true, bool matchWildCards = false, bool UseRegex = false, string RegexPatern = "", string path = "n.a")
 		{
-			// Searches displayed values row by row and matches any cell whose value contains
-			// findWhat.
+			// Searches values row by row and matches any cell whose value contains findWhat.
+			// Formula cells are left to the formula pass, so their formulas are kept.
 			Aspose.Cells.FindOptions findOption = new Aspose.Cells.FindOptions();
 			findOption.SearchNext = true;
 			findOption.SeachOrderByRows = true;
-			findOption.LookInType = LookInType.Values;
+			findOption.LookInType = LookInType.ValuesExcludeFormulaCell;
 			findOption.LookAtType = LookAtType.Contains;
 			Cell foundCell = null;
 			Cell previousCell = null;

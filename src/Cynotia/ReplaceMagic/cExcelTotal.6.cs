@@ -26,7 +26,7 @@ namespace Cynotia.ReplaceMagic
 			Aspose.Cells.FindOptions fndOpt = new Aspose.Cells.FindOptions();
 			fndOpt.SearchNext = true;
 			fndOpt.SeachOrderByRows = true;
-			fndOpt.LookInType = Aspose.Cells.LookInType.Comments;
+			fndOpt.LookInType = Aspose.Cells.LookInType.Formulas;
 			fndOpt.LookAtType = Aspose.Cells.LookAtType.Contains;
 			Aspose.Cells.Cell cell = null;
 			Aspose.Cells.Cell prevCell = null;
