@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using Cynotia.ReplaceMagic;
 using IWshRuntimeLibrary;
+using Microsoft.SharePoint.Client;
 using Microsoft.VisualBasic;
 using Xunit;
 
@@ -185,6 +186,38 @@ namespace Tests
             Assert.Equal(@"C:\New", rows["Shortcut Working Directory"]);
             Assert.Equal(@"C:\New\tool.ico,2", rows["Shortcut Icon Location"]);
             Assert.Equal("Alt+Ctrl+N", rows["Shortcut Hotkey"]);
+        }
+
+        [Fact]
+        public void SharePointText_CheckedOutByAnotherUser_KeepsItsApproval()
+        {
+            string root = Path.Combine(dir, "sp"), library = Path.Combine(root, "intranet", "sites", "team", "Shared Documents");
+            Directory.CreateDirectory(library);
+            System.IO.File.WriteAllText(Path.Combine(library, "notes.txt"), "old text");
+            System.IO.File.WriteAllLines(Path.Combine(library, ".library"), new[] { "*\tEnableModeration\ttrue", "notes.txt\tCheckedOutBy\tcarol" });
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", root);
+            try
+            {
+                const string site = "http://intranet/sites/team";
+                MMain.mainCtx = new ClientContext(site);
+                MMain.SPReplaceMagicCheckOut = true;
+                Pairs("old", "new");
+                var row = new SharePointTests.Row { EnableModeration = true, fileref = "/sites/team/Shared Documents/notes.txt", CheckedOutUserID = "carol" };
+                Assert.False(new cTextTotal().OpenDocumentReplacementSharePoint(site + "/Shared Documents/notes.txt", "notes.txt", site + "/Shared Documents", 8, false, false, true, false, false, "",
+                    true, false, "", "", false, "bob", row.fileref, row));
+
+                var ctx = new ClientContext(site);
+                ListItem item = ctx.Web.GetFileByServerRelativePath(ResourcePath.FromDecodedUrl(row.fileref)).ListItemAllFields;
+                ctx.Load(item);
+                ctx.ExecuteQuery();
+                Assert.Equal(0, item["_ModerationStatus"]);
+                Assert.Equal("old text", System.IO.File.ReadAllText(Path.Combine(library, "notes.txt")));
+                Assert.Equal("Document checked-out by carol and cannot be changed!", MMain.myTSCAdditionalInfo.Single().AdditionalInfo);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", null);
+            }
         }
     }
 }

@@ -44,8 +44,8 @@ namespace Aspose.Diagram
         public PageCollection Pages { get; } = new PageCollection();
         public DocumentProperties DocumentProps { get; }
 
-        /// <summary>VBA modules are not read by this stand-in: always null, so callers skip them.</summary>
-        public Vba.VbaProject VbaProject => null;
+        /// <summary>The VBA project's modules (read only), or null when the diagram has none.</summary>
+        public Vba.VbaProject VbaProject { get; private set; }
 
         public Diagram(string fileName) : this(new MemoryStream(File.ReadAllBytes(fileName)))
         {
@@ -78,6 +78,8 @@ namespace Aspose.Diagram
                     if (props == null)
                         m_vdx.Root.AddFirst(props = new XElement(ns + "DocumentProperties"));
                     DocumentProps = new DocumentProperties(null, props);
+                    string vba = (string)m_vdx.Root.Element(ns + "VBProjectData");
+                    VbaProject = Vba.VbaProject.Read(vba == null ? null : Convert.FromBase64String(vba));
                 }
             }
             catch (DiagramException)
@@ -95,6 +97,14 @@ namespace Aspose.Diagram
             PackageRelationship docRel = m_package.GetRelationshipsByType(DocumentRel).FirstOrDefault()
                 ?? throw new DiagramException("This file's format is not supported.");
             PackagePart document = m_package.GetPart(PackUriHelper.ResolvePartUri(new Uri("/", UriKind.Relative), docRel.TargetUri));
+            PackageRelationship vbaRel = document.GetRelationships().FirstOrDefault(r => r.RelationshipType.EndsWith("/vbaProject"));
+            if (vbaRel != null)
+                using (Stream s = m_package.GetPart(PackUriHelper.ResolvePartUri(document.Uri, vbaRel.TargetUri)).GetStream(FileMode.Open, FileAccess.Read))
+                {
+                    var vba = new MemoryStream();
+                    s.CopyTo(vba);
+                    VbaProject = Vba.VbaProject.Read(vba.ToArray());
+                }
             PackageRelationship pagesRel = document.GetRelationshipsByType(PagesRel).FirstOrDefault();
             if (pagesRel == null)
                 return;

@@ -984,6 +984,7 @@ namespace Cynotia.ReplaceMagic
                                     IsDocumentDirty = false;
                                     MMain.ClearThread(gActiveDocument, path);
 
+                                    if (Conversions.ToInteger(oListItem["_ModerationStatus"]) != intModerationStatus) { oListItem["_ModerationStatus"] = intModerationStatus; oListItem.Update(); ctx.ExecuteQuery(); } // puts back the approval set to pending above
                                     return returnIsDocumentDirty;
                                 }
                             }
@@ -1033,6 +1034,7 @@ namespace Cynotia.ReplaceMagic
                             IsDocumentDirty = false;
                             MMain.ClearThread(gActiveDocument, path);
 
+                            if (Conversions.ToInteger(oListItem["_ModerationStatus"]) != intModerationStatus) { oListItem["_ModerationStatus"] = intModerationStatus; oListItem.Update(); ctx.ExecuteQuery(); } // puts back the approval set to pending above
                             return returnIsDocumentDirty;
                         }
                     }

@@ -815,6 +815,7 @@ namespace Cynotia.ReplaceMagic
                                     coReturn = false;
                                     IsDocumentDirty = false;   //don't save file since it is on checkout
                                     MMain.ClearThread(gActiveDocument, path);
+                                    if (Conversions.ToInteger(currentItem["_ModerationStatus"]) != intModerationStatus) { currentItem["_ModerationStatus"] = intModerationStatus; currentItem.Update(); mCC.ExecuteQuery(); } // puts back the approval set to pending above
                                     return coReturn;
                                 }
                             }
@@ -861,6 +862,7 @@ namespace Cynotia.ReplaceMagic
                             coReturn = false;
                             IsDocumentDirty = false;   //don't save file since it is on checkout
                             MMain.ClearThread(gActiveDocument, path);
+                            if (Conversions.ToInteger(currentItem["_ModerationStatus"]) != intModerationStatus) { currentItem["_ModerationStatus"] = intModerationStatus; currentItem.Update(); mCC.ExecuteQuery(); } // puts back the approval set to pending above
                             return coReturn;
                         }
                     }
