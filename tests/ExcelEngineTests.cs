@@ -196,6 +196,40 @@ namespace Tests
         }
 
         [Fact]
+        public void SharePoint_PasswordWorkbookIsScannedAndChangedInTheLibrary()
+        {
+            string site = "http://intranet/sites/team", root = Path.Combine(dir, "sp");
+            string library = Path.Combine(root, "intranet", "sites", "team", "Shared Documents");
+            string url = site + "/Shared Documents/Q #1.xlsx", fileRef = "/sites/team/Shared Documents/Q #1.xlsx";
+            Directory.CreateDirectory(library);
+            File.WriteAllLines(Path.Combine(library, ".library"), new[] { "*\tEnableVersioning\ttrue" });
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", root);
+            try
+            {
+                MMain.mainCtx = new Microsoft.SharePoint.Client.ClientContext(site);
+                var plain = new Aspose.Cells.Workbook(Make());
+                plain.Settings.Password = "pw";
+                plain.Save(Path.Combine(library, "Q #1.xlsx"), Aspose.Cells.SaveFormat.Xlsx);
+                MMain.PasswordOpen = "pw";
+
+                new CExcelTotal().OpenDocumentScanSharePoint(url, "Q #1.xlsx", site + "/Shared Documents", 100, false, "", "", "me", ".xlsx", fileRef);
+                Assert.Equal(url, MMain.myTSCFindDocuments.Single().SharePointURL);
+                Assert.Equal(3, MMain.myTSCHyperlinks.Count(h => h.SharePointURL == url));
+                Assert.True(new CExcelTotal().OpenDocumentReplacementSharePoint(url, "Q #1.xlsx", site + "/Shared Documents", 100, false, false, true, false, false, "",
+                    true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "me",
+                    fileRef, new SharePointTests.Row { fileref = fileRef }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", null);
+            }
+            Assert.Empty(MMain.myTSCAdditionalInfo);
+            MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
+            Scan(Path.Combine(library, "Q #1.xlsx"));
+            Assert.Equal("http://new.example.com/", MMain.myTSCHyperlinks.First().Hyperlink);
+        }
+
+        [Fact]
         public void Xls_IsChangedThroughNpoi_AndXlsbIsReportedAsUnsupported()
         {
             string xls = Path.Combine(dir, "old.xls");

@@ -183,6 +183,7 @@ namespace Cynotia.ReplaceMagic
 
 							            try
 							            {
+								            memstr.Position = 0;
 								            monitorIndiceMAJ = new Workbook(memstr, objLoadOptions);
 								            DocProtected = false;
 								            usedPassOpen = Conversions.ToString(MMain.CPasswordsImportList[i]);
@@ -210,6 +211,7 @@ namespace Cynotia.ReplaceMagic
 						            Aspose.Cells.LoadOptions objLoadOptions = new Aspose.Cells.LoadOptions();
 
 						            objLoadOptions.Password = MMain.PasswordOpen;
+						            memstr.Position = 0;
 						            monitorIndiceMAJ = new Workbook(memstr, objLoadOptions);
 						            DocProtected = false;
 						            usedPassOpen = MMain.PasswordOpen;
