@@ -43,7 +43,39 @@ namespace Telerik.WinControls
 
         public string ThemeName { get; set; }
 
+        /// <summary>Grows each time the tree's theme changes, so styled values from an older theme can be told apart.</summary>
+        public int StyleVersion { get; private set; }
+
+        /// <summary>Applies the element's own style (themes have no settings of their own here).</summary>
+        public void ApplyThemeToElement(RadObject element, bool recursive)
+        {
+            RadElement radElement = element as RadElement;
+            if (radElement == null)
+            {
+                return;
+            }
+
+            if (radElement.Style != null)
+            {
+                radElement.Style.Apply(radElement, false);
+            }
+
+            if (recursive)
+            {
+                foreach (RadElement child in radElement.Children)
+                {
+                    this.ApplyThemeToElement(child, true);
+                }
+            }
+        }
+
         public RadElement CapturedElement { get; set; }
+
+        internal void OnThemeChanged()
+        {
+            this.StyleVersion++;
+            this.ApplyThemeToElement(this.rootElement, true);
+        }
 
         public RadElement FocusedElement
         {

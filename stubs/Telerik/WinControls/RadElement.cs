@@ -5,10 +5,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.Paint;
+using Telerik.WinControls.Styles;
 
 namespace Telerik.WinControls
 {
-    public class RadElement : RadObject
+    public class RadElement : RadObject, IStylableElement
     {
         public static readonly RadProperty VisibilityProperty = RadProperty.Register("Visibility", typeof(ElementVisibility), typeof(RadElement), new RadElementPropertyMetadata(ElementVisibility.Visible, ElementPropertyOptions.AffectsParentMeasure | ElementPropertyOptions.AffectsDisplay));
         public static readonly RadProperty ZIndexProperty = RadProperty.Register("ZIndex", typeof(int), typeof(RadElement), new RadElementPropertyMetadata(0, ElementPropertyOptions.AffectsDisplay));
@@ -37,6 +38,7 @@ namespace Telerik.WinControls
         public static readonly RadProperty RightToLeftProperty = RadProperty.Register("RightToLeft", typeof(bool), typeof(RadElement), new RadElementPropertyMetadata(false, ElementPropertyOptions.AffectsLayout | ElementPropertyOptions.CanInheritValue));
         public static readonly RadProperty TagProperty = RadProperty.Register("Tag", typeof(object), typeof(RadElement), new RadElementPropertyMetadata(null));
         public static readonly RadProperty NameProperty = RadProperty.Register("Name", typeof(string), typeof(RadElement), new RadElementPropertyMetadata(string.Empty));
+        public static readonly RadProperty VisualStateProperty = RadProperty.Register("VisualState", typeof(string), typeof(RadElement), new RadElementPropertyMetadata(string.Empty));
         public static readonly RadProperty ClassProperty = RadProperty.Register("Class", typeof(string), typeof(RadElement), new RadElementPropertyMetadata(string.Empty));
 
         public static readonly RoutedEvent MouseDownEvent = new RoutedEvent("MouseDown");
@@ -51,6 +53,8 @@ namespace Telerik.WinControls
         private SizeF lastAvailableSize = new SizeF(float.NaN, float.NaN);
         private int suspendLayout;
         private int suspendNotifications;
+        private string themeRole;
+        private BindingContext bindingContext;
 
         public RadElement()
         {
@@ -131,7 +135,7 @@ namespace Telerik.WinControls
             set { this.SetValue(VisibilityProperty, value); }
         }
 
-        public int ZIndex
+        public virtual int ZIndex
         {
             get { return (int)this.GetValue(ZIndexProperty); }
             set { this.SetValue(ZIndexProperty, value); }
@@ -203,7 +207,7 @@ namespace Telerik.WinControls
             set { this.SetValue(StretchVerticallyProperty, value); }
         }
 
-        public ContentAlignment Alignment
+        public virtual ContentAlignment Alignment
         {
             get { return (ContentAlignment)this.GetValue(AlignmentProperty); }
             set { this.SetValue(AlignmentProperty, value); }
@@ -256,7 +260,7 @@ namespace Telerik.WinControls
             set { this.SetValue(CanFocusProperty, value); }
         }
 
-        public float AngleTransform
+        public virtual float AngleTransform
         {
             get { return (float)this.GetValue(AngleTransformProperty); }
             set { this.SetValue(AngleTransformProperty, value); }
@@ -302,6 +306,61 @@ namespace Telerik.WinControls
         {
             get { return (string)this.GetValue(ClassProperty); }
             set { this.SetValue(ClassProperty, value); }
+        }
+
+        public string ThemeRole
+        {
+            get { return this.themeRole ?? this.GetThemeEffectiveType().Name; }
+            set { this.themeRole = value; }
+        }
+
+        public virtual string VisualState
+        {
+            get { return (string)this.GetValue(VisualStateProperty); }
+            set { this.SetValue(VisualStateProperty, value); }
+        }
+
+        public StyleSheet Style { get; set; }
+
+        /// <summary>The type whose theme settings the element takes (its own type unless a subclass says otherwise).</summary>
+        protected virtual Type ThemeEffectiveType
+        {
+            get { return this.GetType(); }
+        }
+
+        public Type GetThemeEffectiveType()
+        {
+            return this.ThemeEffectiveType;
+        }
+
+        IStylableNode IStylableNode.Parent
+        {
+            get { return this.Parent; }
+        }
+
+        IEnumerable<RadObject> IStylableNode.Children
+        {
+            get { return this.children; }
+        }
+
+        void IStylableNode.ApplySettings(PropertySettingGroup group)
+        {
+            if (group != null)
+            {
+                group.Apply(this);
+            }
+        }
+
+        public virtual BindingContext BindingContext
+        {
+            get { return this.bindingContext ?? (this.Parent != null ? this.Parent.BindingContext : null); }
+            set { this.bindingContext = value; }
+        }
+
+        /// <summary>Whether the designer should write the property: null leaves it to the property's default rule.</summary>
+        public virtual bool? ShouldSerializeProperty(System.ComponentModel.PropertyDescriptor property)
+        {
+            return null;
         }
 
         public bool Capture
@@ -640,7 +699,7 @@ namespace Telerik.WinControls
             return finalSize;
         }
 
-        public virtual RectangleF GetClientRectangle(SizeF finalSize)
+        protected virtual RectangleF GetClientRectangle(SizeF finalSize)
         {
             Padding inset = this.GetClientInset();
             return new RectangleF(inset.Left, inset.Top, Math.Max(0f, finalSize.Width - inset.Horizontal), Math.Max(0f, finalSize.Height - inset.Vertical));
@@ -1316,8 +1375,13 @@ namespace Telerik.WinControls
             }
         }
 
+        protected virtual void OnBeginDispose()
+        {
+        }
+
         protected override void DisposeManagedResources()
         {
+            this.OnBeginDispose();
             this.ElementState = ElementState.Disposing;
             foreach (RadElement child in this.children.ToList())
             {

@@ -391,7 +391,7 @@ namespace Telerik.WinControls.UI
             return new Padding((int)Math.Ceiling(this.BorderWidth));
         }
 
-        public override RectangleF GetClientRectangle(SizeF finalSize)
+        protected override RectangleF GetClientRectangle(SizeF finalSize)
         {
             Padding inset = this.Padding + this.BorderThickness + this.GetBorderThickness();
             return new RectangleF(inset.Left, inset.Top, Math.Max(0f, finalSize.Width - inset.Horizontal), Math.Max(0f, finalSize.Height - inset.Vertical));
