@@ -25,8 +25,20 @@ namespace Aspose.Cells
 
     public class WorkbookSettings
     {
-        /// <summary>Password to open, applied when the workbook is saved.</summary>
-        public string Password { get; set; }
+        internal Book book;
+        string password;
+
+        /// <summary>Password to open, applied when the workbook is saved (xlsx family only: NPOI writes no encrypted xls).</summary>
+        public string Password
+        {
+            get => password;
+            set
+            {
+                if (book is BiffBook && !string.IsNullOrEmpty(value))
+                    throw new CellsException("Saving an xls workbook with a password to open is not supported.");
+                password = value;
+            }
+        }
         public bool CheckExcelRestriction { get; set; } = true;
     }
 
@@ -83,7 +95,8 @@ namespace Aspose.Cells
             book = Book.Load(ms.ToArray(), options?.Password);
         }
 
-        public WorkbookSettings Settings { get; } = new WorkbookSettings();
+        public WorkbookSettings Settings => settings ?? (settings = new WorkbookSettings { book = book });
+        WorkbookSettings settings;
         public WorksheetCollection Worksheets => new WorksheetCollection(book);
         public Properties.BuiltInDocumentPropertyCollection BuiltInDocumentProperties => book.BuiltIn();
         public Properties.CustomDocumentPropertyCollection CustomDocumentProperties => book.Custom();
@@ -91,34 +104,31 @@ namespace Aspose.Cells
         public Vba.VbaProject VbaProject => book.Vba();
         public Style CreateStyle() => new Style();
 
-        public void Save(string path, SaveFormat format)
+        public void Save(string path, SaveFormat format) => File.WriteAllBytes(path, Bytes(format, null));
+
+        public void Save(Stream stream, SaveFormat format)
         {
-            using (var f = File.Create(path)) Save(f, format, null);
+            var b = Bytes(format, null);
+            stream.Write(b, 0, b.Length);
         }
 
-        public void Save(Stream stream, SaveFormat format) => Save(stream, format, null);
+        public void Save(string path, SaveOptions options) => File.WriteAllBytes(path, Bytes(options.Format, options as TxtSaveOptions));
 
-        public void Save(string path, SaveOptions options)
+        /// <summary>The whole file is made before anything is written, so a failure leaves the target as it was.</summary>
+        byte[] Bytes(SaveFormat format, TxtSaveOptions txt)
         {
-            using (var f = File.Create(path)) Save(f, options.Format, options as TxtSaveOptions);
-        }
-
-        void Save(Stream stream, SaveFormat format, TxtSaveOptions txt)
-        {
+            var ms = new MemoryStream();
             switch (format)
             {
-                case SaveFormat.Csv: Export.Csv(this, stream, txt ?? new TxtSaveOptions()); break;
-                case SaveFormat.Html: Export.Html(this, stream); break;
-                case SaveFormat.Pdf: Export.Pdf(this, stream); break;
+                case SaveFormat.Csv: Export.Csv(this, ms, txt ?? new TxtSaveOptions()); break;
+                case SaveFormat.Html: Export.Html(this, ms); break;
+                case SaveFormat.Pdf: Export.Pdf(this, ms); break;
                 case SaveFormat.Xlsb: throw new CellsException(Unsupported);
                 default:
                     var bytes = book.Write(format);
-                    if (!string.IsNullOrEmpty(Settings.Password))
-                        bytes = book is BiffBook ? throw new CellsException("Saving an xls workbook with a password to open is not supported.")
-                            : Aspose.Words.AgileEncryption.Encrypt(bytes, Settings.Password);
-                    stream.Write(bytes, 0, bytes.Length);
-                    break;
+                    return string.IsNullOrEmpty(Settings.Password) ? bytes : Aspose.Words.AgileEncryption.Encrypt(bytes, Settings.Password);
             }
+            return ms.ToArray();
         }
     }
 
