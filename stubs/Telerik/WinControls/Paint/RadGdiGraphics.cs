@@ -9,6 +9,8 @@ namespace Telerik.WinControls.Paint
 {
     public class RadGdiGraphics : IGraphics, IDisposable
     {
+        private static Graphics measurementGraphics;
+
         private readonly Stack<SmoothingMode> smoothingModes = new Stack<SmoothingMode>();
         private readonly Stack<float> opacities = new Stack<float>();
         private readonly Stack<GraphicsState> states = new Stack<GraphicsState>();
@@ -17,6 +19,12 @@ namespace Telerik.WinControls.Paint
         {
             this.Graphics = graphics;
             this.Opacity = 1f;
+        }
+
+        /// <summary>A graphics over a 1x1 bitmap for measuring text outside painting.</summary>
+        public static Graphics MeasurementGraphics
+        {
+            get { return measurementGraphics ?? (measurementGraphics = Graphics.FromImage(new Bitmap(1, 1))); }
         }
 
         public Graphics Graphics { get; private set; }
