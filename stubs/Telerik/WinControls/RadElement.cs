@@ -1079,6 +1079,46 @@ namespace Telerik.WinControls
             this.OnMouseLeave(e);
         }
 
+        /// <summary>Hands a gesture to the element and, until one handles it, to its parents.</summary>
+        public void CallDoGesture(GestureEventArgs args)
+        {
+            for (RadElement element = this; element != null && !args.Handled; element = element.Parent)
+            {
+                element.OnGesture(args);
+                ZoomGestureEventArgs zoom = args as ZoomGestureEventArgs;
+                PanGestureEventArgs pan = args as PanGestureEventArgs;
+                RotateGestureEventArgs rotate = args as RotateGestureEventArgs;
+                if (zoom != null)
+                {
+                    element.OnZoomGesture(zoom);
+                }
+                else if (pan != null)
+                {
+                    element.OnPanGesture(pan);
+                }
+                else if (rotate != null)
+                {
+                    element.OnRotateGesture(rotate);
+                }
+            }
+        }
+
+        protected virtual void OnGesture(GestureEventArgs args)
+        {
+        }
+
+        protected virtual void OnZoomGesture(ZoomGestureEventArgs args)
+        {
+        }
+
+        protected virtual void OnPanGesture(PanGestureEventArgs args)
+        {
+        }
+
+        protected virtual void OnRotateGesture(RotateGestureEventArgs args)
+        {
+        }
+
         /// <summary>Passes a routed event to each parent in turn until one cancels it.</summary>
         public void RaiseBubbleEvent(RadElement sender, RoutedEventArgs args)
         {
