@@ -268,12 +268,18 @@ namespace Aspose.Cells
                 var area = CellArea.FromRef(h.Reference);
                 return new Hyperlink(area,
                     k => k == "text" ? h.Display?.Value ?? cells.Get(area.StartRow, area.StartColumn, false)?.StringValue
-                        : h.Id != null ? OoxmlBook.RelGet(wp, h.Id) : h.Location?.Value,
+                        : h.Id == null ? h.Location?.Value : OoxmlBook.RelGet(wp, h.Id) + (h.Location != null ? "#" + h.Location : ""),
                     (k, v) =>
                     {
                         if (k == "text") { h.Display = v; cells.At(area.StartRow, area.StartColumn).PutValue(v); }
-                        else if (h.Id != null) OoxmlBook.RelSet(wp, h.Id, v);
-                        else h.Location = v;
+                        else if (h.Id == null) h.Location = v;
+                        else
+                        {
+                            // An address "file#place" keeps its place in the location attribute.
+                            int hash = h.Location != null ? v.LastIndexOf('#') : -1;
+                            OoxmlBook.RelSet(wp, h.Id, hash < 0 ? v : v.Substring(0, hash));
+                            if (hash >= 0) h.Location = v.Substring(hash + 1);
+                        }
                     });
             }).ToList() ?? new List<Hyperlink>();
 
@@ -420,7 +426,7 @@ namespace Aspose.Cells
         {
             var sd = SD;
             uint ri = (uint)row + 1;
-            var r = sd.Elements<X.Row>().LastOrDefault();
+            var r = sd.LastChild as X.Row ?? sd.Elements<X.Row>().LastOrDefault();
             if (r == null || r.RowIndex < ri)
             {
                 if (!create) return null;
@@ -437,7 +443,7 @@ namespace Aspose.Cells
             }
             string name = CellArea.Name(row, column);
             Func<X.Cell, int> col = x => CellArea.Parse(x.CellReference).Item2;
-            var c = r.Elements<X.Cell>().LastOrDefault();
+            var c = r.LastChild as X.Cell ?? r.Elements<X.Cell>().LastOrDefault();
             if (c == null || col(c) < column)
             {
                 if (!create) return null;

@@ -97,16 +97,19 @@ namespace Aspose.Cells
         {
             string key = Convert.ToString(what) ?? "";
             var cmp = findOptions.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            IEnumerable<Cell> cells = All();
-            Dictionary<(int, int), string> notes = null;
-            if (findOptions.LookInType == LookInType.Comments)
+            // A search that goes on from the cell it found last keeps its place instead of
+            // walking the sheet again.
+            var last = scanPos > 0 ? scan[scanPos - 1] : null;
+            if (previousCell == null || last == null || last.Row != previousCell.Row || last.Column != previousCell.Column)
             {
-                notes = Sheet.Comments.ToDictionary(n => (n.Row, n.Column), n => n.Note);
-                cells = notes.Keys.OrderBy(k => k).Select(k => At(k.Item1, k.Item2)).ToList();
+                notes = findOptions.LookInType == LookInType.Comments ? Sheet.Comments.ToDictionary(n => (n.Row, n.Column), n => n.Note) : null;
+                scan = notes != null ? notes.Keys.OrderBy(k => k).Select(k => At(k.Item1, k.Item2)).ToList() : All().ToList();
+                scanPos = previousCell == null ? 0 : scan.FindIndex(c => c.Row > previousCell.Row || c.Row == previousCell.Row && c.Column > previousCell.Column);
+                if (scanPos < 0) scanPos = scan.Count;
             }
-            foreach (var c in cells)
+            while (scanPos < scan.Count)
             {
-                if (previousCell != null && (c.Row < previousCell.Row || c.Row == previousCell.Row && c.Column <= previousCell.Column)) continue;
+                var c = scan[scanPos++];
                 string text;
                 switch (findOptions.LookInType)
                 {
@@ -119,6 +122,10 @@ namespace Aspose.Cells
             }
             return null;
         }
+
+        List<Cell> scan;
+        int scanPos;
+        Dictionary<(int, int), string> notes;
 
         public void ImportDataTable(DataTable dataTable, bool isFieldNameShown, string firstCell)
         {
