@@ -1,10 +1,30 @@
-// Part of the stand-in for the UI library: places a size inside a rectangle by a content alignment.
+// Part of the stand-in for the UI library: places a size inside a rectangle by a content alignment; string alignments of a content alignment.
 using System.Drawing;
 
 namespace Telerik.WinControls
 {
     public static class LayoutUtils
     {
+        public static StringAlignment HorizontalOf(ContentAlignment alignment)
+        {
+            if ((alignment & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+            {
+                return StringAlignment.Center;
+            }
+
+            return (alignment & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Near;
+        }
+
+        public static StringAlignment VerticalOf(ContentAlignment alignment)
+        {
+            if ((alignment & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
+            {
+                return StringAlignment.Center;
+            }
+
+            return (alignment & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Near;
+        }
+
         public static RectangleF Align(SizeF size, RectangleF rectangle, ContentAlignment alignment)
         {
             float x = rectangle.X;

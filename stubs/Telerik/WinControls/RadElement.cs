@@ -665,7 +665,7 @@ namespace Telerik.WinControls
                 size.Height = Math.Min(size.Height, max.Height);
             }
 
-            PointF location = AlignIn(slot, size, this.Alignment);
+            PointF location = LayoutUtils.Align(size, slot, this.Alignment).Location;
             this.arrangeValid = true;
             SizeF arranged = this.ArrangeOverride(size);
             this.Bounds = new Rectangle((int)Math.Round(location.X), (int)Math.Round(location.Y), (int)Math.Round(arranged.Width), (int)Math.Round(arranged.Height));
@@ -789,41 +789,6 @@ namespace Telerik.WinControls
             {
                 this.elementTree.RequestLayout();
             }
-        }
-
-        private static PointF AlignIn(RectangleF slot, SizeF size, ContentAlignment alignment)
-        {
-            float x = slot.X;
-            float y = slot.Y;
-            switch (alignment)
-            {
-                case ContentAlignment.TopCenter:
-                case ContentAlignment.MiddleCenter:
-                case ContentAlignment.BottomCenter:
-                    x += (slot.Width - size.Width) / 2f;
-                    break;
-                case ContentAlignment.TopRight:
-                case ContentAlignment.MiddleRight:
-                case ContentAlignment.BottomRight:
-                    x += slot.Width - size.Width;
-                    break;
-            }
-
-            switch (alignment)
-            {
-                case ContentAlignment.MiddleLeft:
-                case ContentAlignment.MiddleCenter:
-                case ContentAlignment.MiddleRight:
-                    y += (slot.Height - size.Height) / 2f;
-                    break;
-                case ContentAlignment.BottomLeft:
-                case ContentAlignment.BottomCenter:
-                case ContentAlignment.BottomRight:
-                    y += slot.Height - size.Height;
-                    break;
-            }
-
-            return new PointF(x, y);
         }
 
         #endregion

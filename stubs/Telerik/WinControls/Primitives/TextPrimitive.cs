@@ -41,12 +41,10 @@ namespace Telerik.WinControls.Primitives
                 return size;
             }
 
-            using (Bitmap bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
             using (StringFormat format = this.CreateFormat())
             {
                 float width = this.TextWrap && !float.IsInfinity(availableSize.Width) ? availableSize.Width : float.MaxValue;
-                SizeF text = graphics.MeasureString(this.Text, this.Font, new SizeF(width, float.MaxValue), format);
+                SizeF text = RadGdiGraphics.MeasurementGraphics.MeasureString(this.Text, this.Font, new SizeF(width, float.MaxValue), format);
                 return new SizeF(Math.Max(size.Width, (float)Math.Ceiling(text.Width) + this.Padding.Horizontal), Math.Max(size.Height, (float)Math.Ceiling(text.Height) + this.Padding.Vertical));
             }
         }
@@ -71,9 +69,8 @@ namespace Telerik.WinControls.Primitives
         private StringFormat CreateFormat()
         {
             StringFormat format = new StringFormat(StringFormat.GenericDefault);
-            int a = (int)this.TextAlignment;
-            format.Alignment = (a & 0x222) != 0 ? StringAlignment.Center : (a & 0x444) != 0 ? StringAlignment.Far : StringAlignment.Near;
-            format.LineAlignment = (a & 0x070) != 0 ? StringAlignment.Center : (a & 0x700) != 0 ? StringAlignment.Far : StringAlignment.Near;
+            format.Alignment = LayoutUtils.HorizontalOf(this.TextAlignment);
+            format.LineAlignment = LayoutUtils.VerticalOf(this.TextAlignment);
             format.HotkeyPrefix = HotkeyPrefix.Show;
             if (!this.TextWrap)
             {

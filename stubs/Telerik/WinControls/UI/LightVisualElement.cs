@@ -439,12 +439,10 @@ namespace Telerik.WinControls.UI
                 return SizeF.Empty;
             }
 
-            using (Bitmap bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
             using (StringFormat format = this.CreateStringFormat())
             {
                 float width = this.TextWrap && available.Width > 0 && !float.IsInfinity(available.Width) ? available.Width : float.MaxValue;
-                SizeF size = graphics.MeasureString(text, this.Font, new SizeF(width, float.MaxValue), format);
+                SizeF size = RadGdiGraphics.MeasurementGraphics.MeasureString(text, this.Font, new SizeF(width, float.MaxValue), format);
                 return new SizeF((float)Math.Ceiling(size.Width), (float)Math.Ceiling(size.Height));
             }
         }
@@ -453,8 +451,8 @@ namespace Telerik.WinControls.UI
         {
             StringFormat format = new StringFormat(StringFormat.GenericDefault);
             ContentAlignment alignment = this.TextAlignment;
-            format.Alignment = Horizontal(alignment);
-            format.LineAlignment = Vertical(alignment);
+            format.Alignment = LayoutUtils.HorizontalOf(alignment);
+            format.LineAlignment = LayoutUtils.VerticalOf(alignment);
             format.HotkeyPrefix = this.UseMnemonic ? HotkeyPrefix.Show : HotkeyPrefix.None;
             if (!this.TextWrap)
             {
@@ -561,26 +559,6 @@ namespace Telerik.WinControls.UI
         public virtual ElementShape GetCurrentShape()
         {
             return this.Shape;
-        }
-
-        private static StringAlignment Horizontal(ContentAlignment alignment)
-        {
-            if ((alignment & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
-            {
-                return StringAlignment.Center;
-            }
-
-            return (alignment & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Near;
-        }
-
-        private static StringAlignment Vertical(ContentAlignment alignment)
-        {
-            if ((alignment & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
-            {
-                return StringAlignment.Center;
-            }
-
-            return (alignment & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Near;
         }
 
         #region Painter interfaces
