@@ -47,6 +47,14 @@ namespace Telerik.WinControls
         public int StyleVersion { get; private set; }
 
         /// <summary>Applies the element's own style (themes have no settings of their own here).</summary>
+        /// <summary>Whether values the theme does not set fall back to the control's own defaults.</summary>
+        public bool FallbackToControlDefault { get; set; }
+
+        public void ApplyThemeToElement(RadObject element)
+        {
+            this.ApplyThemeToElement(element, true);
+        }
+
         public void ApplyThemeToElement(RadObject element, bool recursive)
         {
             RadElement radElement = element as RadElement;

@@ -276,6 +276,11 @@ namespace Telerik.WinControls
             RadPropertyChangedEventArgs e = new RadPropertyChangedEventArgs(property, property.GetMetadata(this), oldValue, newValue);
             e.OldValueSource = oldSource;
             e.NewValueSource = this.GetValueSource(property);
+            RadPropertyMetadata metadata = property.GetMetadata(this);
+            if (metadata != null && metadata.PropertyChangedCallback != null)
+            {
+                metadata.PropertyChangedCallback(this, e);
+            }
             this.OnPropertyChanged(e);
         }
 

@@ -18,6 +18,15 @@ namespace Telerik.WinControls
             this.Options = options;
         }
 
+        public RadPropertyMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback)
+            : this(defaultValue)
+        {
+            this.PropertyChangedCallback = propertyChangedCallback;
+        }
+
+        /// <summary>Called on every object whose value of the property changes.</summary>
+        public PropertyChangedCallback PropertyChangedCallback { get; set; }
+
         public object DefaultValue { get; set; }
 
         public ElementPropertyOptions Options { get; set; }

@@ -64,16 +64,16 @@ namespace Telerik.WinControls
             }
         }
 
-        /// <summary>The font of that name, or the default control font where there is no such family.</summary>
-        public static Font GetCustomFont(string fontName)
+        /// <summary>The font family of that name, or the default control font's where there is no such family.</summary>
+        public static FontFamily GetCustomFont(string fontName)
         {
             try
             {
-                return new Font(fontName, Control.DefaultFont.Size);
+                return new FontFamily(fontName);
             }
             catch (ArgumentException)
             {
-                return Control.DefaultFont;
+                return Control.DefaultFont.FontFamily;
             }
         }
     }

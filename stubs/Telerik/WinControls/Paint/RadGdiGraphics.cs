@@ -193,6 +193,15 @@ namespace Telerik.WinControls.Paint
             this.Graphics.DrawPath(pen, path);
         }
 
+        public void DrawPath(GraphicsPath path, Color color, PenAlignment alignment, float width)
+        {
+            using (Pen pen = new Pen(this.Fade(color), width))
+            {
+                pen.Alignment = alignment;
+                this.Graphics.DrawPath(pen, path);
+            }
+        }
+
         public void DrawLine(Color color, float x1, float y1, float x2, float y2)
         {
             using (Pen pen = new Pen(this.Fade(color)))
@@ -204,6 +213,23 @@ namespace Telerik.WinControls.Paint
         public void DrawLine(Pen pen, PointF p1, PointF p2)
         {
             this.Graphics.DrawLine(pen, p1, p2);
+        }
+
+        /// <summary>Draws text across (Horizontal) or turned a quarter left (Vertical), flipped upside down when asked.</summary>
+        public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
+        {
+            if (orientation == System.Windows.Forms.Orientation.Horizontal && !flipText)
+            {
+                this.DrawString(text, rectangle, font, color, format);
+                return;
+            }
+            GraphicsState state = this.Graphics.Save();
+            this.Graphics.TranslateTransform(rectangle.X + rectangle.Width / 2, rectangle.Y + rectangle.Height / 2);
+            float angle = (orientation == System.Windows.Forms.Orientation.Vertical ? -90 : 0) + (flipText ? 180 : 0);
+            this.Graphics.RotateTransform(angle);
+            SizeF size = orientation == System.Windows.Forms.Orientation.Vertical ? new SizeF(rectangle.Height, rectangle.Width) : rectangle.Size;
+            this.DrawString(text, new RectangleF(-size.Width / 2, -size.Height / 2, size.Width, size.Height), font, color, format);
+            this.Graphics.Restore(state);
         }
 
         public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format)
