@@ -240,6 +240,29 @@ namespace Telerik.WinControls.Paint
             }
         }
 
+        public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
+        {
+            DrawString(this, text, rectangle, font, color, format, orientation, flipText);
+        }
+
+        /// <summary>Draws the text in the rectangle, turned a quarter for vertical text and a half more when flipped.</summary>
+        public static void DrawString(IGraphics graphics, string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
+        {
+            float angle = (orientation == System.Windows.Forms.Orientation.Vertical ? 90f : 0f) + (flipText ? 180f : 0f);
+            if (angle == 0f)
+            {
+                graphics.DrawString(text, rectangle, font, color, format);
+                return;
+            }
+
+            object state = graphics.SaveState();
+            graphics.TranslateTransform(rectangle.X + rectangle.Width / 2f, rectangle.Y + rectangle.Height / 2f);
+            graphics.RotateTransform(angle);
+            SizeF size = orientation == System.Windows.Forms.Orientation.Vertical ? new SizeF(rectangle.Height, rectangle.Width) : rectangle.Size;
+            graphics.DrawString(text, new RectangleF(-size.Width / 2f, -size.Height / 2f, size.Width, size.Height), font, color, format);
+            graphics.RestoreState(state);
+        }
+
         public void DrawBitmap(Image image, int x, int y)
         {
             this.DrawBitmap(image, x, y, image.Width, image.Height);

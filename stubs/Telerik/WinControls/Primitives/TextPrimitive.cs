@@ -33,51 +33,35 @@ namespace Telerik.WinControls.Primitives
 
         public TextRenderingHint TextRenderingHint { get; set; } = TextRenderingHint.SystemDefault;
 
+        private TextParams TextParams
+        {
+            get
+            {
+                TextParams p = new TextParams();
+                p.text = this.Text;
+                p.font = this.Font;
+                p.foreColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
+                p.alignment = this.TextAlignment;
+                p.textWrap = this.TextWrap;
+                p.useMnemonic = true;
+                p.paintingRectangle = this.GetClientRectangle(this.Size);
+                return p;
+            }
+        }
+
         protected override SizeF MeasureOverride(SizeF availableSize)
         {
             SizeF size = base.MeasureOverride(availableSize);
-            if (string.IsNullOrEmpty(this.Text))
-            {
-                return size;
-            }
-
-            using (StringFormat format = this.CreateFormat())
-            {
-                float width = this.TextWrap && !float.IsInfinity(availableSize.Width) ? availableSize.Width : float.MaxValue;
-                SizeF text = RadGdiGraphics.MeasurementGraphics.MeasureString(this.Text, this.Font, new SizeF(width, float.MaxValue), format);
-                return new SizeF(Math.Max(size.Width, (float)Math.Ceiling(text.Width) + this.Padding.Horizontal), Math.Max(size.Height, (float)Math.Ceiling(text.Height) + this.Padding.Vertical));
-            }
+            SizeF text = new TextPrimitiveHtmlImpl().MeasureOverride(availableSize, this.TextParams);
+            return new SizeF(Math.Max(size.Width, text.Width + this.Padding.Horizontal), Math.Max(size.Height, text.Height + this.Padding.Vertical));
         }
 
         public override void PaintPrimitive(IGraphics graphics, float angle, SizeF scale)
         {
-            if (string.IsNullOrEmpty(this.Text))
-            {
-                return;
-            }
-
             TextRenderingHint old = graphics.UnderlayGraphics.TextRenderingHint;
             graphics.UnderlayGraphics.TextRenderingHint = this.TextRenderingHint;
-            using (StringFormat format = this.CreateFormat())
-            {
-                graphics.DrawString(this.Text, this.GetClientRectangle(this.Size), this.Font, this.Enabled ? this.ForeColor : SystemColors.GrayText, format);
-            }
-
+            new TextPrimitiveHtmlImpl().PaintPrimitive(graphics, angle, scale, this.TextParams);
             graphics.UnderlayGraphics.TextRenderingHint = old;
-        }
-
-        private StringFormat CreateFormat()
-        {
-            StringFormat format = new StringFormat(StringFormat.GenericDefault);
-            format.Alignment = LayoutUtils.HorizontalOf(this.TextAlignment);
-            format.LineAlignment = LayoutUtils.VerticalOf(this.TextAlignment);
-            format.HotkeyPrefix = HotkeyPrefix.Show;
-            if (!this.TextWrap)
-            {
-                format.FormatFlags |= StringFormatFlags.NoWrap;
-            }
-
-            return format;
         }
     }
 }

@@ -2,7 +2,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Text;
 using System.Windows.Forms;
 using Telerik.WinControls.Paint;
 using Telerik.WinControls.Primitives;
@@ -61,6 +60,8 @@ namespace Telerik.WinControls.UI
         public static readonly RadProperty TextAlignmentProperty = RadProperty.Register("TextAlignment", typeof(ContentAlignment), typeof(LightVisualElement), new RadElementPropertyMetadata(ContentAlignment.MiddleLeft, ElementPropertyOptions.AffectsLayout | ElementPropertyOptions.AffectsDisplay));
         public static readonly RadProperty TextImageRelationProperty = RadProperty.Register("TextImageRelation", typeof(TextImageRelation), typeof(LightVisualElement), new RadElementPropertyMetadata(TextImageRelation.Overlay, ElementPropertyOptions.AffectsLayout | ElementPropertyOptions.AffectsDisplay));
         public static readonly RadProperty TextWrapProperty = RadProperty.Register("TextWrap", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(false, ElementPropertyOptions.AffectsLayout | ElementPropertyOptions.AffectsDisplay));
+        public static readonly RadProperty TextOrientationProperty = RadProperty.Register("TextOrientation", typeof(Orientation), typeof(LightVisualElement), new RadElementPropertyMetadata(Orientation.Horizontal, ElementPropertyOptions.AffectsLayout | ElementPropertyOptions.AffectsDisplay));
+        public static readonly RadProperty FlipTextProperty = RadProperty.Register("FlipText", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(false, ElementPropertyOptions.AffectsDisplay));
         public static readonly RadProperty AutoEllipsisProperty = RadProperty.Register("AutoEllipsis", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(false, ElementPropertyOptions.AffectsDisplay));
         public static readonly RadProperty UseMnemonicProperty = RadProperty.Register("UseMnemonic", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(true, ElementPropertyOptions.AffectsDisplay));
 
@@ -364,6 +365,38 @@ namespace Telerik.WinControls.UI
             set { this.SetValue(TextWrapProperty, value); }
         }
 
+        public virtual Orientation TextOrientation
+        {
+            get { return (Orientation)this.GetValue(TextOrientationProperty); }
+            set { this.SetValue(TextOrientationProperty, value); }
+        }
+
+        public virtual bool FlipText
+        {
+            get { return (bool)this.GetValue(FlipTextProperty); }
+            set { this.SetValue(FlipTextProperty, value); }
+        }
+
+        /// <summary>The element's text settings as the text painter takes them.</summary>
+        public TextParams TextParams
+        {
+            get
+            {
+                TextParams p = new TextParams();
+                p.text = this.Text;
+                p.font = this.Font;
+                p.foreColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
+                p.alignment = this.TextAlignment;
+                p.textWrap = this.TextWrap;
+                p.rightToLeft = this.RightToLeft;
+                p.useMnemonic = this.UseMnemonic;
+                p.autoEllipsis = this.AutoEllipsis;
+                p.textOrientation = this.TextOrientation;
+                p.flipText = this.FlipText;
+                return p;
+            }
+        }
+
         public virtual bool AutoEllipsis
         {
             get { return (bool)this.GetValue(AutoEllipsisProperty); }
@@ -433,43 +466,7 @@ namespace Telerik.WinControls.UI
 
         protected SizeF MeasureText(SizeF available)
         {
-            string text = this.Text;
-            if (!this.DrawText || string.IsNullOrEmpty(text))
-            {
-                return SizeF.Empty;
-            }
-
-            using (StringFormat format = this.CreateStringFormat())
-            {
-                float width = this.TextWrap && available.Width > 0 && !float.IsInfinity(available.Width) ? available.Width : float.MaxValue;
-                SizeF size = RadGdiGraphics.MeasurementGraphics.MeasureString(text, this.Font, new SizeF(width, float.MaxValue), format);
-                return new SizeF((float)Math.Ceiling(size.Width), (float)Math.Ceiling(size.Height));
-            }
-        }
-
-        protected virtual StringFormat CreateStringFormat()
-        {
-            StringFormat format = new StringFormat(StringFormat.GenericDefault);
-            ContentAlignment alignment = this.TextAlignment;
-            format.Alignment = LayoutUtils.HorizontalOf(alignment);
-            format.LineAlignment = LayoutUtils.VerticalOf(alignment);
-            format.HotkeyPrefix = this.UseMnemonic ? HotkeyPrefix.Show : HotkeyPrefix.None;
-            if (!this.TextWrap)
-            {
-                format.FormatFlags |= StringFormatFlags.NoWrap;
-            }
-
-            if (this.AutoEllipsis)
-            {
-                format.Trimming = StringTrimming.EllipsisCharacter;
-            }
-
-            if (this.RightToLeft)
-            {
-                format.FormatFlags |= StringFormatFlags.DirectionRightToLeft;
-            }
-
-            return format;
+            return this.DrawText ? new TextPrimitiveHtmlImpl().MeasureOverride(available, this.TextParams) : SizeF.Empty;
         }
 
         protected override void PaintElement(IGraphics graphics, float angle, SizeF scale)
@@ -549,11 +546,10 @@ namespace Telerik.WinControls.UI
 
         protected virtual void PaintText(IGraphics graphics, string text, RectangleF rectangle)
         {
-            Color color = this.Enabled ? this.ForeColor : SystemColors.GrayText;
-            using (StringFormat format = this.CreateStringFormat())
-            {
-                graphics.DrawString(text, rectangle, this.Font, color, format);
-            }
+            TextParams p = this.TextParams;
+            p.text = text;
+            p.paintingRectangle = rectangle;
+            new TextPrimitiveHtmlImpl().PaintPrimitive(graphics, 0f, new SizeF(1f, 1f), p);
         }
 
         public virtual ElementShape GetCurrentShape()
