@@ -218,18 +218,7 @@ namespace Telerik.WinControls.Paint
         /// <summary>Draws text across (Horizontal) or turned a quarter left (Vertical), flipped upside down when asked.</summary>
         public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
         {
-            if (orientation == System.Windows.Forms.Orientation.Horizontal && !flipText)
-            {
-                this.DrawString(text, rectangle, font, color, format);
-                return;
-            }
-            GraphicsState state = this.Graphics.Save();
-            this.Graphics.TranslateTransform(rectangle.X + rectangle.Width / 2, rectangle.Y + rectangle.Height / 2);
-            float angle = (orientation == System.Windows.Forms.Orientation.Vertical ? -90 : 0) + (flipText ? 180 : 0);
-            this.Graphics.RotateTransform(angle);
-            SizeF size = orientation == System.Windows.Forms.Orientation.Vertical ? new SizeF(rectangle.Height, rectangle.Width) : rectangle.Size;
-            this.DrawString(text, new RectangleF(-size.Width / 2, -size.Height / 2, size.Width, size.Height), font, color, format);
-            this.Graphics.Restore(state);
+            DrawString(this, text, rectangle, font, color, format, orientation, flipText);
         }
 
         public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format)
@@ -240,15 +229,10 @@ namespace Telerik.WinControls.Paint
             }
         }
 
-        public void DrawString(string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
-        {
-            DrawString(this, text, rectangle, font, color, format, orientation, flipText);
-        }
-
-        /// <summary>Draws the text in the rectangle, turned a quarter for vertical text and a half more when flipped.</summary>
+        /// <summary>Draws the text in the rectangle on any surface, turned a quarter left for vertical text and a half more when flipped.</summary>
         public static void DrawString(IGraphics graphics, string text, RectangleF rectangle, Font font, Color color, StringFormat format, System.Windows.Forms.Orientation orientation, bool flipText)
         {
-            float angle = (orientation == System.Windows.Forms.Orientation.Vertical ? 90f : 0f) + (flipText ? 180f : 0f);
+            float angle = (orientation == System.Windows.Forms.Orientation.Vertical ? -90f : 0f) + (flipText ? 180f : 0f);
             if (angle == 0f)
             {
                 graphics.DrawString(text, rectangle, font, color, format);
