@@ -6,6 +6,11 @@ namespace Telerik.Charting
     /// <summary>Bars: each point fills its category band from the axis origin to its value.</summary>
     public class BarSeriesModel : CategoricalSeriesModel
     {
+        internal override ChartSeriesCombineMode DefaultCombineMode
+        {
+            get { return ChartSeriesCombineMode.Cluster; }
+        }
+
         internal override RadRect ArrangeOverride(RadRect rect)
         {
             RadRect plot = this.GetZoomedRect(rect);

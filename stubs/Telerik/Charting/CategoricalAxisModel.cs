@@ -10,8 +10,8 @@ namespace Telerik.Charting
         public static readonly int GapLengthPropertyKey = PropertyKeys.Register(typeof(CategoricalAxisModel), "GapLength", ChartAreaInvalidateFlags.All);
         public static readonly int PlotModePropertyKey = PropertyKeys.Register(typeof(CategoricalAxisModel), "PlotMode", ChartAreaInvalidateFlags.All);
         public static readonly int MajorTickIntervalPropertyKey = PropertyKeys.Register(typeof(CategoricalAxisModel), "MajorTickInterval", ChartAreaInvalidateFlags.All);
-        internal readonly List<AxisCategory> categories = new List<AxisCategory>();
-        internal readonly List<AxisCategory> categoryInfos;
+        internal readonly List<ChartAxisCategoryInfo> categories = new List<ChartAxisCategoryInfo>();
+        internal readonly List<ChartAxisCategoryInfo> categoryInfos;
 
         public CategoricalAxisModel()
         {
@@ -42,7 +42,7 @@ namespace Telerik.Charting
             get { return this.PlotMode; }
         }
 
-        public IList<AxisCategory> Categories
+        public IList<ChartAxisCategoryInfo> Categories
         {
             get { return this.categories; }
         }
@@ -55,15 +55,15 @@ namespace Telerik.Charting
         internal override void UpdateCore(IList<DataPoint> points)
         {
             this.categories.Clear();
-            Dictionary<object, AxisCategory> byKey = new Dictionary<object, AxisCategory>();
+            Dictionary<object, ChartAxisCategoryInfo> byKey = new Dictionary<object, ChartAxisCategoryInfo>();
             foreach (DataPoint point in points)
             {
                 object value = point.GetValueForAxis(this);
                 object key = this.GetCategoryKey(point, value);
-                AxisCategory category;
+                ChartAxisCategoryInfo category;
                 if (!byKey.TryGetValue(key, out category))
                 {
-                    category = new AxisCategory();
+                    category = new ChartAxisCategoryInfo();
                     category.Key = key;
                     category.KeySource = value ?? key;
                     byKey.Add(key, category);

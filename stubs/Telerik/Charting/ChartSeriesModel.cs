@@ -25,6 +25,21 @@ namespace Telerik.Charting
             }
         }
 
+        /// <summary>Gives the series an axis of its own (null: the area's primary one).</summary>
+        internal virtual void SetAxis(AxisModel axis, AxisType type)
+        {
+        }
+
+        internal virtual void InsertPoint(int index, DataPoint point)
+        {
+            this.InsertChild(index, point);
+        }
+
+        internal virtual void RemovePoint(DataPoint point)
+        {
+            this.RemoveChild(point);
+        }
+
         internal virtual void OnDataPointsModified()
         {
         }

@@ -14,7 +14,7 @@ namespace Telerik.Charting
         internal bool isSelected;
         private object dataItem;
         internal Dictionary<int, PropertyDescriptor> boundMembers;
-        internal object element;
+        private Telerik.WinControls.UI.DataPointElement element;
 
         public object Label
         {
@@ -59,6 +59,13 @@ namespace Telerik.Charting
         }
 
         public object Tag { get; set; }
+
+        /// <summary>The element that shows this point in a series.</summary>
+        public Telerik.WinControls.UI.DataPointElement Element
+        {
+            get { return this.element; }
+            set { this.element = value; }
+        }
 
         public RadSize Measure()
         {

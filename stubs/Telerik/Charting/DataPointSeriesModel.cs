@@ -21,6 +21,16 @@ namespace Telerik.Charting
             get { return this.dataPoints; }
         }
 
+        internal override void InsertPoint(int index, DataPoint point)
+        {
+            this.dataPoints.Insert(index, (T)point);
+        }
+
+        internal override void RemovePoint(DataPoint point)
+        {
+            this.dataPoints.Remove((T)point);
+        }
+
         internal override ModifyChildrenResult CanAddChild(ChartNode child)
         {
             return child is T ? ModifyChildrenResult.Accept : ModifyChildrenResult.Refuse;

@@ -18,6 +18,14 @@ namespace Telerik.Charting
             this.GapLength = 0.3;
         }
 
+        /// <summary>The dates of the points, in order.</summary>
+        public List<DateTimePoint> DateTimePoints { get; } = new List<DateTimePoint>();
+
+        /// <summary>The plotted range in ticks, with the room (Extend) added round it.</summary>
+        public DateTimePlotInfo PlotInformation { get; } = new DateTimePlotInfo();
+
+        public DateTime? TickOrigin { get; set; }
+
         public int MaximumTicks { get; set; }
         public bool MaximumTicksFlag { get; set; }
         public DateTime Minimum { get; set; }
@@ -56,6 +64,14 @@ namespace Telerik.Charting
                 max = min.AddDays(1);
             }
             this.actualRange = new ValueRange<DateTime>(min, max);
+            this.DateTimePoints.Clear();
+            foreach (DateTime date in this.dates)
+            {
+                this.DateTimePoints.Add(new DateTimePoint(date));
+            }
+            this.PlotInformation.Min = min.Ticks;
+            this.PlotInformation.Max = max.Ticks;
+            this.PlotInformation.Extend = this.dates.Count > 1 ? (decimal)(max.Ticks - min.Ticks) / (this.dates.Count - 1) : 0;
         }
 
         private double Transform(DateTime date)

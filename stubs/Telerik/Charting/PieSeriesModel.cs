@@ -14,14 +14,22 @@ namespace Telerik.Charting
             set { this.SetValue(RangePropertyKey, value); }
         }
 
+        /// <summary>Room kept round the pie for its labels, on each side.</summary>
+        public RadSize LabelMargin { get; set; }
+
+        /// <summary>The square the pie is drawn in, centred in the rectangle less the room for labels.</summary>
         internal override RadRect ArrangeOverride(RadRect rect)
         {
             this.UpdateAngles();
+            double width = Math.Max(0, rect.Width - 2 * this.LabelMargin.Width);
+            double height = Math.Max(0, rect.Height - 2 * this.LabelMargin.Height);
+            double side = Math.Min(width, height);
+            RadRect slot = new RadRect(rect.X + (rect.Width - side) / 2, rect.Y + (rect.Height - side) / 2, side, side);
             foreach (PieDataPoint point in this.DataPoints)
             {
-                point.Arrange(rect, false);
+                point.Arrange(slot, false);
             }
-            return rect;
+            return slot;
         }
 
         /// <summary>Sets each point's share, start and sweep; negative and empty values count as nothing.</summary>

@@ -29,7 +29,7 @@ namespace Telerik.Charting
 
         public ChartSeriesCombineMode CombineMode
         {
-            get { return this.GetTypedValue<ChartSeriesCombineMode>(CombineModePropertyKey, ChartSeriesCombineMode.None); }
+            get { return this.GetTypedValue<ChartSeriesCombineMode>(CombineModePropertyKey, this.DefaultCombineMode); }
             set { this.SetValue(CombineModePropertyKey, value); }
         }
 
@@ -37,6 +37,11 @@ namespace Telerik.Charting
         {
             get { return this.GetValue(StackGroupKeyPropertyKey); }
             set { this.SetValue(StackGroupKeyPropertyKey, value); }
+        }
+
+        internal virtual ChartSeriesCombineMode DefaultCombineMode
+        {
+            get { return ChartSeriesCombineMode.None; }
         }
 
         internal virtual AxisPlotMode DefaultPlotMode
@@ -60,6 +65,11 @@ namespace Telerik.Charting
                 this.secondAxis = axis;
             }
             this.Invalidate();
+        }
+
+        internal override void SetAxis(AxisModel axis, AxisType type)
+        {
+            this.AttachAxis(axis, type);
         }
 
         public void DetachAxis(AxisModel axis)

@@ -31,7 +31,7 @@ namespace Telerik.Charting
                 group.CombineMode = combinable.CombineMode;
                 group.StackAxis = categoryAxis;
                 group.StackValueAxis = valueAxis;
-                group.CombineIndex = this.combined.Count;
+                group.CombineIndex = IsBarLike(group.SeriesType) ? this.combined.FindAll(c => IsBarLike(c.SeriesType)).Count : 0;
                 this.combined.Add(group);
                 this.valueAxes[group] = valueAxis;
             }
@@ -58,6 +58,12 @@ namespace Telerik.Charting
                     stack.NegativeSum += value;
                 }
             }
+        }
+
+        /// <summary>Bars share their category band with the other bar series; lines and areas keep the whole band.</summary>
+        private static bool IsBarLike(Type seriesType)
+        {
+            return typeof(BarSeriesModel).IsAssignableFrom(seriesType) || typeof(RangeBarSeriesModel).IsAssignableFrom(seriesType);
         }
 
         private static double GetValue(DataPoint point)
@@ -100,7 +106,7 @@ namespace Telerik.Charting
         /// <summary>Stacked points start where the one below ends; clustered and stacked bars share their category band.</summary>
         public void Plot()
         {
-            int count = this.combined.Count;
+            int count = this.combined.FindAll(c => IsBarLike(c.SeriesType)).Count;
             foreach (CombinedSeries group in this.combined)
             {
                 NumericalAxisModel axis = (NumericalAxisModel)group.StackValueAxis;
@@ -140,7 +146,7 @@ namespace Telerik.Charting
                         }
                     }
                 }
-                if (count > 0 && group.Groups.Count > 0 && group.Groups[0].Stacks.Count > 0 && group.Groups[0].Stacks[0].Points.Count > 0)
+                if (IsBarLike(group.SeriesType) && group.Groups.Count > 0 && group.Groups[0].Stacks.Count > 0 && group.Groups[0].Stacks[0].Points.Count > 0)
                 {
                     new CombinedBarSeriesPlotStrategy().Plot(group, count);
                 }

@@ -1,0 +1,118 @@
+// Part of the stand-in for the UI library's chart engine.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Telerik.Charting;
+using Telerik.WinControls.Paint;
+
+namespace Telerik.WinControls.UI
+{
+    /// <summary>The element that hosts the chart views of a chart element: it lays the current view out in its bounds, paints it and passes the chart events on.</summary>
+    public class ChartWrapper : RadElement, IChartViewHost
+    {
+        private readonly RadChartElement chartElement;
+        private readonly ChartViewControllerCollection controllers;
+        private ChartView view;
+
+        public ChartWrapper(RadChartElement chartElement)
+        {
+            this.chartElement = chartElement;
+            this.controllers = new ChartViewControllerCollection(this);
+        }
+
+        public event ChartViewSelectedChangingEventHandler SelectedPointChanging;
+
+        public event ChartViewSelectedChangedEventHandler SelectedPointChanged;
+
+        public RadChartElement ChartElement
+        {
+            get { return this.chartElement; }
+        }
+
+        public ChartView View
+        {
+            get { return this.view; }
+            set
+            {
+                this.view = value;
+                this.Invalidate();
+            }
+        }
+
+        public Control Control
+        {
+            get { return this.ElementTree != null ? this.ElementTree.Control : null; }
+        }
+
+        public ChartViewControllerCollection Controlers
+        {
+            get { return this.controllers; }
+        }
+
+        void IChartViewHost.Invalidate()
+        {
+            this.Invalidate();
+        }
+
+        public void OnLabelFormatting(LabelElement label, ChartViewLabelFormattingEventArgs e)
+        {
+            this.chartElement.OnLabelFormatting(label, e);
+        }
+
+        public void OnCreateRenderer(ChartArea area, ChartViewCreateRendererEventArgs e)
+        {
+            this.chartElement.OnCreateRenderer(area, e);
+        }
+
+        public void OnContextMenuOpening(object sender, ChartViewContextMenuOpeningEventArgs e)
+        {
+            this.chartElement.OnContextMenuOpening(sender, e);
+        }
+
+        public bool DrillDown(DataPoint point)
+        {
+            return this.chartElement.DrillDown(point);
+        }
+
+        internal void OnSelectedPointChanging(ChartViewSelectedPointChangingEventArgs e)
+        {
+            if (this.SelectedPointChanging != null)
+            {
+                this.SelectedPointChanging(this, e);
+            }
+        }
+
+        internal void OnSelectedPointChanged(ChartViewSelectedPointChangedEventArgs e)
+        {
+            if (this.SelectedPointChanged != null)
+            {
+                this.SelectedPointChanged(this, e);
+            }
+        }
+
+        protected override SizeF MeasureOverride(SizeF availableSize)
+        {
+            return new SizeF(float.IsInfinity(availableSize.Width) ? 0 : availableSize.Width, float.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
+        }
+
+        protected override SizeF ArrangeOverride(SizeF finalSize)
+        {
+            if (this.view != null)
+            {
+                this.view.Layout(new RadRect(0, 0, finalSize.Width, finalSize.Height));
+            }
+            return finalSize;
+        }
+
+        protected override void PaintElement(IGraphics graphics, float angle, SizeF scale)
+        {
+            base.PaintElement(graphics, angle, scale);
+            Graphics g = graphics.UnderlayGraphics as Graphics;
+            if (this.view == null || g == null || this.Size.Width <= 0 || this.Size.Height <= 0)
+            {
+                return;
+            }
+            this.view.Draw(g, new RectangleF(0, 0, this.Size.Width, this.Size.Height));
+        }
+    }
+}
