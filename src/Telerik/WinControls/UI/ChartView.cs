@@ -5,13 +5,9 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.Charting;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.RenderOptimization;
 using System.Collections.Generic;
-using Telerik.WinControls.Themes.Telerik;
-using Telerik.WinControls.UI.Primitives;
 using System.Drawing.Drawing2D;
 using System.Security.Permissions;
-using Telerik.WinControls.VirtualKeyboard;
 
 namespace Telerik.WinControls.UI
 {

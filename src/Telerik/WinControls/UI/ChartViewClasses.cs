@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Telerik.WinControls.UI.Design;
 using Telerik.WinControls.UI;
 using Telerik.Charting;
 using Telerik.WinControls.Data;

@@ -1,7 +1,6 @@
 namespace Telerik.WinControls.UI
 {
     using Telerik.Charting;
-    using Telerik.WinControls.Analytics;
     using System.Windows.Forms;
     using System.Drawing;
 

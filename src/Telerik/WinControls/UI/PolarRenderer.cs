@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Telerik.Charting;
-using Telerik.WinControls.UI.Axis3D.DrawParts;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 

@@ -10,8 +10,6 @@ using Telerik.WinControls.Primitives;
 using Telerik.WinControls.Styles;
 using Telerik.WinControls.Layouts;
 using System.Collections;
-using Telerik.WinControls.Themes;
-using Telerik.WinControls.VisualStateManager;
 using Telerik.WinControls.Design;
 using Telerik.WinControls.UI.StateManagers;
 

@@ -49,6 +49,22 @@ namespace Telerik.WinControls.UI
             {
                 item.Parent = this.owner;
             }
+            this.OnAdded(item);
+        }
+
+        /// <summary>An annotation added to an area goes into the area's model too and is attached.</summary>
+        private void OnAdded(UIChartElement item)
+        {
+            ChartAnnotation annotation = item as ChartAnnotation;
+            ChartArea area = this.owner as ChartArea;
+            if (annotation != null && area != null)
+            {
+                area.AreaModel.Annotations.Add(annotation.Model);
+                if (area.View != null || area.Owner != null)
+                {
+                    annotation.Attach(area);
+                }
+            }
         }
 
         public void Insert(int index, UIChartElement item)
@@ -62,6 +78,13 @@ namespace Telerik.WinControls.UI
 
         public bool Remove(UIChartElement item)
         {
+            ChartAnnotation annotation = item as ChartAnnotation;
+            ChartArea area = this.owner as ChartArea;
+            if (annotation != null && area != null)
+            {
+                area.AreaModel.Annotations.Remove(annotation.Model);
+                annotation.Dettach();
+            }
             return this.items.Remove(item);
         }
 
