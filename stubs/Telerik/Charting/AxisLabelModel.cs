@@ -23,6 +23,9 @@ namespace Telerik.Charting
             set { this.content = value; }
         }
 
+        /// <summary>The element that shows this label.</summary>
+        public Telerik.WinControls.UI.AxisLabelElement Element { get; set; }
+
         public double NormalizedPosition
         {
             get { return this.normalizedPosition; }

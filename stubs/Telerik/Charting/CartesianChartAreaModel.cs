@@ -89,6 +89,7 @@ namespace Telerik.Charting
                 }
             }
             this.grid.Arrange(plot, false);
+            this.grid.Update(plot, this.primaryFirstAxis, this.primarySecondAxis);
             return plot;
         }
     }

@@ -7,7 +7,6 @@ namespace Telerik.Charting
         internal IChartView view;
         internal readonly ChartPlotAreaModel plotArea = new ChartPlotAreaModel();
         private readonly ElementCollection<ChartSeriesModel> series;
-        private readonly ElementCollection<ChartAnnotationModel> annotations;
         private int updateCount;
         internal ChartAreaInvalidateFlags invalidateFlags = ChartAreaInvalidateFlags.All;
 
@@ -15,7 +14,6 @@ namespace Telerik.Charting
         {
             this.chartArea = this;
             this.series = new ElementCollection<ChartSeriesModel>(this);
-            this.annotations = new ElementCollection<ChartAnnotationModel>(this);
             this.plotArea.parent = this;
             this.plotArea.chartArea = this;
         }
@@ -43,7 +41,7 @@ namespace Telerik.Charting
 
         public ElementCollection<ChartAnnotationModel> Annotations
         {
-            get { return this.annotations; }
+            get { return this.plotArea.Annotations; }
         }
 
         public bool IsUpdating
@@ -110,7 +108,7 @@ namespace Telerik.Charting
             {
                 model.Arrange(plot, false);
             }
-            foreach (ChartAnnotationModel annotation in this.annotations)
+            foreach (ChartAnnotationModel annotation in this.plotArea.Annotations)
             {
                 annotation.Arrange(plot, false);
             }

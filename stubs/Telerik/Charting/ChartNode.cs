@@ -54,12 +54,13 @@ namespace Telerik.Charting
             get { return this.chartArea != null; }
         }
 
-        public bool Arrange(RadRect rect)
+        public RadRect Arrange(RadRect rect)
         {
             return this.Arrange(rect, true);
         }
 
-        public bool Arrange(RadRect rect, bool shouldRoundLayout)
+        /// <summary>Lays the node out in the rectangle and returns its slot.</summary>
+        public RadRect Arrange(RadRect rect, bool shouldRoundLayout)
         {
             this.layoutSlot = this.ArrangeOverride(rect);
             if (shouldRoundLayout)
@@ -67,7 +68,7 @@ namespace Telerik.Charting
                 this.ApplyLayoutRounding();
             }
             this.isArrangeValid = true;
-            return true;
+            return this.layoutSlot;
         }
 
         internal virtual RadRect ArrangeOverride(RadRect rect)

@@ -7,5 +7,7 @@ namespace Telerik.Charting
         public double NormalizedValue;
         public double NormalizedStart;
         public double NormalizedEnd;
+        public double NormalizedFrom;
+        public double NormalizedTo;
     }
 }

@@ -78,6 +78,7 @@ namespace Telerik.Charting
                 }
             }
             this.grid.Arrange(plot, false);
+            this.grid.Update(this, plot);
             foreach (ChartSeriesModel series in this.Series)
             {
                 foreach (DataPoint point in series.Points)

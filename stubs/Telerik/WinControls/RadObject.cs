@@ -253,7 +253,9 @@ namespace Telerik.WinControls
                 handler(this, e);
             }
 
-            this.OnNotifyPropertyChanged(e.Property.Name);
+            // The event is raised through the args overload: the string overload is what derived
+            // classes override to react to their own plain properties.
+            this.OnNotifyPropertyChanged(new PropertyChangedEventArgs(e.Property.Name));
         }
 
         protected virtual void OnNotifyPropertyChanged(string propertyName)

@@ -1,6 +1,7 @@
 namespace Telerik.WinControls.UI
 {
     using Telerik.Charting;
+    using Telerik.WinControls.Analytics;
     using System.Windows.Forms;
     using System.Drawing;
 

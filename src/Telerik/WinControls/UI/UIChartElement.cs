@@ -1471,10 +1471,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.SmoothingMode;
             }
-            set
-            {
-                this.SmoothingMode = value;
-            }
         }
 
         #endregion
@@ -1486,7 +1482,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderLeftColor;
             }
-            set { }
         }
 
         Color IBoxStyle.LeftShadowColor
@@ -1495,7 +1490,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderLeftShadowColor;
             }
-            set { }
         }
 
         Color IBoxStyle.TopColor
@@ -1504,7 +1498,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderTopColor;
             }
-            set { }
         }
 
         Color IBoxStyle.TopShadowColor
@@ -1513,7 +1506,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderTopShadowColor;
             }
-            set { }
         }
 
         Color IBoxStyle.RightColor
@@ -1522,7 +1514,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderRightColor;
             }
-            set { }
         }
 
         Color IBoxStyle.RightShadowColor
@@ -1531,7 +1522,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderRightShadowColor;
             }
-            set { }
         }
 
         Color IBoxStyle.BottomColor
@@ -1540,7 +1530,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderBottomColor;
             }
-            set { }
         }
 
         Color IBoxStyle.BottomShadowColor
@@ -1549,7 +1538,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderBottomShadowColor;
             }
-            set { }
         }
 
         float IBoxElement.Width
@@ -1558,7 +1546,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderWidth;
             }
-            set { }
         }
 
         float IBoxElement.LeftWidth
@@ -1567,7 +1554,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderLeftWidth;
             }
-            set { }
         }
 
         float IBoxElement.TopWidth
@@ -1576,7 +1562,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderTopWidth;
             }
-            set { }
         }
 
         float IBoxElement.RightWidth
@@ -1585,7 +1570,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderRightWidth;
             }
-            set { }
         }
 
         float IBoxElement.BottomWidth
@@ -1594,7 +1578,6 @@ namespace Telerik.WinControls.UI
             {
                 return this.BorderBottomWidth;
             }
-            set { }
         }
 
         SizeF IBoxElement.Offset

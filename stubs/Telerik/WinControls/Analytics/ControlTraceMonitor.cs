@@ -6,5 +6,9 @@ namespace Telerik.WinControls.Analytics
         public static void TrackAtomicFeature(object control, string feature)
         {
         }
+
+        public static void TrackAtomicFeature(object control, string feature, string value)
+        {
+        }
     }
 }

@@ -4,5 +4,10 @@ namespace Telerik.WinControls.UI
     /// <summary>What a chart controller did with an input: nothing, or a view to draw.</summary>
     public abstract class ActionResult
     {
+        /// <summary>Whether the chart should be drawn again.</summary>
+        public bool ShouldInvalidate { get; set; }
+
+        /// <summary>Whether the host element should be drawn again too.</summary>
+        public bool IsDirtyHost { get; set; }
     }
 }

@@ -11,6 +11,12 @@ namespace Telerik.WinControls.UI
         private AxisLabelModel labelModel;
         private string text;
 
+        public AxisLabelElement()
+        {
+            this.SetDefaultValueOverride(BackColorProperty, Color.Transparent);
+            this.SetDefaultValueOverride(BorderColorProperty, Color.Transparent);
+        }
+
         public AxisLabelModel LabelModel
         {
             get { return this.labelModel; }

@@ -4,7 +4,7 @@ using Telerik.Charting;
 namespace Telerik.WinControls.UI
 {
     /// <summary>Scatter points joined by Bezier curves with two control points each.</summary>
-    public class BezierSeries : ScatterSeries
+    public class BezierSeries : ScatterLineSeries
     {
         public BezierSeries()
         {

@@ -34,7 +34,7 @@ namespace Telerik.WinControls.UI
         public bool DrawVerticalStripes { get; set; } = true;
         public bool DrawHorizontalFills { get; set; } = true;
         public bool DrawVerticalFills { get; set; }
-        public Color AlternatingHorizontalColor { get; set; } = Color.FromArgb(20, Color.Gray);
-        public Color AlternatingVerticalColor { get; set; } = Color.FromArgb(20, Color.Gray);
+        public bool AlternatingHorizontalColor { get; set; } = true;
+        public bool AlternatingVerticalColor { get; set; } = true;
     }
 }

@@ -11,6 +11,7 @@ namespace Telerik.WinControls.UI
         private string categoryMember;
         private CartesianAxis horizontalAxis;
         private CartesianAxis verticalAxis;
+        internal new CartesianArea area;
 
         protected CartesianSeries()
         {
@@ -173,6 +174,7 @@ namespace Telerik.WinControls.UI
         protected override void OnAttached(UIChartElement parent)
         {
             base.OnAttached(parent);
+            this.area = parent as CartesianArea;
             ChartView view = this.area != null ? this.area.Owner : null;
             if (view != null)
             {

@@ -19,5 +19,7 @@ namespace Telerik.WinControls.UI
             get { return (Color)this.GetValue(AlternatingBackColorProperty); }
             set { this.SetValue(AlternatingBackColorProperty, value); }
         }
+
+        public Color AlternatingBackColor2 { get; set; } = Color.FromArgb(20, Color.Gray);
     }
 }

@@ -16,6 +16,6 @@ namespace Telerik.WinControls.UI
         public string Name { get; set; }
         public Color Color { get; set; }
         public float Width { get; set; }
-        public Point Point { get; set; }
+        public PointF Point { get; set; }
     }
 }

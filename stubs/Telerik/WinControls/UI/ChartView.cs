@@ -12,9 +12,9 @@ namespace Telerik.WinControls.UI
         private IChartViewHost owner;
         private ChartArea area;
         private ChartAreaType areaType = ChartAreaType.Cartesian;
-        private ChartPalette palette;
+        private ChartPalette palette = KnownPalette.Metro;
         private Padding margin = new Padding(10);
-        private RectangleF viewport;
+        private ChartViewport viewport;
         private double zoomWidth = 1;
         private double zoomHeight = 1;
         private double plotOriginX;
@@ -95,7 +95,7 @@ namespace Telerik.WinControls.UI
             get { return this.owner != null ? this.owner.Controlers : null; }
         }
 
-        /// <summary>The colours handed to the series (or to the slices of a pie).</summary>
+        /// <summary>The colours handed to the series (or to the slices of a pie); the Metro palette unless set.</summary>
         public ChartPalette Palette
         {
             get { return this.palette; }
@@ -119,7 +119,7 @@ namespace Telerik.WinControls.UI
         }
 
         /// <summary>The rectangle the area is laid out in, in the host element's coordinates.</summary>
-        public RectangleF Viewport
+        public ChartViewport Viewport
         {
             get { return this.viewport; }
         }
@@ -254,7 +254,7 @@ namespace Telerik.WinControls.UI
             {
                 return;
             }
-            this.viewport = new RectangleF((float)rect.X + this.margin.Left, (float)rect.Y + this.margin.Top,
+            this.viewport = new ChartViewport((float)rect.X + this.margin.Left, (float)rect.Y + this.margin.Top,
                 (float)Math.Max(0, rect.Width - this.margin.Horizontal), (float)Math.Max(0, rect.Height - this.margin.Vertical));
             this.area.EnsureSeriesVisualState();
             this.area.AreaModel.view = this;
@@ -354,6 +354,11 @@ namespace Telerik.WinControls.UI
             this.area.AreaModel.view = this;
             this.area.Attach(this);
             this.area.Owner = this;
+            ChartWrapper wrapper = this.owner as ChartWrapper;
+            if (wrapper != null && wrapper.ChartElement.LegendElement != null)
+            {
+                wrapper.ChartElement.LegendElement.Provider = this.area;
+            }
             this.PerformRefresh(this, true);
         }
 

@@ -107,7 +107,7 @@ namespace Telerik.WinControls.UI
 
         protected override DataPointElement CreatePointElement(DataPoint point)
         {
-            return new FunnelPointElement(point);
+            return new FunnelPointElement((FunnelDataPoint)point);
         }
 
         protected internal override void ValidatePoint(DataPoint item)

@@ -5,7 +5,7 @@ using Telerik.Charting;
 namespace Telerik.WinControls.UI
 {
     /// <summary>Points of categories joined by a line.</summary>
-    public abstract class LineSeriesBase : CartesianSeries
+    public abstract class LineSeriesBase : CartesianPointSeries
     {
         private CategoricalSeriesModel model;
 

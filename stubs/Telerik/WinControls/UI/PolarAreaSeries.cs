@@ -10,11 +10,15 @@ namespace Telerik.WinControls.UI
     {
         public Image Image { get; set; }
 
+        public int ImageIndex { get; set; } = -1;
+
+        public string ImageKey { get; set; }
+
         public ImageLayout ImageLayout { get; set; } = ImageLayout.None;
 
         public ContentAlignment ImageAlignment { get; set; } = ContentAlignment.MiddleCenter;
 
-        public double ImageOpacity { get; set; } = 1;
+        public float ImageOpacity { get; set; } = 1;
 
         protected override DataPointElement CreatePointElement(DataPoint point)
         {

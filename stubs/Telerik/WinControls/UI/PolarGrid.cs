@@ -34,7 +34,7 @@ namespace Telerik.WinControls.UI
         public bool DrawRadialStripes { get; set; } = true;
         public bool DrawPolarFills { get; set; }
         public bool DrawRadialFills { get; set; }
-        public Color AlternatingPolarColor { get; set; } = Color.FromArgb(20, Color.Gray);
-        public Color AlternatingRadialColor { get; set; } = Color.FromArgb(20, Color.Gray);
+        public bool AlternatingPolarColor { get; set; } = true;
+        public bool AlternatingRadialColor { get; set; } = true;
     }
 }

@@ -10,7 +10,7 @@ namespace Telerik.WinControls.UI
     public class RadChartElement : LightVisualElement
     {
         private ChartWrapper wrapper;
-        private LightVisualElement titleElement;
+        private ChartTitleElement titleElement;
         private ChartLegendElement legendElement;
         private ChartViewCollection views;
         private int currentViewIndex;
@@ -36,11 +36,13 @@ namespace Telerik.WinControls.UI
         protected override void CreateChildElements()
         {
             base.CreateChildElements();
+            this.SetDefaultValueOverride(DrawFillProperty, true);
+            this.SetDefaultValueOverride(VisualElement.BackColorProperty, Color.White);
             this.wrapper = new ChartWrapper(this);
             this.views = new ChartViewCollection(this.wrapper);
             this.views.AddNew();
             this.wrapper.View = this.views[0];
-            this.titleElement = new LightVisualElement();
+            this.titleElement = new ChartTitleElement();
             this.titleElement.Text = string.Empty;
             this.titleElement.TextAlignment = ContentAlignment.MiddleCenter;
             this.titleElement.Visibility = ElementVisibility.Collapsed;
@@ -50,6 +52,17 @@ namespace Telerik.WinControls.UI
             this.Children.Add(this.legendElement);
             this.Children.Add(this.wrapper);
             this.legendElement.Provider = this.views[0].Area;
+        }
+
+        /// <summary>Sets a value the control's own colours put over the theme's.</summary>
+        public void SetThemeValueOverride(RadProperty property, object value, string state)
+        {
+            this.SetValue(property, value);
+        }
+
+        public void ResetThemeValueOverride(RadProperty property)
+        {
+            this.ResetValue(property, ValueResetFlags.Local);
         }
 
         public ChartWrapper Wrapper
@@ -82,7 +95,7 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        public LightVisualElement TitleElement
+        public ChartTitleElement TitleElement
         {
             get { return this.titleElement; }
         }

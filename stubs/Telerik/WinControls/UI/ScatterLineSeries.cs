@@ -11,6 +11,12 @@ namespace Telerik.WinControls.UI
             this.BorderWidth = 2f;
         }
 
+        public ScatterLineSeries(System.Drawing.SizeF pointSize)
+            : base(pointSize)
+        {
+            this.BorderWidth = 2f;
+        }
+
         public ScatterLineSeries(string xValueMember, string yValueMember)
             : base(xValueMember, yValueMember)
         {

@@ -4,7 +4,7 @@ using Telerik.Charting;
 namespace Telerik.WinControls.UI
 {
     /// <summary>Points placed by an x and a y value on two numerical axes.</summary>
-    public class ScatterSeries : CartesianSeries
+    public class ScatterSeries : CartesianPointSeries
     {
         private ScatterSeriesModel model;
         private string xValueMember;
@@ -12,6 +12,11 @@ namespace Telerik.WinControls.UI
 
         public ScatterSeries()
         {
+        }
+
+        public ScatterSeries(System.Drawing.SizeF pointSize)
+        {
+            this.PointSize = pointSize;
         }
 
         public ScatterSeries(string xValueMember, string yValueMember)

@@ -2,7 +2,7 @@
 namespace Telerik.WinControls.UI.StateManagers
 {
     /// <summary>The state manager factory of chart elements.</summary>
-    public class UIChartElementStateManagerFactory : ItemStateManagerFactoryBase
+    public class UIChartElementStateManagerFactory : ItemStateManagerFactory
     {
     }
 }

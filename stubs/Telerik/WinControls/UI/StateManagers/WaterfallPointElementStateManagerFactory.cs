@@ -2,7 +2,7 @@
 namespace Telerik.WinControls.UI.StateManagers
 {
     /// <summary>The state manager factory of waterfall bars.</summary>
-    public class WaterfallPointElementStateManagerFactory : ItemStateManagerFactoryBase
+    public class WaterfallPointElementStateManagerFactory : ItemStateManagerFactory
     {
     }
 }

@@ -1,0 +1,184 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using Telerik.Charting;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The chart view: the layout its bars, pies and labels rest on, drawn as the dashboards draw them.</summary>
+    public class ChartTests
+    {
+        /// <summary>Draws the chart the way a form paints it, which lays it out.</summary>
+        private static Bitmap Draw(RadChartView chart)
+        {
+            var bitmap = new Bitmap(chart.Width, chart.Height);
+            chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
+            return bitmap;
+        }
+
+        private static RadChartView BarChart(params double[] values)
+        {
+            var chart = new RadChartView { Size = new Size(400, 300) };
+            var series = new BarSeries();
+            for (int i = 0; i < values.Length; i++)
+                series.DataPoints.Add(new CategoricalDataPoint(values[i], "C" + i));
+            chart.Series.Add(series);
+            return chart;
+        }
+
+        [Fact]
+        public void BarsStandInTheirCategoriesWithHeightsFromTheirValues()
+        {
+            using (var chart = BarChart(10, 25, 5))
+            using (Draw(chart))
+            {
+                var points = chart.Series[0].DataPoints.Cast<CategoricalDataPoint>().Select(p => p.LayoutSlot).ToArray();
+                var axis = (LinearAxis)chart.Axes[1];
+                Assert.Equal(0, axis.ActualRange.Minimum);
+                Assert.Equal(25, axis.ActualRange.Maximum);
+                // Heights go with the values against the 0..25 range, from one base line.
+                Assert.Equal(2.5, points[1].Height / points[0].Height, 3);
+                Assert.Equal(0.5, points[2].Height / points[0].Height, 3);
+                Assert.Equal(points[0].Bottom, points[1].Bottom, 3);
+                // The tallest bar reaches the top of the plot, the base line is its bottom.
+                RadRect plot = chart.Area.AreaModel.PlotArea.LayoutSlot;
+                Assert.Equal(plot.Y, points[1].Y, 3);
+                Assert.Equal(plot.Bottom, points[1].Bottom, 3);
+                // Each bar is centred in its third of the plot, under its category label.
+                var labels = chart.Axes[0].Model.Labels;
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Equal(plot.X + plot.Width * (i + 0.5) / 3, points[i].Center.X, 3);
+                    Assert.Equal(labels[i].LayoutSlot.Center.X, points[i].Center.X, 3);
+                    Assert.Equal("C" + i, labels[i].Content);
+                }
+                // Ticks of the value axis every 5, the first at the base line.
+                var ticks = axis.Model.Ticks;
+                Assert.Equal(new double[] { 0, 5, 10, 15, 20, 25 }, ticks.Select(t => t.Value).ToArray());
+                Assert.Equal(plot.Bottom, ticks[0].LayoutSlot.Y, 3);
+            }
+        }
+
+        [Fact]
+        public void NegativeValuesHangFromTheZeroLine()
+        {
+            using (var chart = BarChart(-10, 30))
+            using (Draw(chart))
+            {
+                var axis = (LinearAxis)chart.Axes[1];
+                Assert.True(axis.ActualRange.Minimum <= -10);
+                var down = chart.Series[0].DataPoints[0].LayoutSlot;
+                var up = chart.Series[0].DataPoints[1].LayoutSlot;
+                Assert.Equal(down.Y, up.Bottom, 3);
+                Assert.Equal(3, up.Height / down.Height, 3);
+            }
+        }
+
+        [Fact]
+        public void TwoBarSeriesShareEachCategorySideBySide()
+        {
+            using (var chart = BarChart(10, 20))
+            {
+                var second = new BarSeries();
+                second.DataPoints.Add(new CategoricalDataPoint(5, "C0"));
+                second.DataPoints.Add(new CategoricalDataPoint(20, "C1"));
+                chart.Series.Add(second);
+                using (Draw(chart))
+                {
+                    var a = chart.Series[0].DataPoints[0].LayoutSlot;
+                    var b = chart.Series[1].DataPoints[0].LayoutSlot;
+                    Assert.Equal(a.Width, b.Width, 3);
+                    Assert.Equal(a.Right, b.X, 3);
+                    Assert.Equal(2, a.Height / b.Height, 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void PieSlicesTakeAnglesFromTheirValuesAndLabelsTheirShare()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300), AreaType = ChartAreaType.Pie })
+            {
+                var pie = new PieSeries { ShowLabels = true, LabelFormat = "{0:P2}" };
+                pie.DataPoints.Add(new PieDataPoint(1, "one"));
+                pie.DataPoints.Add(new PieDataPoint(3, "three"));
+                pie.DataPoints.Add(new PieDataPoint(0, "none"));
+                chart.Series.Add(pie);
+                string formatted = null;
+                chart.LabelFormatting += (sender, e) => { if (e.LabelElement.DataPoint == pie.DataPoints[0]) formatted = e.LabelElement.Text; };
+                using (Draw(chart))
+                {
+                    var points = pie.DataPoints.Cast<PieDataPoint>().ToArray();
+                    Assert.Equal(90, points[0].SweepAngle, 6);
+                    Assert.Equal(270, points[1].SweepAngle, 6);
+                    Assert.Equal(0, points[2].SweepAngle, 6);
+                    Assert.Equal(points[0].StartAngle + points[0].SweepAngle, points[1].StartAngle, 6);
+                    Assert.Equal(string.Format(CultureInfo.CurrentCulture, "{0:P2}", 0.25), formatted);
+                    // The pie is a square in the middle of the view, with room left round it for the labels.
+                    RadRect slot = pie.Model.LayoutSlot;
+                    Assert.Equal(slot.Width, slot.Height, 3);
+                    Assert.True(slot.Width < 280);
+                    // The legend lists the slices by their titles.
+                    Assert.Equal(new[] { "one", "three", "none" }, chart.ChartElement.LegendElement.Items.Select(i => i.Title).ToArray());
+                }
+            }
+        }
+
+        [Fact]
+        public void BoundBarSeriesReadsItsTableLikeTheDashboard()
+        {
+            var table = new DataTable("CreateDate");
+            table.Columns.Add("Period");
+            table.Columns.Add("Counter", typeof(long));
+            table.Rows.Add("0-2 weeks", 4L);
+            table.Rows.Add("2-4 weeks", 8L);
+            var set = new DataSet();
+            set.Tables.Add(table);
+            using (var chart = new RadChartView { Size = new Size(400, 300), DataSource = set })
+            {
+                var series = new BarSeries("Counter", "Period") { DataMember = "CreateDate", ShowLabels = true };
+                chart.Series.AddRange(new BarSeries[] { series });
+                set.Dispose();
+                Assert.IsType<CategoricalAxis>(chart.Axes[0]);
+                Assert.IsType<LinearAxis>(chart.Axes[1]);
+                using (Draw(chart))
+                {
+                    var points = series.DataPoints.Cast<CategoricalDataPoint>().ToArray();
+                    Assert.Equal(new object[] { "0-2 weeks", "2-4 weeks" }, points.Select(p => p.Category).ToArray());
+                    Assert.Equal(new double?[] { 4, 8 }, points.Select(p => p.Value).ToArray());
+                    Assert.Equal(2, points[1].LayoutSlot.Height / points[0].LayoutSlot.Height, 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void PaletteColoursTheSlicesInTurn()
+        {
+            using (var chart = new RadChartView { Size = new Size(300, 300), AreaType = ChartAreaType.Pie })
+            {
+                chart.View.Palette = KnownPalette.Summer;
+                var pie = new PieSeries();
+                pie.DataPoints.Add(new PieDataPoint(1));
+                pie.DataPoints.Add(new PieDataPoint(1));
+                chart.Series.Add(pie);
+                using (var bitmap = Draw(chart))
+                {
+                    var elements = pie.Children.Cast<DataPointElement>().ToArray();
+                    Assert.Equal(KnownPalette.Summer.GlobalEntries[0].Fill.ToArgb(), elements[0].BackColor.ToArgb());
+                    Assert.Equal(KnownPalette.Summer.GlobalEntries[1].Fill.ToArgb(), elements[1].BackColor.ToArgb());
+                    // The first slice (from 3 o'clock clockwise) lies below the centre, the second above it.
+                    RadRect slot = pie.Model.LayoutSlot;
+                    var center = slot.Center;
+                    Color below = bitmap.GetPixel((int)center.X, (int)(center.Y + slot.Height / 4));
+                    Color above = bitmap.GetPixel((int)center.X, (int)(center.Y - slot.Height / 4));
+                    Assert.Equal(elements[0].BackColor.ToArgb(), below.ToArgb());
+                    Assert.Equal(elements[1].BackColor.ToArgb(), above.ToArgb());
+                }
+            }
+        }
+    }
+}
