@@ -10,7 +10,7 @@ namespace Telerik.WinControls.UI
     public class RadChartElement : LightVisualElement
     {
         private ChartWrapper wrapper;
-        private ChartTitleElement titleElement;
+        private LightVisualElement titleElement;
         private ChartLegendElement legendElement;
         private ChartViewCollection views;
         private int currentViewIndex;
@@ -42,7 +42,7 @@ namespace Telerik.WinControls.UI
             this.views = new ChartViewCollection(this.wrapper);
             this.views.AddNew();
             this.wrapper.View = this.views[0];
-            this.titleElement = new ChartTitleElement();
+            this.titleElement = new LightVisualElement();
             this.titleElement.Text = string.Empty;
             this.titleElement.TextAlignment = ContentAlignment.MiddleCenter;
             this.titleElement.Visibility = ElementVisibility.Collapsed;
@@ -95,7 +95,7 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        public ChartTitleElement TitleElement
+        public LightVisualElement TitleElement
         {
             get { return this.titleElement; }
         }
