@@ -1,4 +1,4 @@
-using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Operators.ContentStreamOperators;
+using static Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Operators.ContentStreamOperators;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export.ContentElementWriters
 {

@@ -1,0 +1,18 @@
+// Part of the stand-in for the UI library's PDF document model: the "B*" operator.
+using Telerik.Windows.Documents.Fixed.Model.Graphics;
+
+namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Operators.Graphics
+{
+    internal class FillAndStrokePathEvenOdd : FillAndStrokePath
+    {
+        public override string Name
+        {
+            get { return "B*"; }
+        }
+
+        protected override FillRule FillRule
+        {
+            get { return FillRule.EvenOdd; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Part of the stand-in for the UI library's PDF document model: base of the segments.
+namespace Telerik.Windows.Documents.Fixed.Model.Graphics
+{
+    internal abstract class PathSegment
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Part of the stand-in for the UI library's PDF document model: kinds of content elements.
+namespace Telerik.Windows.Documents.Fixed.Model.Internal
+{
+    internal enum ContentElementTypeOld
+    {
+        Glyph,
+        Path,
+        Image,
+        Container,
+        GlyphLayoutBox,
+        TextFragment
+    }
+}
