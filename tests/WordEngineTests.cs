@@ -224,5 +224,31 @@ namespace Tests
             Assert.DoesNotContain("Object reference", bad[1].AdditionalInfo);
             Assert.Empty(MMain.myTSCSearchReplace);
         }
+        [Fact]
+        public void SharePointScan_RetriesThePasswordOnTheDownload()
+        {
+            string site = Path.Combine(dir, "sp", "intranet", "sites", "team");
+            Directory.CreateDirectory(Path.Combine(site, "Docs"));
+            File.WriteAllText(Path.Combine(site, ".web"), "Team");
+            string file = Path.Combine(site, "Docs", "locked.docx");
+            new Aspose.Words.Document(Make()).Save(file, new Aspose.Words.Saving.OoxmlSaveOptions { Password = "pw" });
+            string url = "http://intranet/sites/team/Docs/locked.docx", old = Environment.GetEnvironmentVariable("SHAREPOINT_FOLDER");
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", Path.Combine(dir, "sp"));
+            try
+            {
+                MMain.mainCtx = new Microsoft.SharePoint.Client.ClientContext("http://intranet/sites/team");
+                MMain.PasswordOpen = "pw";
+                new cWordTotal().OpenDocumentScanSharePoint(url, "locked.docx", "http://intranet/sites/team/Docs", new FileInfo(file).Length, false,
+                    "01.01.2020", "01.01.2020", "me", ".docx", "/sites/team/Docs/locked.docx");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", old);
+            }
+
+            Assert.Empty(MMain.myTSCAdditionalInfo);
+            Assert.Equal(3, MMain.myTSCHyperlinks.Count);
+            Assert.All(MMain.myTSCHyperlinks, h => Assert.Equal(url, h.SharePointURL));
+        }
     }
 }

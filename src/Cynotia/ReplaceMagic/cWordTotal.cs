@@ -632,6 +632,7 @@ namespace Cynotia.ReplaceMagic
                                     {
                                         // Every attempt reads the same in-memory copy; nothing is
                                         // downloaded again.
+                                        objMemoryStream.Position = 0;
                                         officeDocument = new Document(objMemoryStream, loadOptions);
                                         DocProtected = false;
                                         usedPassOpen = Conversions.ToString(MMain.CPasswordsImportList[a]);
@@ -655,6 +656,7 @@ namespace Cynotia.ReplaceMagic
                             {
                                 LoadOptions loadOptions = new LoadOptions();
                                 loadOptions.Password = MMain.PasswordOpen;
+                                objMemoryStream.Position = 0;
                                 officeDocument = new Document(objMemoryStream, loadOptions);
                                 DocProtected = false;
                                 usedPassOpen = MMain.PasswordOpen;
@@ -955,6 +957,7 @@ namespace Cynotia.ReplaceMagic
                                     loadOptions.Password = Conversions.ToString(MMain.CPasswordsImportList[a]);
                                     try
                                     {
+                                        objMemoryStream.Position = 0;
                                         officeDocument = new Document(objMemoryStream, loadOptions);
                                         DocProtected = false;
                                         usedPassOpen = Conversions.ToString(MMain.CPasswordsImportList[a]);
@@ -978,6 +981,7 @@ namespace Cynotia.ReplaceMagic
                             {
                                 LoadOptions loadOptions = new LoadOptions();
                                 loadOptions.Password = MMain.PasswordOpen;
+                                objMemoryStream.Position = 0;
                                 officeDocument = new Document(objMemoryStream, loadOptions);
                                 DocProtected = false;
                                 usedPassOpen = MMain.PasswordOpen;
