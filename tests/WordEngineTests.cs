@@ -98,9 +98,9 @@ namespace Tests
         private static void Scan(string path) =>
             new cWordTotal().OpenDocumentScan(path, Path.GetFileName(path), Path.GetDirectoryName(path), new FileInfo(path).Length, false, "01.01.2020", "01.01.2020", "me", Path.GetExtension(path));
 
-        private static void Replace(string path, bool all, bool text = false, bool wholeWord = false, bool backup = false) =>
+        private static void Replace(string path, bool all, bool text = false, bool wholeWord = false, bool backup = false, bool footnote = false, bool regex = false) =>
             new cWordTotal().OpenDocumentReplacement(path, Path.GetFileName(path), Path.GetDirectoryName(path), new FileInfo(path).Length, false,
-                wholeWord, true, false, false, "", all, all, false, all, text, all, all, all, all, false, all, false, false, all, all,
+                wholeWord, true, false, regex, "", all, all, false, all, text, all, all, all, all, footnote, all, false, false, all, all,
                 backup, ".bak", "", true, "me");
 
         /// <summary>The text of each part of a saved document, by part kind.</summary>
@@ -185,6 +185,20 @@ namespace Tests
 
             Assert.Single(MMain.myTSCSearchReplace);
             Assert.Equal(before, File.ReadAllBytes(path));
+        }
+
+        [Fact]
+        public void Replace_LongPathTemplate_KeepsItsFormat()
+        {
+            MMain.LongPathOpen = true;
+            MMain.C = new Collection { @"\bold\b", "new" };
+            string path = Make("sample.dotm");
+            Replace(path, all: false, footnote: true, regex: true);
+
+            var t = Texts(path);
+            Assert.Equal("Footnote new|Endnote new|Header old text", t["footnote"] + "|" + t["endnote"] + "|" + t["header"]);
+            using (var wd = WordprocessingDocument.Open(path, false))
+                Assert.Equal(WordprocessingDocumentType.MacroEnabledTemplate, wd.DocumentType);
         }
 
         [Fact]
