@@ -180,5 +180,41 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void EveryKindOfSeriesIsLaidOutInItsArea()
+        {
+            var kinds = new (ChartAreaType, ChartSeries, DataPoint[])[]
+            {
+                (ChartAreaType.Cartesian, new LineSeries(), new DataPoint[] { new CategoricalDataPoint(3, "a"), new CategoricalDataPoint(7, "b") }),
+                (ChartAreaType.Cartesian, new AreaSeries(), new DataPoint[] { new CategoricalDataPoint(3, "a"), new CategoricalDataPoint(7, "b") }),
+                (ChartAreaType.Cartesian, new SteplineSeries(), new DataPoint[] { new CategoricalDataPoint(3, "a"), new CategoricalDataPoint(7, "b") }),
+                (ChartAreaType.Cartesian, new ScatterLineSeries(), new DataPoint[] { new ScatterDataPoint(1, 2), new ScatterDataPoint(4, 6) }),
+                (ChartAreaType.Cartesian, new RangeSeries(), new DataPoint[] { new RangeDataPoint(5, 2, "a"), new RangeDataPoint(7, 3, "b") }),
+                (ChartAreaType.Cartesian, new HlcSeries(), new DataPoint[] { new HlcDataPoint(5, 2, 3, "a"), new HlcDataPoint(7, 3, 6, "b") }),
+                (ChartAreaType.Cartesian, new WaterfallSeries(), new DataPoint[] { new WaterfallDataPoint(5, false, false, "a"), new WaterfallDataPoint(-2, false, false, "b") }),
+                (ChartAreaType.Polar, new PolarLineSeries(), new DataPoint[] { new PolarDataPoint(3, 0), new PolarDataPoint(5, 90) }),
+                (ChartAreaType.Polar, new RadarLineSeries(), new DataPoint[] { new CategoricalDataPoint(3, "a"), new CategoricalDataPoint(5, "b") }),
+                (ChartAreaType.Funnel, new FunnelSeries(), new DataPoint[] { new FunnelDataPoint(50, "a"), new FunnelDataPoint(20, "b") }),
+                (ChartAreaType.Pie, new DonutSeries(), new DataPoint[] { new PieDataPoint(1), new PieDataPoint(2) }),
+            };
+            foreach (var (areaType, series, points) in kinds)
+            {
+                using (var chart = new RadChartView { Size = new Size(300, 200), AreaType = areaType })
+                {
+                    foreach (var point in points)
+                        series.DataPoints.Add(point);
+                    chart.Series.Add(series);
+                    using (Draw(chart))
+                    {
+                        var area = new RectangleF(0, 0, 300, 200);
+                        foreach (var point in points)
+                            Assert.True(area.Contains((float)point.LayoutSlot.Center.X, (float)point.LayoutSlot.Center.Y), series.GetType().Name);
+                    }
+                    if (!(series is PieSeries))
+                        Assert.NotEqual(points[0].LayoutSlot, points[1].LayoutSlot);
+                }
+            }
+        }
     }
 }

@@ -17,6 +17,15 @@ namespace Telerik.Charting
             bool vertical = this.PlotDirection == AxisPlotDirection.Vertical;
             foreach (CategoricalDataPoint point in this.DataPoints)
             {
+                WaterfallDataPoint step = point as WaterfallDataPoint;
+                if (step != null)
+                {
+                    if (step.categoricalPlot != null && step.numericalPlot != null)
+                    {
+                        point.Arrange(GetBarSlot(plot, vertical, step.categoricalPlot, step.numericalPlot.NormalizedFrom, step.numericalPlot.NormalizedTo), false);
+                    }
+                    continue;
+                }
                 if (point.categoricalPlot == null || point.numericalPlot == null)
                 {
                     continue;

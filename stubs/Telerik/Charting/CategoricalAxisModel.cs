@@ -74,7 +74,7 @@ namespace Telerik.Charting
         }
 
         /// <summary>The share of the axis one category takes, 0 to 1.</summary>
-        public double CalculateRelativeStep(int count)
+        public virtual double CalculateRelativeStep(int count)
         {
             if (count <= 0)
             {
@@ -92,7 +92,7 @@ namespace Telerik.Charting
         }
 
         /// <summary>The place of a category's center on the axis, 0 to 1.</summary>
-        internal double GetCategoryCenter(int index)
+        internal virtual double GetCategoryCenter(int index)
         {
             double step = this.CalculateRelativeStep(this.categories.Count);
             switch (this.PlotMode)

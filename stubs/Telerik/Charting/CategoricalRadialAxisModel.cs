@@ -14,5 +14,16 @@ namespace Telerik.Charting
         {
             get { return true; }
         }
+
+        /// <summary>Round a circle the last category is a step before the first, not on it.</summary>
+        internal override double GetCategoryCenter(int index)
+        {
+            return index * this.CalculateRelativeStep(this.categories.Count);
+        }
+
+        public override double CalculateRelativeStep(int count)
+        {
+            return count <= 0 ? 1 : 1.0 / count;
+        }
     }
 }

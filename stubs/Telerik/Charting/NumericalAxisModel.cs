@@ -68,6 +68,15 @@ namespace Telerik.Charting
             double max = double.NegativeInfinity;
             foreach (DataPoint point in points)
             {
+                WaterfallDataPoint step = point as WaterfallDataPoint;
+                if (step != null)
+                {
+                    double from, to;
+                    GetWaterfallRange(step, out from, out to);
+                    min = Math.Min(min, Math.Min(from, to));
+                    max = Math.Max(max, Math.Max(from, to));
+                    continue;
+                }
                 foreach (double value in this.GetNumbers(point.GetValueForAxis(this)))
                 {
                     min = Math.Min(min, value);
@@ -222,8 +231,64 @@ namespace Telerik.Charting
             return values;
         }
 
+        /// <summary>Where a waterfall step starts and ends: a step from the running total by its value; a total from 0 to the running total; a summary over the steps since the last summary.</summary>
+        internal static void GetWaterfallRange(WaterfallDataPoint point, out double from, out double to)
+        {
+            double running = 0;
+            double summaryStart = 0;
+            from = 0;
+            to = 0;
+            IEnumerable<DataPoint> siblings = point.parent is ChartSeriesModel ? ((ChartSeriesModel)point.parent).Points : new DataPoint[] { point };
+            foreach (DataPoint sibling in siblings)
+            {
+                WaterfallDataPoint step = sibling as WaterfallDataPoint;
+                if (step == null)
+                {
+                    continue;
+                }
+                if (step.IsTotal)
+                {
+                    from = 0;
+                    to = running;
+                }
+                else if (step.IsSummary)
+                {
+                    from = summaryStart;
+                    to = running;
+                    summaryStart = running;
+                }
+                else
+                {
+                    from = running;
+                    to = running + (step.Value ?? 0);
+                    running = to;
+                }
+                if (step == point)
+                {
+                    return;
+                }
+            }
+        }
+
         internal override object CreatePlotInfo(DataPoint point, object value)
         {
+            WaterfallDataPoint waterfall = point as WaterfallDataPoint;
+            if (waterfall != null)
+            {
+                double from, to;
+                GetWaterfallRange(waterfall, out from, out to);
+                NumericalAxisWaterfallPlotInfo info = new NumericalAxisWaterfallPlotInfo();
+                info.Axis = this;
+                info.PlotOriginOffset = this.PlotOrigin;
+                info.NormalizedFrom = this.TransformValue(from);
+                info.NormalizedTo = this.TransformValue(to);
+                info.NormalizedStart = info.NormalizedFrom;
+                info.NormalizedEnd = info.NormalizedTo;
+                info.NormalizedValue = info.NormalizedTo;
+                info.NormalizedLow = Math.Min(info.NormalizedFrom, info.NormalizedTo);
+                info.NormalizedHigh = Math.Max(info.NormalizedFrom, info.NormalizedTo);
+                return info;
+            }
             List<double> numbers = new List<double>(this.GetNumbers(value));
             if (numbers.Count == 0)
             {

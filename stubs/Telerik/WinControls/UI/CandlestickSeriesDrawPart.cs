@@ -19,14 +19,14 @@ namespace Telerik.WinControls.UI
             float close = slot.Y + (float)((1 - point.numericalPlot.RelativeClose) * slot.Height);
             float center = slot.X + slot.Width / 2;
             RectangleF body = new RectangleF(slot.X, Math.Min(open, close), slot.Width, Math.Max(1, Math.Abs(close - open)));
-            using (Pen pen = new Pen(element.BorderColor, 1))
+            using (Pen pen = new Pen(this.Element.BorderColor, 1))
             {
                 g.DrawLine(pen, center, slot.Y, center, body.Y);
                 g.DrawLine(pen, center, body.Bottom, center, slot.Bottom);
                 OhlcDataPoint ohlc = point as OhlcDataPoint;
                 if (ohlc != null && ohlc.IsFalling)
                 {
-                    using (Brush brush = new SolidBrush(element.BackColor))
+                    using (Brush brush = new SolidBrush(this.Element.BackColor))
                     {
                         g.FillRectangle(brush, body);
                     }

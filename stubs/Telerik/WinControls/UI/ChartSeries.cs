@@ -243,8 +243,15 @@ namespace Telerik.WinControls.UI
             return string.Format("{0} {1}", this.Name, point.Label);
         }
 
+        /// <summary>The series takes the fill and stroke of its palette entry; kinds that colour their points add that.</summary>
         protected virtual void OnApplyPalette()
         {
+            PaletteEntry entry = this.Palette;
+            if (entry != null)
+            {
+                this.SetValue(BackColorProperty, entry.Fill);
+                this.SetValue(BorderColorProperty, entry.Stroke);
+            }
         }
 
         internal void ApplyPaletteInternal()
@@ -295,7 +302,7 @@ namespace Telerik.WinControls.UI
 
         internal virtual void OnDataPointRemoved(DataPoint point)
         {
-            if (point.Element != null)
+            if (point.Element != null && this.IsAttached)
             {
                 point.Element.Dettach();
             }

@@ -239,26 +239,25 @@ namespace Telerik.WinControls.UI
         public void Layout(bool invalidate)
         {
             this.layoutValid = false;
-            this.Layout(new RadRect(this.viewport.X - this.margin.Left, this.viewport.Y - this.margin.Top,
-                this.viewport.Width + this.margin.Horizontal, this.viewport.Height + this.margin.Vertical));
+            this.Layout(new RadRect(this.viewport.X, this.viewport.Y, this.viewport.Width, this.viewport.Height));
             if (invalidate && this.owner != null)
             {
                 this.owner.Invalidate();
             }
         }
 
-        /// <summary>Lays the area out in the given rectangle less the view's margin (the viewport); the models take the host's coordinates.</summary>
+        /// <summary>Lays the area out in the given rectangle (the viewport, in the host's coordinates) less the view's margin.</summary>
         public void Layout(RadRect rect)
         {
             if (this.suspendRefresh > 0)
             {
                 return;
             }
-            this.viewport = new ChartViewport((float)rect.X + this.margin.Left, (float)rect.Y + this.margin.Top,
-                (float)Math.Max(0, rect.Width - this.margin.Horizontal), (float)Math.Max(0, rect.Height - this.margin.Vertical));
+            this.viewport = new ChartViewport((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
             this.area.EnsureSeriesVisualState();
             this.area.AreaModel.view = this;
-            this.area.AreaModel.Arrange(new RadRect(this.viewport.X, this.viewport.Y, this.viewport.Width, this.viewport.Height), false);
+            this.area.AreaModel.Arrange(new RadRect(rect.X + this.margin.Left, rect.Y + this.margin.Top,
+                Math.Max(0, rect.Width - this.margin.Horizontal), Math.Max(0, rect.Height - this.margin.Vertical)), false);
             this.layoutValid = true;
         }
 
@@ -298,8 +297,7 @@ namespace Telerik.WinControls.UI
         public void Draw(Graphics graphics, RectangleF bounds)
         {
             RadRect rect = new RadRect(bounds.X, bounds.Y, bounds.Width, bounds.Height);
-            if (!this.IsLayoutValid || this.viewport.Width != Math.Max(0, bounds.Width - this.margin.Horizontal)
-                || this.viewport.Height != Math.Max(0, bounds.Height - this.margin.Vertical))
+            if (!this.IsLayoutValid || this.viewport.Width != bounds.Width || this.viewport.Height != bounds.Height)
             {
                 this.Layout(rect);
             }

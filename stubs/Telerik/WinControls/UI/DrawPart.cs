@@ -26,15 +26,15 @@ namespace Telerik.WinControls.UI
             get { return this.renderer; }
         }
 
-        /// <summary>How far the surface is moved against the host's coordinates the models are laid out in (none when drawing on the host).</summary>
+        /// <summary>Where the viewport starts on the surface (the host draws its views from their own origin).</summary>
         public virtual float ViewportOffsetX
         {
-            get { return 0; }
+            get { return this.element.View != null ? this.element.View.Viewport.X : 0; }
         }
 
         public virtual float ViewportOffsetY
         {
-            get { return 0; }
+            get { return this.element.View != null ? this.element.View.Viewport.Y : 0; }
         }
 
         /// <summary>The layout origin shifted by the pan of the view.</summary>

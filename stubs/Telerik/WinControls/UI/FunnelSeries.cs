@@ -95,6 +95,22 @@ namespace Telerik.WinControls.UI
             return this.View != null && this.View.Palette != null ? this.View.Palette.GetEntry(this.Family, index) : null;
         }
 
+        /// <summary>Each segment takes the palette entry at its place.</summary>
+        protected override void OnApplyPalette()
+        {
+            base.OnApplyPalette();
+            int index = 0;
+            foreach (UIChartElement element in this.Children)
+            {
+                PaletteEntry entry = this.GetFunnelSegmentColors(index++);
+                if (entry != null)
+                {
+                    element.SetValue(BackColorProperty, entry.Fill);
+                    element.SetValue(BorderColorProperty, entry.Stroke);
+                }
+            }
+        }
+
         protected override DataPoint CreateDefaultDataPoint()
         {
             return new FunnelDataPoint();

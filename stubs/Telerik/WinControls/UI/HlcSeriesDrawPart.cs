@@ -33,7 +33,7 @@ namespace Telerik.WinControls.UI
         {
             float center = slot.X + slot.Width / 2;
             float close = slot.Y + (float)point.numericalPlot.PhysicalClose;
-            using (Pen pen = new Pen(element.BorderColor, 1))
+            using (Pen pen = new Pen(this.Element.BorderColor, 1))
             {
                 g.DrawLine(pen, center, slot.Y, center, slot.Bottom);
                 g.DrawLine(pen, center, close, slot.Right, close);

@@ -16,7 +16,7 @@ namespace Telerik.WinControls.UI
         {
             base.DrawPoint(g, element, point, slot);
             float open = slot.Y + (float)((1 - point.numericalPlot.RelativeOpen) * slot.Height);
-            using (Pen pen = new Pen(element.BorderColor, 1))
+            using (Pen pen = new Pen(this.Element.BorderColor, 1))
             {
                 g.DrawLine(pen, slot.X, open, slot.X + slot.Width / 2, open);
             }

@@ -41,8 +41,9 @@ namespace Telerik.WinControls.UI
                 lows.Reverse();
                 band.AddLines(lows.ToArray());
                 band.CloseFigure();
-                new FillPrimitiveImpl(this.Element, null).PaintFill(graphics, band, band.GetBounds());
-                new BorderPrimitiveImpl(this.Element, null).PaintBorder(graphics, null, band, band.GetBounds());
+                UIChartElement look = this.Element.Children.Count > 0 ? this.Element.Children[0] : this.Element;
+                new FillPrimitiveImpl(look, null).PaintFill(graphics, band, band.GetBounds());
+                new BorderPrimitiveImpl(look, null).PaintBorder(graphics, null, band, band.GetBounds());
             }
         }
     }
