@@ -37,9 +37,16 @@ namespace Aspose.Words
             var info = new FileFormatInfo();
             if (data.Length >= 8 && BitConverter.ToUInt64(data, 0) == 0xE11AB1A1E011CFD0UL)
             {
-                // A compound file: a Word 97-2003 document, or an encrypted OOXML package whose
-                // directory holds an "EncryptionInfo" stream (names are UTF-16).
-                info.IsEncrypted = IndexOf(data, Encoding.Unicode.GetBytes("EncryptionInfo")) >= 0;
+                // A compound file: a Word 97-2003 document, or an encrypted OOXML package (it holds
+                // an "EncryptionInfo" stream).
+                try
+                {
+                    using (var root = OpenMcdf.RootStorage.Open(new MemoryStream(data)))
+                        info.IsEncrypted = root.TryGetEntryInfo("EncryptionInfo", out _);
+                }
+                catch (Exception)
+                {
+                }
                 info.LoadFormat = info.IsEncrypted ? LoadFormat.Docx : LoadFormat.Doc;
             }
             else if (data.Length >= 4 && data[0] == 'P' && data[1] == 'K')
@@ -67,17 +74,6 @@ namespace Aspose.Words
                 info.LoadFormat = LoadFormat.Rtf;
             }
             return info;
-        }
-
-        private static int IndexOf(byte[] data, byte[] what)
-        {
-            for (int i = 0; i + what.Length <= data.Length; i++)
-            {
-                int j = 0;
-                while (j < what.Length && data[i + j] == what[j]) j++;
-                if (j == what.Length) return i;
-            }
-            return -1;
         }
     }
 

@@ -259,7 +259,8 @@ namespace Aspose.Words.Fields
         {
             var spans = new List<FieldSpan>();
             var open = new List<FieldSpan>();
-            foreach (OpenXmlElement e in story.Root.Descendants())
+            // The fallback copy of alternate content (e.g. of a text box) is not counted twice.
+            foreach (OpenXmlElement e in story.Root.Descendants().Where(x => !x.Ancestors<AlternateContentFallback>().Any()))
             {
                 if (e is W.Hyperlink h) spans.Add(new FieldSpan { Part = story.Part, Hyperlink = h });
                 else if (e is W.SimpleField sf) spans.Add(new FieldSpan { Part = story.Part, Simple = sf });
