@@ -138,7 +138,7 @@ namespace Tests
             table.Rows.Add("2-4 weeks", 8L);
             var set = new DataSet();
             set.Tables.Add(table);
-            using (var chart = new RadChartView { Size = new Size(400, 300), DataSource = set })
+            using (var chart = new RadChartView { Size = new Size(400, 300), AreaDesign = new CartesianArea(), DataSource = set })
             {
                 var series = new BarSeries("Counter", "Period") { DataMember = "CreateDate", ShowLabels = true };
                 chart.Series.AddRange(new BarSeries[] { series });
