@@ -19,6 +19,8 @@ namespace Tests
     {
         private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "word-" + Guid.NewGuid().ToString("N"));
+        private readonly string spFolder = Environment.GetEnvironmentVariable("SHAREPOINT_FOLDER");
+        private const string Site = "http://intranet/sites/team";
 
         public WordEngineTests()
         {
@@ -39,6 +41,7 @@ namespace Tests
         {
             foreach (var kv in saved)
                 kv.Key.SetValue(null, kv.Value);
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", spFolder);
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
@@ -238,31 +241,48 @@ namespace Tests
             Assert.DoesNotContain("Object reference", bad[1].AdditionalInfo);
             Assert.Empty(MMain.myTSCSearchReplace);
         }
+        /// <summary>The library folder of a SharePoint site kept in the temp folder; MMain's context opens the site.</summary>
+        private string Library()
+        {
+            string lib = Path.Combine(dir, "sp", "intranet", "sites", "team", "Docs");
+            Directory.CreateDirectory(lib);
+            File.WriteAllText(Path.Combine(lib, "..", ".web"), "Team");
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", Path.Combine(dir, "sp"));
+            MMain.mainCtx = new Microsoft.SharePoint.Client.ClientContext(Site);
+            return lib;
+        }
+
         [Fact]
         public void SharePointScan_RetriesThePasswordOnTheDownload()
         {
-            string site = Path.Combine(dir, "sp", "intranet", "sites", "team");
-            Directory.CreateDirectory(Path.Combine(site, "Docs"));
-            File.WriteAllText(Path.Combine(site, ".web"), "Team");
-            string file = Path.Combine(site, "Docs", "locked.docx");
+            string file = Path.Combine(Library(), "locked.docx");
             new Aspose.Words.Document(Make()).Save(file, new Aspose.Words.Saving.OoxmlSaveOptions { Password = "pw" });
-            string url = "http://intranet/sites/team/Docs/locked.docx", old = Environment.GetEnvironmentVariable("SHAREPOINT_FOLDER");
-            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", Path.Combine(dir, "sp"));
-            try
-            {
-                MMain.mainCtx = new Microsoft.SharePoint.Client.ClientContext("http://intranet/sites/team");
-                MMain.PasswordOpen = "pw";
-                new cWordTotal().OpenDocumentScanSharePoint(url, "locked.docx", "http://intranet/sites/team/Docs", new FileInfo(file).Length, false,
-                    "01.01.2020", "01.01.2020", "me", ".docx", "/sites/team/Docs/locked.docx");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", old);
-            }
+            MMain.PasswordOpen = "pw";
+            string url = Site + "/Docs/locked.docx";
+            new cWordTotal().OpenDocumentScanSharePoint(url, "locked.docx", Site + "/Docs", new FileInfo(file).Length, false,
+                "01.01.2020", "01.01.2020", "me", ".docx", "/sites/team/Docs/locked.docx");
 
             Assert.Empty(MMain.myTSCAdditionalInfo);
             Assert.Equal(3, MMain.myTSCHyperlinks.Count);
             Assert.All(MMain.myTSCHyperlinks, h => Assert.Equal(url, h.SharePointURL));
+        }
+
+        [Fact]
+        public void SharePointReplace_FileCheckedOutByAnother_KeepsItsApproval()
+        {
+            string lib = Library();
+            File.Copy(Make(), Path.Combine(lib, "a.docx"));
+            File.WriteAllLines(Path.Combine(lib, ".library"), new[] { "*\tEnableModeration\ttrue", "a.docx\tCheckedOutBy\tcarol" });
+            var row = new SharePointTests.Row { EnableModeration = true, fileref = "/sites/team/Docs/a.docx", CheckedOutUserID = "carol" };
+
+            Assert.False(new cWordTotal().OpenDocumentReplacementSharePoint(Site + "/Docs/a.docx", "a.docx", Site + "/Docs", 100, false, false, true, false, false, "",
+                true, false, false, false, true, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "me", row.fileref, row));
+
+            var item = new Microsoft.SharePoint.Client.ClientContext(Site).Web.GetFileByServerRelativePath(Microsoft.SharePoint.Client.ResourcePath.FromDecodedUrl(row.fileref)).ListItemAllFields;
+            item.Context.Load(item);
+            item.Context.ExecuteQuery();
+            Assert.Equal(0, item["_ModerationStatus"]);
+            Assert.Contains("carol", MMain.myTSCAdditionalInfo.Single().AdditionalInfo);
         }
     }
 }

@@ -1101,6 +1101,7 @@ namespace Cynotia.ReplaceMagic
                                 string msg = Conversions.ToString(Operators.AddObject(Operators.AddObject("Document checked-out by ",
                                 Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "CheckedOutUserID", new object[] { }, null, null, null)), " and cannot be changed!"));
                                 MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), msg, strOwner);
+                                try { if (Conversions.ToInteger(fileItem["_ModerationStatus"]) != intModerationStatus) { fileItem["_ModerationStatus"] = intModerationStatus.ToString(); fileItem.Update(); ctx.ExecuteQuery(); } } catch (Exception) { }
                                 // IsDocumentDirty is an instance field, so it is cleared on this
                                 // early exit to keep it in line with the false return.
                                 IsDocumentDirty = false;
@@ -1138,6 +1139,7 @@ namespace Cynotia.ReplaceMagic
                     string msg = Conversions.ToString(Operators.AddObject(Operators.AddObject("Document checked-out by ",
                         Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "CheckedOutUserID", new object[] { }, null, null, null)), " and cannot be changed!"));
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), msg, strOwner);
+                    try { if (Conversions.ToInteger(fileItem["_ModerationStatus"]) != intModerationStatus) { fileItem["_ModerationStatus"] = intModerationStatus.ToString(); fileItem.Update(); ctx.ExecuteQuery(); } } catch (Exception) { }
                     IsDocumentDirty = false;
                     MMain.ClearThread(gActiveDocument, path);
                     return false;
