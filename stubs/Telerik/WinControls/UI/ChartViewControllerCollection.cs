@@ -17,5 +17,22 @@ namespace Telerik.WinControls.UI
         {
             get { return this.owner; }
         }
+
+        protected override void InsertItem(int index, ChartViewController item)
+        {
+            base.InsertItem(index, item);
+            ChartWrapper wrapper = this.owner as ChartWrapper;
+            if (wrapper != null && wrapper.View != null)
+            {
+                item.ControllerAdded(wrapper.View);
+            }
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            ChartViewController item = this[index];
+            base.RemoveItem(index);
+            item.ControllerRemoved();
+        }
     }
 }

@@ -90,6 +90,66 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>Hands a mouse notice to the controllers in turn (until one stops the others) and repaints when one asks.</summary>
+        private void Route(Func<ChartViewController, ActionResult> action)
+        {
+            bool invalidate = false;
+            foreach (ChartViewController controller in this.controllers)
+            {
+                ActionResult result = action(controller);
+                invalidate |= result != null && result.ShouldInvalidate;
+                if (!controller.ProcessNext)
+                {
+                    break;
+                }
+            }
+            if (invalidate)
+            {
+                this.Invalidate();
+            }
+        }
+
+        /// <summary>The mouse position in the wrapper's own coordinates, where the views are laid out.</summary>
+        private MouseEventArgs ToLocal(MouseEventArgs e)
+        {
+            Point origin = this.LocationToControl();
+            return new MouseEventArgs(e.Button, e.Clicks, e.X - origin.X, e.Y - origin.Y, e.Delta);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            MouseEventArgs local = this.ToLocal(e);
+            this.Route(c => c.OnMouseDown(local));
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            MouseEventArgs local = this.ToLocal(e);
+            this.Route(c => c.OnMouseMove(local));
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            MouseEventArgs local = this.ToLocal(e);
+            this.Route(c => c.OnMouseUp(local));
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            MouseEventArgs local = this.ToLocal(e);
+            this.Route(c => c.OnMouseWheel(local));
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            this.Route(c => c.OnMouseLeave(e));
+        }
+
         protected override SizeF MeasureOverride(SizeF availableSize)
         {
             return new SizeF(float.IsInfinity(availableSize.Width) ? 0 : availableSize.Width, float.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
@@ -113,6 +173,14 @@ namespace Telerik.WinControls.UI
                 return;
             }
             this.view.Draw(g, new RectangleF(0, 0, this.Size.Width, this.Size.Height));
+            foreach (ChartViewController controller in this.controllers)
+            {
+                ViewResult result = controller.OnDraw(EventArgs.Empty) as ViewResult;
+                if (result != null && result.View != null)
+                {
+                    result.View.Render(g);
+                }
+            }
         }
     }
 }
