@@ -61,7 +61,7 @@ namespace Tests
                 var m = wd.AddMainDocumentPart();
                 var web = m.AddHyperlinkRelationship(U("http://old.example.com/page"), true);
                 var shortLink = m.AddHyperlinkRelationship(U("x.htm"), true);
-                var ole = m.AddExternalRelationship("http://schemas.openxmlformats.org/officeDocument/2006/relationships/oleObject", U(@"C:\old\sheet.xlsx"));
+                var ole = m.AddExternalRelationship("http://schemas.openxmlformats.org/officeDocument/2006/relationships/oleObject", U("file:///C:/old/sheet.xlsx!Sheet1!R1C1"));
                 var img = m.AddExternalRelationship("http://schemas.openxmlformats.org/officeDocument/2006/relationships/image", U(@"C:\old\pic.png"));
                 var header = m.AddNewPart<HeaderPart>();
                 header.Header = new W.Header(new W.Paragraph(R("Header old text")));

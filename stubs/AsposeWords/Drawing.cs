@@ -55,12 +55,14 @@ namespace Aspose.Words.Drawing
         private readonly O.OleObject ole;
         internal OleFormat(OpenXmlPart part, O.OleObject ole) { this.part = part; this.ole = ole; }
 
-        /// <summary>The linked source ("" for an embedded object).</summary>
+        /// <summary>The linked source file ("" for an embedded object); the item after "!" (e.g. a range) is kept apart.</summary>
         public string SourceFullName
         {
-            get => ole.Type?.Value == O.OleValues.Link ? Link.Target(part, ole.Id?.Value) ?? "" : "";
-            set => Link.Retarget(part, ole.Id.Value, value);
+            get => Target.Split('!')[0];
+            set => Link.Retarget(part, ole.Id.Value, value + Target.Substring(Target.Split('!')[0].Length));
         }
+
+        private string Target => ole.Type?.Value == O.OleValues.Link ? Link.Target(part, ole.Id?.Value) ?? "" : "";
     }
 
     public class ImageData

@@ -270,13 +270,13 @@ namespace Aspose.Words
         internal static Uri ToUri(string value) => Uri.TryCreate(value ?? "", UriKind.Relative, out Uri u) ? u : new Uri(value, UriKind.RelativeOrAbsolute);
 
         /// <summary>The target of the part's external or hyperlink relationship id, null when there is none.
-        /// A file:/// target of a linked object, picture or template is given as a plain path.</summary>
+        /// A file:/// target of a linked object, picture or template is given as a plain (Windows) path.</summary>
         internal static string Target(OpenXmlPart part, string id)
         {
             if (string.IsNullOrEmpty(id)) return null;
             ReferenceRelationship r = part.ExternalRelationships.Cast<ReferenceRelationship>().Concat(part.HyperlinkRelationships).FirstOrDefault(x => x.Id == id);
             string s = r?.Uri.OriginalString;
-            return s != null && !(r is HyperlinkRelationship) && s.StartsWith("file:///", StringComparison.OrdinalIgnoreCase) ? Uri.UnescapeDataString(s.Substring(8)) : s;
+            return s != null && !(r is HyperlinkRelationship) && s.StartsWith("file:///", StringComparison.OrdinalIgnoreCase) ? Uri.UnescapeDataString(s.Substring(8)).Replace('/', '\\') : s;
         }
 
         /// <summary>Points the relationship id at a new target, keeping its id and type.</summary>
