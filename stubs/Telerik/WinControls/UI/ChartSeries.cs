@@ -360,6 +360,25 @@ namespace Telerik.WinControls.UI
             return new RadSize(width, height);
         }
 
+        /// <summary>The element of the point under a location (in the chart's coordinates), or null.</summary>
+        public DataPointElement GetElement(Point location)
+        {
+            DataPoint point = this.HitTest(location.X, location.Y);
+            if (point == null || !this.dataPoints.Contains(point))
+            {
+                foreach (DataPoint candidate in this.dataPoints)
+                {
+                    RectangleF slot = candidate.LayoutSlot.ToRectangleF();
+                    if (slot.Width > 0 && slot.Height > 0 && slot.Contains(location))
+                    {
+                        point = candidate;
+                        break;
+                    }
+                }
+            }
+            return point != null && this.dataPoints.Contains(point) ? point.Element : null;
+        }
+
         public DataPoint HitTest(int x, int y)
         {
             return this.area != null && this.area.Renderer != null ? this.area.Renderer.HitTest(x, y) : null;

@@ -69,6 +69,11 @@ namespace Telerik.WinControls.UI
             this.chartElement.OnContextMenuOpening(sender, e);
         }
 
+        public void OnContextMenuOpening(ChartViewContextMenuOpeningEventArgs e)
+        {
+            this.chartElement.OnContextMenuOpening(this, e);
+        }
+
         public bool DrillDown(DataPoint point)
         {
             return this.chartElement.DrillDown(point);

@@ -1,6 +1,7 @@
 // Part of the stand-in for the UI library's chart engine.
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using Telerik.Charting;
 
 namespace Telerik.WinControls.UI
@@ -58,6 +59,35 @@ namespace Telerik.WinControls.UI
         }
 
         public float HeightAspectRatio { get; set; } = 1f;
+
+        internal virtual void OnMouseEnter(MouseEventArgs e)
+        {
+            this.SetValue(IsMouseOverProperty, true);
+            this.BuildVisualState();
+        }
+
+        internal virtual void OnMouseLeave(MouseEventArgs e)
+        {
+            this.SetValue(IsMouseOverProperty, false);
+            this.SetValue(IsMouseDownProperty, false);
+            this.BuildVisualState();
+        }
+
+        internal virtual void OnMouseMove(MouseEventArgs e)
+        {
+        }
+
+        internal virtual void OnMouseDown(MouseEventArgs e)
+        {
+            this.SetValue(IsMouseDownProperty, true);
+            this.BuildVisualState();
+        }
+
+        internal virtual void OnMouseUp(MouseEventArgs e)
+        {
+            this.SetValue(IsMouseDownProperty, false);
+            this.BuildVisualState();
+        }
 
         protected virtual LabelElement CreateLabelElement(DataPointElement point)
         {

@@ -10,21 +10,40 @@ namespace Telerik.WinControls.UI
     public class RadContextMenu : Component
     {
         private readonly List<RadItem> items = new List<RadItem>();
+        private readonly ContextMenuStrip dropDown = new ContextMenuStrip();
 
         public List<RadItem> Items
         {
             get { return this.items; }
         }
 
+        /// <summary>The drop-down the menu shows in.</summary>
+        public ContextMenuStrip DropDown
+        {
+            get { return this.dropDown; }
+        }
+
+        /// <summary>Shows the items at a screen position; choosing one clicks it.</summary>
+        public void Show(Point screenLocation)
+        {
+            this.Fill();
+            this.dropDown.Show(screenLocation);
+        }
+
         public void Show(Control control, Point location)
         {
-            ContextMenuStrip strip = new ContextMenuStrip();
+            this.Fill();
+            this.dropDown.Show(control, location);
+        }
+
+        private void Fill()
+        {
+            this.dropDown.Items.Clear();
             foreach (RadItem item in this.items)
             {
                 RadItem source = item;
-                strip.Items.Add(item.Text, null, (sender, e) => source.CallDoClick(e));
+                this.dropDown.Items.Add(item.Text, null, (sender, e) => source.CallDoClick(e));
             }
-            strip.Show(control, location);
         }
     }
 }
