@@ -213,10 +213,14 @@ namespace Tests
 
             Scan(path);
             Assert.Equal("Document password protected", MMain.myTSCAdditionalInfo.Single().AdditionalInfo);
-            MMain.PasswordOpen = "pw";
+            // Open passwords stand at the odd places of the imported list.
+            MMain.MultiplePasswords = true;
+            MMain.CPasswordsImportList = new Collection { "wrong", "unprotect", "pw", "unprotect" };
             Replace(path, all: true);
 
             Assert.Equal(0xD0, File.ReadAllBytes(path)[0]);
+            MMain.MultiplePasswords = false;
+            MMain.PasswordOpen = "pw";
             Scan(path);
             Assert.Equal("http://new.example.com/page", MMain.myTSCHyperlinks.First().Hyperlink);
         }
