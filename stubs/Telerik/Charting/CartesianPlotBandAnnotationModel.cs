@@ -2,37 +2,9 @@
 namespace Telerik.Charting
 {
     /// <summary>A band across the plot between two values of one axis.</summary>
-    public class CartesianPlotBandAnnotationModel : SingleAxisAnnotationModel
+    public class CartesianPlotBandAnnotationModel : PlotBandAnnotationModel
     {
-        internal static readonly int FromPropertyKey = PropertyKeys.Register(typeof(CartesianPlotBandAnnotationModel), "From", ChartAreaInvalidateFlags.InvalidateAnnotations);
-        internal static readonly int ToPropertyKey = PropertyKeys.Register(typeof(CartesianPlotBandAnnotationModel), "To", ChartAreaInvalidateFlags.InvalidateAnnotations);
-        internal AxisPlotInfo fromPlot;
-        internal AxisPlotInfo toPlot;
         internal RadRect rect;
-
-        public object From
-        {
-            get { return this.GetValue(FromPropertyKey); }
-            set { this.SetValue(FromPropertyKey, value); }
-        }
-
-        public object To
-        {
-            get { return this.GetValue(ToPropertyKey); }
-            set { this.SetValue(ToPropertyKey, value); }
-        }
-
-        public override bool IsUpdated
-        {
-            get { return this.fromPlot != null && this.toPlot != null; }
-        }
-
-        protected override void UpdateCore()
-        {
-            AxisModel axis = this.Axis;
-            this.fromPlot = axis != null && this.From != null ? axis.CreatePlotInfo(null, this.From) as AxisPlotInfo : null;
-            this.toPlot = axis != null && this.To != null ? axis.CreatePlotInfo(null, this.To) as AxisPlotInfo : null;
-        }
 
         protected override RadRect ArrangeCore(RadRect rect)
         {

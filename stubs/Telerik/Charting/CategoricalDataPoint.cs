@@ -58,33 +58,11 @@ namespace Telerik.Charting
             return this.Category;
         }
 
-        internal override void SetValueFromAxis(AxisModel axis, object value)
+        internal override void SetNumericalPlot(AxisPlotInfo plot)
         {
-            if (axis is NumericalAxisModel)
-            {
-                this.numericalPlot = value as NumericalAxisPlotInfo;
-                this.isInNumericalRange = this.numericalPlot != null;
-                this.isPositive = this.numericalPlot == null || this.numericalPlot.NormalizedValue >= this.numericalPlot.PlotOriginOffset;
-            }
-            else
-            {
-                this.categoricalPlot = value as CategoricalAxisPlotInfo;
-                this.isInCategoricalRange = this.categoricalPlot != null;
-            }
-        }
-
-        internal override void SetNotInRange(AxisModel axis)
-        {
-            if (axis is NumericalAxisModel)
-            {
-                this.numericalPlot = null;
-                this.isInNumericalRange = false;
-            }
-            else
-            {
-                this.categoricalPlot = null;
-                this.isInCategoricalRange = false;
-            }
+            this.numericalPlot = plot as NumericalAxisPlotInfo;
+            this.isInNumericalRange = this.numericalPlot != null;
+            this.isPositive = this.numericalPlot == null || this.numericalPlot.NormalizedValue >= this.numericalPlot.PlotOriginOffset;
         }
 
         internal override void OnPropertyChanged(RadPropertyEventArgs e)

@@ -23,5 +23,28 @@ namespace Telerik.Charting
         {
             return this.Category;
         }
+
+        /// <summary>A place on a numerical axis goes to the value plot, any other to the category band.</summary>
+        internal override void SetValueFromAxis(AxisModel axis, object value)
+        {
+            if (axis is NumericalAxisModel)
+            {
+                this.SetNumericalPlot(value as AxisPlotInfo);
+            }
+            else
+            {
+                this.categoricalPlot = value as CategoricalAxisPlotInfo;
+                this.isInCategoricalRange = this.categoricalPlot != null;
+            }
+        }
+
+        internal override void SetNotInRange(AxisModel axis)
+        {
+            this.SetValueFromAxis(axis, null);
+        }
+
+        internal virtual void SetNumericalPlot(AxisPlotInfo plot)
+        {
+        }
     }
 }

@@ -59,32 +59,10 @@ namespace Telerik.Charting
             return this.Category;
         }
 
-        internal override void SetValueFromAxis(AxisModel axis, object value)
+        internal override void SetNumericalPlot(AxisPlotInfo plot)
         {
-            if (axis is NumericalAxisModel)
-            {
-                this.numericalPlot = value as NumericalAxisOhlcPlotInfo;
-                this.isInNumericalRange = this.numericalPlot != null;
-            }
-            else
-            {
-                this.categoricalPlot = value as CategoricalAxisPlotInfo;
-                this.isInCategoricalRange = this.categoricalPlot != null;
-            }
-        }
-
-        internal override void SetNotInRange(AxisModel axis)
-        {
-            if (axis is NumericalAxisModel)
-            {
-                this.numericalPlot = null;
-                this.isInNumericalRange = false;
-            }
-            else
-            {
-                this.categoricalPlot = null;
-                this.isInCategoricalRange = false;
-            }
+            this.numericalPlot = plot as NumericalAxisOhlcPlotInfo;
+            this.isInNumericalRange = this.numericalPlot != null;
         }
     }
 }
