@@ -176,19 +176,22 @@ namespace Telerik.WinControls.UI
             base.OnAttached(parent);
             this.area = parent as CartesianArea;
             ChartView view = this.area != null ? this.area.Owner : null;
-            if (view != null)
+            if (view == null)
             {
-                CartesianArea cartesian = this.area as CartesianArea;
-                bool horizontalArea = cartesian != null && cartesian.Orientation == System.Windows.Forms.Orientation.Horizontal;
-                this.RegisterHorizontalAxis(view);
-                this.RegisterVerticalAxis(view);
-                if (horizontalArea && this.horizontalAxis != null && this.verticalAxis != null && this.horizontalAxis.AxisType == AxisType.First)
-                {
-                    CartesianAxis swap = this.horizontalAxis;
-                    this.horizontalAxis = this.verticalAxis;
-                    this.verticalAxis = swap;
-                }
+                return;
             }
+            // In a horizontal area the categories run up the vertical axis and the values along the horizontal one.
+            if (this.area.Orientation == System.Windows.Forms.Orientation.Horizontal && this.horizontalAxis == null && this.verticalAxis == null && this.area.firstAxis == null)
+            {
+                CartesianAxis categories = (CartesianAxis)this.area.GetDefaultFirstAxis();
+                CartesianAxis values = (CartesianAxis)this.area.GetDefaultSecondAxis();
+                categories.AxisType = AxisType.Second;
+                values.AxisType = AxisType.First;
+                this.horizontalAxis = values;
+                this.verticalAxis = categories;
+            }
+            this.RegisterHorizontalAxis(view);
+            this.RegisterVerticalAxis(view);
         }
     }
 }
