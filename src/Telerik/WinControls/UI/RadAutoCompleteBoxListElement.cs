@@ -4,7 +4,6 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls;
-using Telerik.WinControls.UI.StreamSerialization;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
