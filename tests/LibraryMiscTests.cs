@@ -1,7 +1,9 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Barcode.Symbology;
+using Telerik.WinControls.UI.Data;
 using Xunit;
 
 namespace Tests
@@ -30,6 +32,53 @@ namespace Tests
             list.AutoCompleteMode = AutoCompleteMode.Append;
             list.PatternText = "be";
             Assert.Equal(new[] { "Berlin", "Bern" }, list.FilteredItems.Select(i => i.Text));
+        }
+    
+        private static DataTable People()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Age", typeof(int));
+            table.Rows.Add("Ann", 34);
+            table.Rows.Add("Al 50%", 20);
+            table.Rows.Add("Bob", 41);
+            table.Rows.Add("Carl", 19);
+            return table;
+        }
+
+        [Fact]
+        public void DataFilterBuildsItsExpressionFromDescriptorsAndFiltersTheTable()
+        {
+            var table = People();
+            using (var filter = new RadDataFilter { SortFieldNames = true })
+            {
+                filter.PropertyDisplayNameNeeded += (s, e) => e.DisplayName = e.PropertyName == "Age" ? "Years" : e.PropertyName;
+                filter.DataSource = table;
+                Assert.Equal(new[] { "Name", "Years" }, filter.Descriptors.Select(d => d.DisplayName));
+                filter.FilterDescriptors.Add(new FilterDescriptor("Name", FilterOperator.StartsWith, "A"));
+                var either = new CompositeFilterDescriptor { LogicalOperator = FilterLogicalOperator.Or };
+                either.FilterDescriptors.Add(new FilterDescriptor("Age", FilterOperator.IsGreaterThan, 30));
+                either.FilterDescriptors.Add(new FilterDescriptor("Name", FilterOperator.Contains, "50%"));
+                filter.FilterDescriptors.Add(either);
+                Assert.Equal("[Name] LIKE 'A%' AND ([Age] > 30 OR [Name] LIKE '%50[%]%')", filter.Expression);
+                Assert.Equal("Years IsGreaterThan 30", filter.Nodes[0].Nodes[1].Nodes[0].Text);
+                filter.ApplyFilter();
+                Assert.Equal(new[] { "Ann", "Al 50%" }, table.DefaultView.Cast<DataRowView>().Select(r => (string)r["Name"]));
+            }
+        }
+
+        [Fact]
+        public void DataFilterReadsAnExpressionBackWithAndBeforeOr()
+        {
+            using (var filter = new RadDataFilter())
+            {
+                filter.Expression = "[Name] = 'O''Neil' OR [Age] >= 18 AND [Name] NOT LIKE '%x%' OR [Name] IS NULL";
+                Assert.Equal(FilterLogicalOperator.Or, filter.FilterDescriptors.LogicalOperator);
+                var both = (CompositeFilterDescriptor)filter.FilterDescriptors[1];
+                Assert.Equal(FilterOperator.NotContains, both.FilterDescriptors[1].Operator);
+                Assert.Equal("[Name] = 'O''Neil' OR ([Age] >= 18 AND [Name] NOT LIKE '%x%') OR [Name] IS NULL", filter.Expression);
+                Assert.Throws<System.FormatException>(() => filter.Expression = "[Age] ~ 3");
+            }
         }
     }
 }
