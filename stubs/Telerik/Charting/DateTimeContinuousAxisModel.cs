@@ -82,6 +82,16 @@ namespace Telerik.Charting
             return span <= 0 ? 0.5 : offset + inner * (date - this.actualRange.minimum).Ticks / span;
         }
 
+        /// <summary>Dates show as short dates unless a label format is given.</summary>
+        internal override object FormatLabelContent(object value)
+        {
+            if (string.IsNullOrEmpty(this.LabelFormat) && value is DateTime)
+            {
+                return ((DateTime)value).ToShortDateString();
+            }
+            return base.FormatLabelContent(value);
+        }
+
         internal override IList<KeyValuePair<double, object>> GetTickValues()
         {
             List<KeyValuePair<double, object>> values = new List<KeyValuePair<double, object>>();

@@ -18,10 +18,12 @@ namespace Telerik.Charting
             return rect.Bottom - this.NormalizedValue * rect.Height;
         }
 
-        /// <summary>The value's place as an angle of a radial axis, in degrees.</summary>
+        /// <summary>The value's place as a drawing angle of a radial axis (degrees clockwise from 3 o'clock, after the area's start angle).</summary>
         public double ConvertToAngle()
         {
-            return this.NormalizedValue * 360;
+            PolarChartAreaModel area = this.Axis != null ? this.Axis.chartArea as PolarChartAreaModel : null;
+            double angle = this.NormalizedValue * 360;
+            return area != null ? area.NormalizeAngle(angle) : angle;
         }
 
         public static NumericalAxisPlotInfo Create(AxisModel axis, double plotOriginOffset, double normalizedValue)

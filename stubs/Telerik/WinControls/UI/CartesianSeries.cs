@@ -55,6 +55,10 @@ namespace Telerik.WinControls.UI
             set
             {
                 this.horizontalAxis = value;
+                if (value != null)
+                {
+                    value.AxisType = AxisType.First;
+                }
                 this.AttachAxisModel(value, AxisType.First);
             }
         }
@@ -65,6 +69,10 @@ namespace Telerik.WinControls.UI
             set
             {
                 this.verticalAxis = value;
+                if (value != null)
+                {
+                    value.AxisType = AxisType.Second;
+                }
                 this.AttachAxisModel(value, AxisType.Second);
             }
         }
