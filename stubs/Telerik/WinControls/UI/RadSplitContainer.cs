@@ -30,6 +30,8 @@ namespace Telerik.WinControls.UI
 
         private List<SplitPanel> VisiblePanels => Controls.OfType<SplitPanel>().Where(p => p.Visible).ToList();
 
+        public List<SplitPanel> SplitPanels => Controls.OfType<SplitPanel>().ToList();
+
         private int Along(Size size) => orientation == Orientation.Vertical ? size.Width : size.Height;
 
         private float Along(SizeF size) => orientation == Orientation.Vertical ? size.Width : size.Height;
