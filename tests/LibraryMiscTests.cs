@@ -1,9 +1,11 @@
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Barcode.Symbology;
 using Telerik.WinControls.UI.Data;
+using Telerik.WinControls.UI.Docking;
 using Xunit;
 
 namespace Tests
@@ -78,6 +80,43 @@ namespace Tests
                 Assert.Equal(FilterOperator.NotContains, both.FilterDescriptors[1].Operator);
                 Assert.Equal("[Name] = 'O''Neil' OR ([Age] >= 18 AND [Name] NOT LIKE '%x%') OR [Name] IS NULL", filter.Expression);
                 Assert.Throws<System.FormatException>(() => filter.Expression = "[Age] ~ 3");
+            }
+        }
+    
+        private static Point Middle(Rectangle r) => new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+
+        [Fact]
+        public void DragDropServiceDocksAWindowAtTheGuideUnderTheDropPoint()
+        {
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(40, 40, 800, 600) })
+            {
+                var dock = new RadDock { Dock = DockStyle.Fill };
+                form.Controls.Add(dock);
+                var tool = new ToolWindow("Tools");
+                dock.DockWindow(tool, DockPosition.Left);
+                dock.AddDocument(new DocumentWindow("Report"));
+                form.Show();
+                Application.DoEvents();
+                var service = dock.GetService<DragDropService>(ServiceConstraints.NotWorking);
+                service.DragDropBehavior = DragDropBehavior.Manual;
+
+                service.Start(tool, tool.PointToScreen(new Point(20, 20)));
+                Assert.IsType<FloatingWindow>(tool.FindForm());
+                service.PerformDrag(Middle(service.GetDockingGuideBounds(DockingGuidesPosition.Right)));
+                Assert.Equal(DockPosition.Right, service.HitTestResult.DockPosition);
+                service.Stop(true);
+                Assert.Same(form, tool.FindForm());
+                Assert.Equal(DockStyle.Right, tool.DockTabStrip.Dock);
+                Assert.Empty(dock.FloatingWindows);
+
+                // Over the document area the centre guide's middle tabs the window among the documents.
+                service.Start(tool, tool.PointToScreen(new Point(20, 20)));
+                service.PerformDrag(dock.PointToScreen(new Point(200, 300)));
+                Assert.Same(dock.MainDocumentContainer.TabStrip, service.DropAnchor);
+                service.PerformDrag(Middle(service.GetDockingGuideBounds(DockingGuidesPosition.Center)));
+                Assert.Equal(DockPosition.Fill, service.HitTestResult.DockPosition);
+                service.Stop(true);
+                Assert.Same(dock.MainDocumentContainer.TabStrip, tool.DockTabStrip);
             }
         }
     }
