@@ -119,5 +119,27 @@ namespace Tests
                 Assert.Same(dock.MainDocumentContainer.TabStrip, tool.DockTabStrip);
             }
         }
+    
+        [Fact]
+        public void NextDocumentCommandTakesCtrlF6AndCyclesTheDocuments()
+        {
+            using (var dock = new RadDock())
+            {
+                var first = new DocumentWindow("One");
+                var second = new DocumentWindow("Two");
+                dock.AddDocument(first);
+                dock.AddDocument(second);
+                var command = new NextDocumentCommand();
+                Assert.True(command.IsShortcut(Keys.Control, Keys.F6));
+                Assert.True(command.IsPartialShortcut(Keys.Control));
+                Assert.False(command.IsShortcut(Keys.Shift, Keys.F6));
+                Assert.False(command.CanExecute("not a dock"));
+                command.Execute(dock);
+                Assert.Same(first, dock.MainDocumentContainer.TabStrip.ActiveWindow);
+                command.Execute(dock);
+                Assert.Same(second, dock.MainDocumentContainer.TabStrip.ActiveWindow);
+                Assert.Throws<System.ArgumentNullException>(() => command.Execute("not a dock"));
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Part of the stand-in for the UI library: a split panel that holds dock windows as tabs (one shown at a time, a row of
 // tab buttons to switch); dragging a tab or the caption starts the dock's drag-and-drop service.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,6 +23,9 @@ namespace Telerik.WinControls.UI.Docking
 
         public bool Collapsed { get; set; }
 
+        /// <summary>The windows in the order of their tabs.</summary>
+        public List<DockWindow> Windows => tabs.Controls.Cast<Control>().Select(t => (DockWindow)t.Tag).ToList();
+
         public DockWindow ActiveWindow
         {
             get { return activeWindow; }
@@ -29,6 +33,7 @@ namespace Telerik.WinControls.UI.Docking
             {
                 activeWindow = value;
                 foreach (var window in this.GetChildControls<DockWindow>()) window.Visible = window == value;
+                if (value is DocumentWindow && DockManager != null) DockManager.DocumentManager.ActiveDocument = (DocumentWindow)value;
                 OnActiveWindowChanged();
             }
         }

@@ -1,5 +1,6 @@
 // Part of the stand-in for the UI library: the documents of a dock and which one is active.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Telerik.WinControls.UI.Docking
 {
@@ -12,8 +13,10 @@ namespace Telerik.WinControls.UI.Docking
             this.dockManager = dockManager;
         }
 
-        public List<DocumentWindow> DocumentArray => dockManager.GetChildControls<DocumentWindow>(true);
+        /// <summary>The documents, strip by strip in the order of their tabs.</summary>
+        public List<DocumentWindow> DocumentArray => dockManager.GetChildControls<DocumentTabStrip>(true).SelectMany(s => s.Windows.OfType<DocumentWindow>()).ToList();
 
+        /// <summary>The document last made active.</summary>
         public DocumentWindow ActiveDocument { get; set; }
 
         /// <summary>Activates the document after the active one (the first after the last).</summary>

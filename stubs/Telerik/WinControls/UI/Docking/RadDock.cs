@@ -24,6 +24,16 @@ namespace Telerik.WinControls.UI.Docking
             services.Add(new RedockService { DockManager = this });
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                services.ForEach(s => s.Dispose());
+                FloatingWindows.ToList().ForEach(f => f.Dispose());
+            }
+            base.Dispose(disposing);
+        }
+
         public DockingGuidesTemplate DockingGuidesTemplate { get; } = new DockingGuidesTemplate();
 
         public DocumentManager DocumentManager { get; }
