@@ -79,6 +79,14 @@ namespace Tests
                 var both = (CompositeFilterDescriptor)filter.FilterDescriptors[1];
                 Assert.Equal(FilterOperator.NotContains, both.FilterDescriptors[1].Operator);
                 Assert.Equal("[Name] = 'O''Neil' OR ([Age] >= 18 AND [Name] NOT LIKE '%x%') OR [Name] IS NULL", filter.Expression);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+                filter.SaveXML(file);
+                using (var copy = new RadDataFilter())
+                {
+                    copy.LoadXML(file);
+                    Assert.Equal(filter.Expression, copy.Expression);
+                }
+                System.IO.File.Delete(file);
                 Assert.Throws<System.FormatException>(() => filter.Expression = "[Age] ~ 3");
             }
         }
