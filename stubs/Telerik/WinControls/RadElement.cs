@@ -430,6 +430,38 @@ namespace Telerik.WinControls
             }
         }
 
+        /// <summary>
+        /// Maps this element's own coordinates to the control's: each element up the tree adds its place, offset, turn and scale as it is painted.
+        /// </summary>
+        public RadMatrix TotalTransform
+        {
+            get
+            {
+                RadMatrix total = RadMatrix.Identity;
+                for (RadElement element = this; element != null; element = element.Parent)
+                {
+                    RadMatrix own = RadMatrix.Identity;
+                    SizeF scale = element.ScaleTransform;
+                    own.Scale(scale.Width, scale.Height);
+                    if (element.AngleTransform != 0f)
+                    {
+                        own.RotateAt(element.AngleTransform, new PointF(element.Bounds.Width / 2f, element.Bounds.Height / 2f));
+                    }
+
+                    own.Translate(element.Bounds.X + element.PositionOffset.Width, element.Bounds.Y + element.PositionOffset.Height);
+                    total = Then(total, own);
+                }
+
+                return total;
+            }
+        }
+
+        private static RadMatrix Then(RadMatrix first, RadMatrix second)
+        {
+            second.Multiply(first);
+            return second;
+        }
+
         public Point LocationToControl()
         {
             int x = 0;
@@ -499,6 +531,22 @@ namespace Telerik.WinControls
             }
 
             return null;
+        }
+
+        public IEnumerable<RadElement> GetChildren(ChildrenListOptions options)
+        {
+            IEnumerable<RadElement> children = this.Children.Cast<RadElement>();
+            switch (options)
+            {
+                case ChildrenListOptions.ZOrdered:
+                    return children.OrderBy(c => c.ZIndex).ToList();
+                case ChildrenListOptions.ReverseOrder:
+                    return children.Reverse().ToList();
+                case ChildrenListOptions.IncludeOnlyVisible:
+                    return children.Where(c => c.Visibility == ElementVisibility.Visible).ToList();
+                default:
+                    return children.ToList();
+            }
         }
 
         public IEnumerable<RadElement> GetChildren(bool visibleOnly)

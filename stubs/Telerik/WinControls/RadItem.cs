@@ -21,7 +21,7 @@ namespace Telerik.WinControls
             set { this.SetValue(TextProperty, value); }
         }
 
-        public string ToolTipText
+        public virtual string ToolTipText
         {
             get { return (string)this.GetValue(ToolTipTextProperty); }
             set { this.SetValue(ToolTipTextProperty, value); }

@@ -58,6 +58,12 @@ namespace Telerik.WinControls
                 return this.ResetValue(property, ValueResetFlags.Local);
             }
 
+            RadPropertyMetadata metadata = property.GetMetadata(this);
+            if (metadata != null && metadata.CoerceValueCallback != null)
+            {
+                value = metadata.CoerceValueCallback(this, value);
+            }
+
             return this.SetValueCore(entry, null, value, ValueSource.Local);
         }
 

@@ -27,6 +27,9 @@ namespace Telerik.WinControls
         /// <summary>Called on every object whose value of the property changes.</summary>
         public PropertyChangedCallback PropertyChangedCallback { get; set; }
 
+        /// <summary>Called with each value set locally; its result is the value stored.</summary>
+        public CoerceValueCallback CoerceValueCallback { get; set; }
+
         public object DefaultValue { get; set; }
 
         public ElementPropertyOptions Options { get; set; }

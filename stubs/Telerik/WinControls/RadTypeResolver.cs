@@ -21,6 +21,12 @@ namespace Telerik.WinControls
             return this.GetTypeByName(typeName, false);
         }
 
+        /// <summary>As GetTypeByName(typeName, throwOnError), the name compared as written.</summary>
+        public Type GetTypeByName(string typeName, bool throwOnError, bool ignoreCase)
+        {
+            return this.GetTypeByName(typeName, throwOnError);
+        }
+
         public Type GetTypeByName(string typeName, bool throwOnError)
         {
             Type type = Type.GetType(typeName, false);

@@ -16,5 +16,8 @@ namespace Telerik.WinControls
         public RoutedEvent RoutedEvent { get; set; }
 
         public bool Canceled { get; set; }
+
+        /// <summary>The object that raised the event first.</summary>
+        public object Source { get; set; }
     }
 }

@@ -14,6 +14,8 @@ namespace Telerik.WinControls.UI
     using Telerik.WinControls.UI.Diagrams.Primitives;
     using Point = Telerik.Windows.Diagrams.Core.Point;
     using Size = System.Drawing.Size;
+    using Image = System.Drawing.Image;
+    using Rectangle = System.Drawing.Rectangle;
     using SelectionMode = Telerik.Windows.Diagrams.Core.SelectionMode;
 
     /// <summary>

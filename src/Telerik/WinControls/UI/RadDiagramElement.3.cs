@@ -13,9 +13,9 @@ using Telerik.WinControls.UI.Diagrams.Primitives;
 using FrameworkElement = Telerik.WinControls.UI.Diagrams.FrameworkElement;
 using Point = Telerik.Windows.Diagrams.Core.Point;
 using Size = Telerik.Windows.Diagrams.Core.Size;
+using Image = System.Drawing.Image;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Primitives;
-using Orientation = Telerik.WinControls.UI.Orientation;
 
 
 namespace Telerik.WinControls.UI

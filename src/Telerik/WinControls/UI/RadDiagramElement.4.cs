@@ -6,7 +6,6 @@ using Telerik.Windows.Diagrams.Core;
 
 namespace Telerik.WinControls.UI
 {
-    [ToolboxItem(false)]
     public partial class RadDiagramElement : LightVisualElement, ISupportContainerGenerator<RadDiagramItem>, IGraphInternal, IGraph, ISerializable, ISupportManipulation
     {
         public event RoutedEventHandler Deserialized;

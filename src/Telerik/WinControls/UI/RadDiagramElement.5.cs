@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.RenderGraph.Core;
 using Telerik.WinControls.UI.Diagrams;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.Windows.Diagrams.Core.Management;
-using Telerik.Windows.Diagrams.Core.Serialization;
 using ImageQuality = Telerik.WinControls.UI.Diagrams.ImageQuality;
-using Rotation = Telerik.WinControls.UI.Diagrams.Rotation;
 
 namespace Telerik.WinControls.UI
 {

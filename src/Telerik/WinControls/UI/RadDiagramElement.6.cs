@@ -10,6 +10,7 @@ using Telerik.Windows.Diagrams.Core;
 using Point = Telerik.Windows.Diagrams.Core.Point;
 using SelectionMode = Telerik.Windows.Diagrams.Core.SelectionMode;
 using Size = System.Drawing.Size;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Telerik.WinControls.UI
 {
@@ -606,7 +607,6 @@ namespace Telerik.WinControls.UI
             set { this.SetValue(RadDiagramElement.RectSelectionModeProperty, value); }
         }
 
-        private IContainerGenerator<RadDiagramItem> containerGenerator;
         public IContainerGenerator<RadDiagramItem> ContainerGenerator { get { return containerGenerator; } }
 
         public IUndoRedoService UndoRedoService

@@ -1,15 +1,10 @@
 using System.Windows.Forms;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.Design;
-using Telerik.WinControls.Diagram.Events;
 using Telerik.WinControls.Diagram.Input;
 using Telerik.WinControls.UI.Diagrams;
 using Microsoft.VisualBasic;
 using Telerik.WinControls.UI.Diagrams.Classes;
-using Telerik.WinControls.UI.Diagrams.Commands;
-using Telerik.WinControls.UI.Diagrams.Strategies;
-using Telerik.WinControls.Keyboard;
 using Point = Telerik.Windows.Diagrams.Core.Point;
 
 namespace Telerik.WinControls.UI

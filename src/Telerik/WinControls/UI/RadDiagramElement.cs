@@ -6,14 +6,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.Windows.Zip;
 using Telerik.WinControls.Diagram.Bridge;
-using Telerik.WinControls.Diagram.Extensions;
 using Telerik.WinControls.Diagram.Input;
-using Telerik.WinControls.Diagram.Primitives;
-using Telerik.WinControls.Diagram.Serialization;
-using Telerik.WinControls.Diagram.Themes;
-using Telerik.WinControls.Themes.Design;
 using Telerik.WinControls.UI.Diagrams;
 using Telerik.WinControls.UI.Diagrams.Primitives;
 
@@ -306,7 +300,6 @@ namespace Telerik.WinControls.UI
         private bool isItemsCollectionChanged;
         private bool isLoaded;
         private bool isItemSelected;
-        private Telerik.Windows.Diagrams.Core.SelectionMode selectionMode;
         private bool isScrollbarValueChanging;
         private bool suppressScrollBarValueChanged;
         private Telerik.WinControls.UI.Diagrams.ScrollBarVisibility horizontalScrollbarVisibility;
@@ -314,7 +307,6 @@ namespace Telerik.WinControls.UI
         private bool isZoomProcessingInProgress;
         private bool isPanProcessingInProgress;
         private bool suppressViewportUpdate;
-        private Telerik.Windows.Diagrams.Core.Rect viewport;
         private bool connectorActivating;
         private bool shouldFit;
         private Telerik.Windows.Diagrams.Core.Thickness asyncFitMargin;
@@ -335,14 +327,12 @@ namespace Telerik.WinControls.UI
         private AlignmentAdorner alignmentAdorner;
         private Telerik.Windows.Diagrams.Core.DiagramItemCollection items;
         private DiagramInputBehavior inputBehavior;
-        private Telerik.Windows.Diagrams.Core.DiagramMetadata metadata;
         private DiagramSurface itemsHost;
         private Telerik.WinControls.UI.Diagrams.Rectangle rectangleSelectionVisual;
         private ManipulationAdorner manipulationAdorner;
         private DrawingAdorner drawingAdorner;
         private ConnectionManipulationAdorner connectionManipulationAdorner;
         private GroupsAdorner groupsAdorner;
-        private RadDiagramSettingsPane settingsPane;
         private bool isSettingsPanelEnabled;
         private ItemInformationAdorner itemInformationAdorner;
         internal Telerik.WinControls.UI.Diagrams.Panel mainPanel;
@@ -352,11 +342,8 @@ namespace Telerik.WinControls.UI
         internal Telerik.Windows.Diagrams.Core.Point lastMouseDownPoint;
         internal Telerik.Windows.Diagrams.Core.Point lastMouseMovePoint;
         private readonly DiagramDataLayer dataLayer;
-        private Telerik.Windows.Diagrams.Core.ShapeCollection readonlyShapes;
-        private Telerik.Windows.Diagrams.Core.ConnectionCollection readonlyConnections;
         private LayoutTransformation currentLayoutTransformation;
         internal Telerik.Windows.Diagrams.Core.IConnector activeConnector;
-        internal RadDiagramSettingsPanelManager settingsPanelManager;
         private RadButtonElement additionalContent;
         private Telerik.WinControls.UI.Diagrams.Panel scrollPanel;
         private Telerik.Windows.Diagrams.Core.Point curPos;

@@ -6,14 +6,14 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.WinControls.UI.Diagrams.Background;
 using Telerik.WinControls.Elements;
 using System.Drawing;
-using Telerik.WinControls.UI.Diagrams.Utilities;
+using Matrix = System.Drawing.Drawing2D.Matrix;
+using Image = System.Drawing.Image;
+using PathGeometry = Telerik.WinControls.UI.Diagrams.MissingTypes.PathGeometry;
 using System.Drawing.Drawing2D;
 using Telerik.WinControls.UI.Diagrams;
 using System.ComponentModel;
-using Telerik.WinControls.Shapes;
 using System.Windows.Forms;
 using Point = Telerik.Windows.Diagrams.Core.Point;
 

@@ -4,9 +4,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Diagrams;
-using Telerik.WinControls.UI.Diagrams.Utilities;
-using Telerik.WinControls.Base.Drawing;
-using Telerik.WinControls.Shapes;
 using Telerik.WinControls.UI.Diagrams.MissingTypes;
 using Telerik.WinControls.Elements;
 

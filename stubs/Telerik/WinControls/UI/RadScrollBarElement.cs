@@ -6,5 +6,53 @@ namespace Telerik.WinControls.UI
     {
         public const int VerticalScrollBarWidth = 16;
         public const int HorizontalScrollBarHeight = 16;
+
+        private int value;
+
+        public event System.EventHandler ValueChanged;
+
+        public ScrollType ScrollType { get; set; }
+
+        public int Minimum { get; set; }
+
+        public int Maximum { get; set; } = 100;
+
+        public int SmallChange { get; set; } = 1;
+
+        public int LargeChange { get; set; } = 10;
+
+        public int Value
+        {
+            get
+            {
+                return this.value;
+            }
+
+            set
+            {
+                if (this.ClampValue)
+                {
+                    value = System.Math.Max(this.Minimum, System.Math.Min(System.Math.Max(this.Minimum, this.Maximum - this.LargeChange + 1), value));
+                }
+
+                if (this.value != value)
+                {
+                    int oldValue = this.value;
+                    this.value = value;
+                    if (this.ValueChanged != null)
+                    {
+                        this.ValueChanged(this, new System.Windows.Forms.ScrollEventArgs(System.Windows.Forms.ScrollEventType.ThumbPosition, oldValue, value));
+                    }
+                }
+            }
+        }
+
+        /// <summary>Whether a value set is kept in the range from Minimum to Maximum less LargeChange plus one.</summary>
+        public bool ClampValue { get; set; }
+
+        protected override System.Drawing.SizeF MeasureOverride(System.Drawing.SizeF availableSize)
+        {
+            return this.ScrollType == ScrollType.Vertical ? new System.Drawing.SizeF(VerticalScrollBarWidth, 0) : new System.Drawing.SizeF(0, HorizontalScrollBarHeight);
+        }
     }
 }

@@ -206,7 +206,7 @@ namespace Telerik.WinControls.UI.Diagrams
 			}
 		}
 
-		protected override bool IsInVisibleClipBounds(Rectangle clipRectangle)
+		protected override bool IsInVisibleClipBounds(System.Drawing.Rectangle clipRectangle)
 		{
 			return true;
 		}

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Drawing;
 using Telerik.Windows.Diagrams.Core;
 using System.Collections.Generic;
+using Point = Telerik.Windows.Diagrams.Core.Point;
 
 namespace Telerik.WinControls.UI.Diagrams {
     public static class CommonExtensions {

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Telerik.Windows.Diagrams.Core;
-using Telerik.WinControls.UI.Diagrams.Tool;
+
 
 namespace Telerik.WinControls.UI.Diagrams
 {

@@ -5,10 +5,10 @@ namespace Telerik.WinControls.UI.Diagrams
 	using System.Drawing;
 	using System.Windows.Forms;
 	using Telerik.WinControls;
+	using Telerik.WinControls.Paint;
 	using PointF = System.Drawing.PointF;
 	using SizeF = System.Drawing.SizeF;
 	using Point = System.Drawing.Point;
-	using Rectangle = System.Drawing.Rectangle;
 	using Size = System.Drawing.Size;
 	using Color = System.Drawing.Color;
 	using Font = System.Drawing.Font;
@@ -316,7 +316,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		/// <summary>
 		/// Always true, so clip-based culling never skips this element.
 		/// </summary>
-		protected override bool IsInVisibleClipBounds(Rectangle clipRectangle)
+		protected override bool IsInVisibleClipBounds(System.Drawing.Rectangle clipRectangle)
 		{
 			return true;
 		}
@@ -362,7 +362,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
 			if (this.Background != null)
 			{
-				g.FillRectangle(this.Background, new Rectangle(Point.Empty, this.Bounds.Size));
+				g.FillRectangle(this.Background, new System.Drawing.Rectangle(Point.Empty, this.Bounds.Size));
 			}
 
 			this.Paint(new GDIPaintingContext(((Telerik.WinControls.Paint.RadGdiGraphics)graphics).Graphics));
@@ -371,7 +371,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		/// <summary>
 		/// Runs after the children are painted so the border stays on top of them.
 		/// </summary>
-		protected override void PostPaintChildren(IGraphics graphics, Rectangle clipRectange, float angle, SizeF scale)
+		protected override void PostPaintChildren(IGraphics graphics, System.Drawing.Rectangle clipRectange, float angle, SizeF scale)
 		{
 			base.PostPaintChildren(graphics, clipRectange, angle, scale);
 
@@ -404,7 +404,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
 			if (this.SizeChanged != null)
 			{
-				this.SizeChanged(this, new SizeChangedEventArgs((Rectangle)e.NewValue, (Rectangle)e.OldValue));
+				this.SizeChanged(this, new SizeChangedEventArgs((System.Drawing.Rectangle)e.NewValue, (System.Drawing.Rectangle)e.OldValue));
 			}
 		}
 

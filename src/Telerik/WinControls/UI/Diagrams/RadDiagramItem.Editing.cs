@@ -4,7 +4,6 @@ using Telerik.Windows.Diagrams.Core;
 using Telerik.WinControls.UI;
 using ContentAlignment = System.Drawing.ContentAlignment;
 using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
-using VerticalAlignment = System.Windows.Forms.VerticalAlignment;
 
 namespace Telerik.WinControls.UI.Diagrams
 {
@@ -117,7 +116,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
 			// AutoSize stays off during setup and is turned back on as the last step.
 			this.editTextBox.AutoSize = false;
-			this.editTextBox.TextAlign = HorizontalAlignment.Center;
+			this.editTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.editTextBox.Alignment = ContentAlignment.TopLeft;
 
 			// Assigning a space first means that the next assignment is always a real change, even

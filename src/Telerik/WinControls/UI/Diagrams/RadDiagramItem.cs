@@ -7,9 +7,6 @@ using System.Linq;
 using System.Windows;
 using Telerik.Windows.Diagrams.Core;
 using WFHorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
-using WFVerticalAlignment = System.Windows.Forms.VerticalAlignment;
-using WPFHorizontalAlignment = System.Windows.HorizontalAlignment;
-using WPFVerticalAlignment = System.Windows.VerticalAlignment;
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 

@@ -1,5 +1,5 @@
 using Brush = System.Drawing.Brush;
-using Color = Telerik.WinControls.UI.Diagrams.Color;
+using Color = System.Drawing.Color;
 using SolidBrush = System.Drawing.SolidBrush;
 
 namespace Telerik.Windows.Diagrams.Core {

@@ -5,9 +5,6 @@ namespace Telerik.Windows.Diagrams.Core
     using System.Linq;
     using System.Windows.Input;
     using Telerik.WinControls.UI.Diagrams.MissingTypes;
-    using Point = System.Windows.Point;
-    using Rect = System.Windows.Rect;
-    using Side = Elements.Side;
     using Telerik.WinControls.UI.Diagrams;
 
 /// <summary>

@@ -68,7 +68,7 @@ namespace Telerik.Windows.Diagrams.Core
 
 		public static IEnumerable<object> GetContainerChildrenRecursively(IContainerShape containerShape)
 		{
-			var result = containerShape.Items.ToList().AsEnumerable();
+			var result = containerShape.Items.Cast<object>().ToList().AsEnumerable();
 			if (containerShape != null)
 			{
 				result = result.Union(containerShape.ChildrenItems.OfType<IContainerShape>().SelectMany(c => GetContainerChildrenRecursively(c)));

@@ -152,7 +152,7 @@ namespace Telerik.Windows.Diagrams.Core
             {
                 foreach (var shape in this.DiagramControl.Shapes)
                 {
-                    if (ignoreInvisible && (!this.IsCollapsed(shape) || this.IsVisible(shape) || shape.ParentContainer == null) && (!this.IsCollapsed(shape) || !this.IsVisible(shape) || shape.ParentContainer != null))
+                    if (ignoreInvisible && !this.IsVisible(shape))
                     {
                         this.IgnoredShapes.Add(shape);
                         continue;

@@ -10,7 +10,7 @@ namespace Telerik.Windows.Diagrams.Core
         /// <summary>
         /// DragOverShape stays null until a handler or raiser sets it.
         /// </summary>
-        public DragItemsEventArgs(Point oldPosition, Point newPosition, IEnumerable<IDiagramItem> items)
+        public DragItemsEventArgs(Point oldPosition = default(Point), Point newPosition = default(Point), IEnumerable<IDiagramItem> items = null)
             : base(oldPosition, newPosition, items)
         {
         }

@@ -274,7 +274,7 @@ namespace Telerik.Windows.Diagrams.Core
                 // used instead.
                 var result = this.Graph.Shapes.Except(this.draggingModels.OfType<IShape>())
                     .Where(x => x.IsEnabled &&
-                        x.Visibility == System.Windows.Visibility.Visible &&
+                        x.Visibility == Telerik.WinControls.ElementVisibility.Visible &&
                         x.Bounds.Contains(this.currentDragPoint, x.RenderTransformOrigin, x.RotationAngle))
                     .OrderBy(x => x.ZIndex)
                     .OfType<IDragDropAware>()

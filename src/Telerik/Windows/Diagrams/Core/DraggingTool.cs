@@ -4,7 +4,6 @@ namespace Telerik.Windows.Diagrams.Core
     using System.CodeDom;
     using System.Linq;
 
-    using Point = System.Windows.Point;
 
 /// <summary>
 /// Moves the selection while the mouse is held, throttling updates. The move and any container

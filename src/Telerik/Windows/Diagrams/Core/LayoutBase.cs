@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using Telerik.Windows.Diagrams.Core.Analyzers;
 using Telerik.Windows.Diagrams.Core.Layout;
     
 namespace Telerik.Windows.Diagrams.Core

@@ -215,7 +215,7 @@ namespace Telerik.Windows.Diagrams.Core
 
                 // The manipulation is completed before the final state is read, so the redo state
                 // holds the committed positions, sizes and angles.
-                this.ContainerService.CompleteManipulation(this.compositeCommand);
+                ContainerService.CompleteManipulation(this.compositeCommand);
 
                 var shapes = this.SelectionService.SelectedShapes.Select(s =>
                     new ShapeInfo(s.Position, s.Bounds.ToSize(), s.RotationAngle)).OfType<object>();

@@ -10,7 +10,7 @@ namespace Telerik.Windows.Diagrams.Core
         /// <summary>
         /// The positions come first and the items last, unlike the base constructor.
         /// </summary>
-        public PositionChangedEventArgs(Point oldPosition, Point newPosition, IEnumerable<IDiagramItem> items)
+        public PositionChangedEventArgs(Point oldPosition, Point newPosition, IEnumerable<IDiagramItem> items = null)
             : base(items)
         {
             this.OldPosition = oldPosition;

@@ -224,7 +224,7 @@ namespace Telerik.Windows.Diagrams.Core
         /// </summary>
         protected virtual void UpdateContainers()
         {
-            this.ContainerService.OnChildrenBoundsChange(this.selectedItems);
+            ContainerService.OnChildrenBoundsChange(this.selectedItems);
         }
 
         private static void RotateShape(IShape shape, double newAngle, Point rotationPivot, double oldAngle)

@@ -3,7 +3,6 @@ namespace Telerik.Windows.Diagrams.Core
   using System;
   using System.Linq;
   using System.Windows;
-  using Telerik.Windows.Controls.Interactivity;
 
   /// <summary>
   /// Creates and edits <see cref="T:Telerik.Windows.Diagrams.Core.ITextShape" /> objects in a <see cref="T:Telerik.Windows.Controls.Diagrams.RadDiagram" />.
@@ -241,9 +240,9 @@ namespace Telerik.Windows.Diagrams.Core
 
       // The minimum sizes keep a tiny drag usable. A 3 x 2 drag yields GeometryShapeMinWidth x
       // GeometryShapeMinHeight.
-      geometryShape.Width = Math.Max(DiagramConstants.GeometryShapeMinWidth, this.endRect.Width);
-      geometryShape.Height = Math.Max(DiagramConstants.GeometryShapeMinHeight, this.endRect.Height);
-      geometryShape.Position = this.endRect.TopLeft;
+      geometryShape.Width = Math.Max(DiagramConstants.MinimumShapeSize, this.endRect.Width);
+      geometryShape.Height = Math.Max(DiagramConstants.MinimumShapeSize, this.endRect.Height);
+      geometryShape.Position = this.endRect.TopLeft();
       this.SelectionService.SelectItem(geometryShape, false);
 
       // One-shot subscription, removed by the handler once editing ends.

@@ -1,0 +1,53 @@
+// Part of the stand-in for the UI library's diagram: the predefined flow chart shapes.
+
+namespace Telerik.WinControls.UI.Diagrams
+{
+    public enum FlowChartShapeType
+    {
+        BeginLoopShape,
+        CardShape,
+        CollateShape,
+        CreateRequestShape,
+        DataShape,
+        DataStoreShape,
+        Database1Shape,
+        Database2Shape,
+        Database3Shape,
+        DecisionShape,
+        DelayShape,
+        DevidedProcessShape,
+        DirectDataShape,
+        DisplayShape,
+        DocumentShape,
+        DuplicatingShape,
+        ExternalDataShape,
+        FeedbackShape,
+        FramedRectangleShape,
+        InternalStorageShape,
+        LinedDocumentShape,
+        LoopLimitShape,
+        ManualInputShape,
+        ManualOperationShape,
+        MessageFromUserShape,
+        MessageToUserShape,
+        MicroformProcessingShape,
+        MicroformRecordingShape,
+        MultipleDocumentShape,
+        OffPageConnectionShape,
+        OffPageLinkShape,
+        OffPageReflectionShape,
+        OrShape,
+        PaperTapeShape,
+        PredefinedShape,
+        PreparationShape,
+        PrimitiveFromCallShape,
+        PrimitiveToCallShape,
+        SequentialDataShape,
+        SortShape,
+        StartShape,
+        StoredDataShape,
+        SummingJunctionShape,
+        TerminatorShape,
+        TransmittalTapeShape
+    }
+}

@@ -1,0 +1,29 @@
+// Part of the stand-in for the UI library's diagram: an interface the diagram's elements are used through.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Telerik.Windows.Diagrams.Core;
+
+namespace Telerik.WinControls.UI.Diagrams
+{
+    public interface IAdornerPartResolver
+    {
+        double GetResizeActivationRadius();
+
+        Point GetRenderTransformOrigin();
+
+        double GetRotateActivationRadius();
+
+        Rect GetRotationElementBounds(bool forceRecalculation);
+
+        Point GetRotationElementOffset(bool forceRecalculation);
+
+        Point GetTopLeftResizeHandleOffset(bool forceRecalculation);
+
+        Point GetTopRightResizeHandleOffset(bool forceRecalculation);
+
+        Point GetBottomLeftResizeHandleOffset(bool forceRecalculation);
+
+        Point GetBottomRightResizeHandleOffset(bool forceRecalculation);
+    }
+}

@@ -1,0 +1,133 @@
+// Part of the stand-in for the UI library's diagram: the icons of the diagram's settings pane; blank placeholders, as the icons are not in the files.
+using System.Drawing;
+
+namespace Telerik.WinControls.UI.Properties
+{
+    public static class Resources
+    {
+        public static Bitmap back
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap backward
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_1
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_2
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_3
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_4
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_5
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_6
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_7
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap border_style_8
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap bottom
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap center
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap close
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap copy
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap cut1
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap delete
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap forward
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap front
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap left
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap middle
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap paste
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap right
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap settings
+        {
+            get { return Blank(); }
+        }
+
+        public static Bitmap top
+        {
+            get { return Blank(); }
+        }
+
+        private static Bitmap Blank()
+        {
+            return new Bitmap(16, 16);
+        }
+    }
+}

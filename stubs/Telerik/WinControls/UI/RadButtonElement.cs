@@ -1,0 +1,43 @@
+// Part of the stand-in for the UI library: a clickable element with text and image, drawn with its own fill and border.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Telerik.WinControls.Primitives;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadButtonElement : LightVisualElement
+    {
+        public RadButtonElement()
+        {
+        }
+
+        public RadButtonElement(string text)
+        {
+            this.Text = text;
+        }
+
+        public FillPrimitive ButtonFillElement { get; private set; }
+
+        public BorderPrimitive BorderElement { get; private set; }
+
+        protected override void CreateChildElements()
+        {
+            base.CreateChildElements();
+            this.ButtonFillElement = new FillPrimitive();
+            this.BorderElement = new BorderPrimitive();
+        }
+
+        protected override void InitializeFields()
+        {
+            base.InitializeFields();
+            this.ShouldHandleMouseInput = true;
+            this.DrawFill = true;
+            this.DrawBorder = true;
+            this.BackColor = SystemColors.Control;
+            this.BorderColor = SystemColors.ControlDark;
+            this.GradientStyle = GradientStyles.Solid;
+            this.Padding = new Padding(2);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Part of the stand-in for the UI library's diagram: how a geometry is filled.
+
+namespace Telerik.Windows.Diagrams.Core
+{
+    public enum FillRule
+    {
+        EvenOdd,
+        Nonzero
+    }
+}

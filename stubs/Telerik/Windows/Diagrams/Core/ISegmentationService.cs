@@ -1,0 +1,29 @@
+// Part of the stand-in for the UI library's diagram: an interface the diagram's items and services are used through.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace Telerik.Windows.Diagrams.Core
+{
+    public interface ISegmentationService
+    {
+        int SegmentStep { get; set; }
+
+        bool IsSegmentationEnabled { get; }
+
+        void MapShapes(IEnumerable<IShape> shapes);
+
+        void MapShape(IShape shape);
+
+        void MapShape(IShape shape, Rect bounds);
+
+        void UnmapShape(IShape shape);
+
+        IEnumerable<IShape> GetShapes(Point point, double delta);
+
+        IEnumerable<IShape> GetShapes(Rect rect);
+    }
+}

@@ -1,0 +1,25 @@
+// Part of the stand-in for the UI library's diagram: an interface the diagram's items and services are used through.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace Telerik.Windows.Diagrams.Core
+{
+    public interface ISnappingService
+    {
+        event EventHandler<SnappingLinesCalculatedEventArgs> SnappingLinesCalculated;
+
+        void InitializeSnap(IEnumerable<IShape> staticItems, IDiagramItem mainItem, bool isSnapToItemsEnabled, bool isSnapToGridEnabled, Point initialPosition);
+
+        Point SnapPoint(Point point);
+
+        Point SnapItems(IEnumerable<IDiagramItem> selectedItems, Point newPosition);
+
+        void ClearSnap();
+
+        void SetSnappingEngine(SnappingEngine snappingEngine);
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Telerik.Windows.Diagrams.Core;
+using Xunit;
+using DPoint = Telerik.Windows.Diagrams.Core.Point;
+
+namespace Tests
+{
+    /// <summary>The diagram: the rules its layout, connections, undo, saving and selection rest on.</summary>
+    public class DiagramTests
+    {
+        private static RadDiagram NewDiagram()
+        {
+            var diagram = new RadDiagram { Size = new System.Drawing.Size(800, 600) };
+            using (var bitmap = new Bitmap(800, 600))
+            {
+                diagram.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 800, 600));
+            }
+
+            return diagram;
+        }
+
+        private static RadDiagramShape Shape(RadDiagram diagram, string text, double x, double y)
+        {
+            var shape = new RadDiagramShape { Text = text, Width = 100, Height = 60, Position = new DPoint(x, y) };
+            diagram.AddShape(shape);
+            return shape;
+        }
+
+        private static void Mouse(RadDiagram diagram, double x, double y, Func<MouseEventArgs, bool> action, int clicks = 1)
+        {
+            action(new MouseEventArgs(MouseButtons.Left, clicks, (int)x, (int)y, 0));
+        }
+
+        /// <summary>Presses at the diagram point, moves in steps and lets go (the view is not panned or zoomed).</summary>
+        private static void Drag(RadDiagram diagram, DPoint from, DPoint to)
+        {
+            var input = diagram.DiagramElement.InputBehavior;
+            Mouse(diagram, from.X, from.Y, input.HandleMouseDown);
+            for (int step = 1; step <= 4; step++)
+            {
+                System.Threading.Thread.Sleep(60);
+                Mouse(diagram, from.X + ((to.X - from.X) * step / 4), from.Y + ((to.Y - from.Y) * step / 4), input.HandleMouseMove, 0);
+            }
+
+            Mouse(diagram, to.X, to.Y, input.HandleMouseUp);
+        }
+
+        [Fact]
+        public void TreeLayoutPutsChildrenSideBySideUnderTheirParent()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var root = Shape(diagram, "root", 400, 400);
+                var left = Shape(diagram, "a", 10, 10);
+                var right = Shape(diagram, "b", 600, 20);
+                diagram.AddConnection(root, left);
+                diagram.AddConnection(root, right);
+
+                diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown });
+
+                Assert.Equal(left.Position.Y, right.Position.Y);
+                Assert.True(left.Position.Y >= root.Position.Y + root.Height, "children stand below the root");
+                double rootCenter = root.Position.X + (root.Width / 2);
+                double childrenCenter = (left.Position.X + right.Position.X + right.Width) / 2;
+                Assert.Equal(childrenCenter, rootCenter, 3);
+                Assert.True(Math.Abs(left.Position.X - right.Position.X) >= left.Width, "siblings do not overlap");
+            }
+        }
+
+        [Fact]
+        public void ConnectionEndsSitOnTheFacingConnectorsAndFollowAMovedShape()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var source = Shape(diagram, "s", 0, 0);
+                var target = Shape(diagram, "t", 300, 0);
+                IConnection connection = diagram.AddConnection(source, target);
+
+                Assert.Equal(new DPoint(100, 30), connection.StartPoint);
+                Assert.Equal(new DPoint(300, 30), connection.EndPoint);
+
+                target.Position = new DPoint(0, 300);
+
+                Assert.Equal(new DPoint(50, 60), connection.StartPoint);
+                Assert.Equal(new DPoint(50, 300), connection.EndPoint);
+            }
+        }
+
+        [Fact]
+        public void UndoAndRedoTakeBackAndRepeatAnAddAndADrag()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var shape = new RadDiagramShape { Width = 100, Height = 60, Position = new DPoint(60, 40) };
+                diagram.AddShape(shape, null, true);
+                Assert.Single(diagram.Shapes);
+
+                diagram.Undo();
+                Assert.Empty(diagram.Shapes);
+                diagram.Redo();
+                Assert.Single(diagram.Shapes);
+
+                Drag(diagram, new DPoint(100, 80), new DPoint(300, 280));
+                Assert.Equal(new DPoint(260, 240), shape.Position);
+
+                diagram.Undo();
+                Assert.Equal(new DPoint(60, 40), shape.Position);
+                diagram.Redo();
+                Assert.Equal(new DPoint(260, 240), shape.Position);
+            }
+        }
+
+        [Fact]
+        public void SavedDiagramLoadsBackWithItsShapesAndConnections()
+        {
+            string xml;
+            using (var diagram = NewDiagram())
+            {
+                var first = Shape(diagram, "first", 20, 30);
+                var second = Shape(diagram, "second", 320, 130);
+                second.RotationAngle = 45;
+                diagram.AddConnection(first, second);
+                xml = diagram.Save();
+            }
+
+            using (var loaded = NewDiagram())
+            {
+                loaded.Load(xml);
+
+                Assert.Equal(2, loaded.Shapes.Count);
+                var first = loaded.Shapes.Single(s => ((RadDiagramShape)s).Text == "first");
+                var second = loaded.Shapes.Single(s => ((RadDiagramShape)s).Text == "second");
+                Assert.Equal(new DPoint(20, 30), first.Position);
+                Assert.Equal(100, second.Width);
+                Assert.Equal(45, second.RotationAngle);
+                var connection = loaded.Connections.Single();
+                Assert.Same(first, connection.Source);
+                Assert.Same(second, connection.Target);
+            }
+        }
+
+        [Fact]
+        public void DraggingOverEmptySpaceSelectsTheShapesTheRectangleTouches()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var a = Shape(diagram, "a", 100, 100);
+                var b = Shape(diagram, "b", 250, 120);
+                var c = Shape(diagram, "c", 500, 400);
+
+                Drag(diagram, new DPoint(80, 80), new DPoint(300, 200));
+
+                Assert.Equal(new IDiagramItem[] { a, b }, diagram.SelectedItems.OrderBy(i => i.Position.X).ToArray());
+                Assert.False(c.IsSelected);
+            }
+        }
+    }
+}
