@@ -27,6 +27,8 @@ namespace Telerik.WinControls
             set { this.SetValue(ToolTipTextProperty, value); }
         }
 
+        public bool UseCompatibleTextRendering { get; set; }
+
         public string AccessibleName { get; set; }
 
         public string AccessibleDescription { get; set; }
