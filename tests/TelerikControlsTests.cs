@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.Compatibility.VB6;
+using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -16,6 +17,31 @@ namespace Tests
         {
             public string Filename { get; set; }
             public string Owner { get; set; }
+        }
+
+        [Fact]
+        public void CheckBoxAndRadioButtonsRaiseToggleStateChanged()
+        {
+            using (var form = new Form())
+            {
+                var check = new RadCheckBox();
+                var a = new RadRadioButton { ToggleState = ToggleState.On };
+                var b = new RadRadioButton();
+                form.Controls.AddRange(new Control[] { check, a, b });
+                var seen = new List<string>();
+                check.ToggleStateChanged += (s, e) => seen.Add("check " + e.ToggleState);
+                a.ToggleStateChanged += (s, e) => seen.Add("a " + e.ToggleState);
+                b.ToggleStateChanged += (s, e) => seen.Add("b " + e.ToggleState);
+
+                check.ToggleState = ToggleState.On;
+                b.ToggleState = ToggleState.On;
+
+                Assert.True(check.Checked);
+                Assert.Equal(ToggleState.Off, a.ToggleState);
+                Assert.Contains("check On", seen);
+                Assert.Contains("a Off", seen);
+                Assert.Contains("b On", seen);
+            }
         }
 
         [Fact]
@@ -38,6 +64,87 @@ namespace Tests
                 Assert.Equal("Telerik.WinControls.UI.GridViewDataRowInfo", grid.CurrentRow.ToString());
                 grid.DataSource = null;
                 Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void WizardStepsThroughItsPagesUnlessNextIsCancelled()
+        {
+            using (var form = new Form())
+            {
+                var wizard = new RadWizard { Dock = DockStyle.Fill };
+                var pages = new WizardPage[] { new WizardWelcomePage(), new WizardPage(), new WizardPage(), new WizardCompletionPage() };
+                foreach (var page in pages)
+                {
+                    page.ContentArea = new Panel();
+                    wizard.Controls.Add(page.ContentArea);
+                    wizard.Pages.Add(page);
+                }
+                form.Controls.Add(wizard);
+                form.Show();
+                bool cancel = false;
+                wizard.Next += (s, e) => e.Cancel = cancel;
+
+                wizard.NextButton.PerformClick();
+                Assert.Same(pages[1], wizard.SelectedPage);
+                Assert.True(pages[1].ContentArea.Visible);
+                Assert.False(pages[0].ContentArea.Visible);
+                cancel = true;
+                wizard.NextButton.PerformClick();
+                Assert.Same(pages[1], wizard.SelectedPage);
+                wizard.BackButton.PerformClick();
+                Assert.Same(pages[0], wizard.SelectedPage);
+                wizard.SelectedPage = pages[3];
+                Assert.False(wizard.NextButton.Visible);
+                Assert.True(wizard.FinishButton.Visible);
+            }
+        }
+
+        [Fact]
+        public void PageViewSwitchesPagesAndLeavesOutHiddenOnes()
+        {
+            using (var form = new Form())
+            {
+                var view = new RadPageView();
+                var pages = new[] { new RadPageViewPage { Text = "one" }, new RadPageViewPage { Text = "two" }, new RadPageViewPage { Text = "three" } };
+                view.Controls.AddRange(pages);
+                form.Controls.Add(view);
+                form.Show();
+                int changes = 0;
+                view.SelectedPageChanged += (s, e) => changes++;
+
+                view.SelectedPage = pages[2];
+                Assert.Equal(1, changes);
+                pages[1].Item.Visibility = Telerik.WinControls.ElementVisibility.Hidden;
+                Assert.Equal(new[] { "one", "three" }, view.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                Assert.Same(pages[2], view.SelectedPage);
+                pages[1].Item.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+                Assert.Equal(new[] { "one", "two", "three" }, view.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                view.ViewMode = PageViewMode.Backstage;
+                Assert.IsType<RadPageViewBackstageElement>(view.GetChildAt(0));
+            }
+        }
+
+        [Fact]
+        public void DocumentPropertiesScreenSelectsAllThroughItsSwitch()
+        {
+            var flags = typeof(Cynotia.ReplaceMagic.MMain).GetFields().Where(f => f.FieldType == typeof(bool) && f.Name.StartsWith("in") && char.IsUpper(f.Name[2])).ToList();
+            var saved = flags.Select(f => f.GetValue(null)).ToList();
+            try
+            {
+                flags.ForEach(f => f.SetValue(null, false));
+                using (var form = new Cynotia.ReplaceMagic.FrmDocProperties())
+                {
+                    form.Show();
+                    form.tglAll.Value = true;
+                    form.btnOK.PerformClick();
+                }
+                Assert.Equal(14, flags.Count);
+                Assert.All(flags, f => Assert.True((bool)f.GetValue(null), f.Name));
+            }
+            finally
+            {
+                for (int i = 0; i < flags.Count; i++) flags[i].SetValue(null, saved[i]);
             }
         }
 

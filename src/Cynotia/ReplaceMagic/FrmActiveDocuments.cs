@@ -109,7 +109,7 @@ public partial class FrmActiveDocuments : global::Telerik.WinControls.UI.RadForm
     {
         // Widths split 50/30/20 after reserving 25 px. With SplitPanel2 at 809 px, total is 784,
         // giving columns of 392, 235 and 157. Columns past index 2 keep their width.
-        int total = Convert.ToInt32(System.Math.Round(Conversion.Int(SplitPanel2.Width - 25), 0));
+        int total = Convert.ToInt32(System.Math.Round((double)Conversion.Int(SplitPanel2.Width - 25), 0));
         for (int c = 0, loopTo = checked(radGrid.Columns.Count - 1); c <= loopTo; c++)
             switch (c)
             {

@@ -4,8 +4,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.Compatibility;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using Telerik.WinControls;
-using Telerik.WinControls.RichTextBoxElements;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
 using System.Windows.Forms;

@@ -89,6 +89,36 @@ namespace Cynotia.ReplaceMagic
         {
         }
 
+        // Wired in the constructor but missing from the files; written after FrmScanFolders_GotFocus:
+        // when the caller's folder does not exist, the lists go back to the edition's start folder.
+        private void FrmFileSearch_GotFocus(object sender, EventArgs e)
+        {
+            DirectoryInfo xFolder;
+            try
+            {
+                xFolder = new DirectoryInfo(m_path);
+            }
+            catch (Exception ex)
+            {
+                xFolder = new DirectoryInfo(@"c:\");
+            }
+
+            if (!xFolder.Exists)
+            {
+                if (Operators.CompareString(MMain.LicenseProductID, "NRM", false) == 0)
+                {
+                    lstFolders.Path = Path.GetDirectoryName(Application.ExecutablePath);
+                    lstDrives.Drive = Path.GetPathRoot(Application.ExecutablePath);
+                }
+                else
+                {
+                    lstFolders.Path = @"c:\";
+                    lstDrives.Drive = @"c:\";
+                }
+                txtSelectedFolder.Text = lstFolders.Path;
+            }
+        }
+
         private void FrmFileSearch_Load(object sender, EventArgs e)
         {
             Text = "Folder Selection - " + MMain.AppProductName + " (Version " + ProductVersion.ToString() + ")";

@@ -200,6 +200,21 @@ namespace Cynotia.ReplaceMagic
             lblFolder.Text = Strings.Replace(lstFolders.Path + @"\" + lstFiles.FileName, @"\\", @"\");
         }
 
+        // Wired by the designer but missing from the files; written after its siblings'
+        // drive handlers: the folder list moves to the chosen drive and the file list follows.
+        private void lstDrives_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                lstFolders.Path = lstDrives.Drive;
+                lstFiles.Path = lstFolders.Path;
+            }
+            catch (Exception ex)
+            {
+                MMain.WriteToLog(ex.Message, "", "", "Import Passwords - Drive Change");
+            }
+        }
+
         private void lstFolders_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFiles.Path = lstFolders.Path;

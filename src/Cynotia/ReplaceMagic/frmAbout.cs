@@ -336,7 +336,7 @@ namespace Cynotia.ReplaceMagic
 				this.lblPurchaseDate.Text = "Purchase Date";
 				base.AcceptButton = this.okRadButton;
 				base.AutoScaleMode = AutoScaleMode.None;
-				this.BackgroundImage = (System.Drawing.Image)Resources.Resources._800LeftDocs;
+				this.BackgroundImage = (System.Drawing.Image)My.Resources.Resources._800LeftDocs;
 				base.CancelButton = this.okRadButton;
 				base.ClientSize = new System.Drawing.Size(800, 304);
 				base.Controls.Add(this.okRadButton);

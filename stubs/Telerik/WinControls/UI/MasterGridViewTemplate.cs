@@ -1,9 +1,10 @@
 // Part of the stand-in for the UI library: the top-level settings of a grid.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class MasterGridViewTemplate
+    public class MasterGridViewTemplate : ISupportInitialize
     {
         private readonly DataGridView grid;
 
@@ -42,5 +43,8 @@ namespace Telerik.WinControls.UI
         public bool EnableFiltering { get; set; }
         public bool ShowFilteringRow { get; set; }
         public TableViewDefinition ViewDefinition { get; set; } = new TableViewDefinition();
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

@@ -21,6 +21,14 @@ namespace Telerik.WinControls.UI
 
         public BorderPrimitive BorderElement { get; private set; }
 
+        public DisplayStyle DisplayStyle { get; set; } = DisplayStyle.ImageAndText;
+
+        public bool ShowBorder
+        {
+            get { return this.DrawBorder; }
+            set { this.DrawBorder = value; }
+        }
+
         protected override void CreateChildElements()
         {
             base.CreateChildElements();

@@ -8,6 +8,16 @@ namespace Telerik.WinControls.UI
 {
     public class RadForm : Form, ISupportInitialize
     {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
+        // As in the library, a form may take a transparent back color (its own background is then drawn).
+        public RadForm()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public event EventHandler Initialized;
 
         public string ThemeName { get; set; }

@@ -6,6 +6,10 @@ namespace Telerik.WinControls.UI
 {
     public class RadLabel : Label, ISupportInitialize
     {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
         public RadLabel()
         {
             AutoSize = true;

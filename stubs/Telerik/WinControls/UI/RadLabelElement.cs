@@ -12,6 +12,12 @@ namespace Telerik.WinControls.UI
             this.Text = text;
         }
 
+        public RadAutoSizeMode AutoSizeMode { get; set; } = RadAutoSizeMode.WrapAroundChildren;
+
+        public bool SerializeChildren { get; set; }
+
+        public System.Windows.Forms.Orientation TextOrientation { get; set; } = System.Windows.Forms.Orientation.Horizontal;
+
         protected override void CreateChildElements()
         {
             base.CreateChildElements();

@@ -14,6 +14,8 @@ namespace Telerik.WinControls.UI
 
         public new ListViewDataItemCollection Items { get; }
 
+        public RadListViewElement ListViewElement { get; } = new RadListViewElement();
+
         public ListViewColumnCollection Columns { get; } = new ListViewColumnCollection();
 
         public new ListViewDataItem SelectedItem

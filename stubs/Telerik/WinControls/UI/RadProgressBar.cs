@@ -8,6 +8,10 @@ namespace Telerik.WinControls.UI
 {
     public class RadProgressBar : Control, ISupportInitialize
     {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
         private int minimum, maximum = 100, value1, value2;
 
         public RadProgressBar()

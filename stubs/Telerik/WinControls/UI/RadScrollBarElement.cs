@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library (used by its chart).
+// Part of the stand-in for the UI library: a scroll bar element: fill, border, two arrow buttons and the thumb.
 namespace Telerik.WinControls.UI
 {
     /// <summary>A scroll bar element (its standard thickness is what layouts reserve for it).</summary>
@@ -47,8 +47,27 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        public LightVisualElement FillElement => (LightVisualElement)this.Children[0];
+
+        public LightVisualElement BorderElement => (LightVisualElement)this.Children[1];
+
+        public LightVisualElement FirstButton => (LightVisualElement)this.Children[2];
+
+        public LightVisualElement SecondButton => (LightVisualElement)this.Children[3];
+
+        public LightVisualElement ThumbElement => (LightVisualElement)this.Children[4];
+
         /// <summary>Whether a value set is kept in the range from Minimum to Maximum less LargeChange plus one.</summary>
         public bool ClampValue { get; set; }
+
+        protected override void CreateChildElements()
+        {
+            base.CreateChildElements();
+            foreach (string name in new[] { "Fill", "Border", "FirstButton", "SecondButton", "Thumb" })
+            {
+                this.Children.Add(new LightVisualElement { Name = name });
+            }
+        }
 
         protected override System.Drawing.SizeF MeasureOverride(System.Drawing.SizeF availableSize)
         {

@@ -12,6 +12,10 @@ namespace Telerik.WinControls.UI
 {
     public class RadSplitContainer : Panel, ISupportInitialize
     {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
         private Orientation orientation = Orientation.Vertical;
         private int splitterWidth = 4;
         private int dragIndex = -1, dragStart;

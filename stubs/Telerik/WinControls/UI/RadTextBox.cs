@@ -8,6 +8,10 @@ namespace Telerik.WinControls.UI
 {
     public class RadTextBox : TextBox, ISupportInitialize
     {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
         public string NullText { get; set; }
 
         public bool ShowNullText { get; set; }

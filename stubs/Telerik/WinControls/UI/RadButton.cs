@@ -1,0 +1,31 @@
+// Part of the stand-in for the UI library: a push button.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadButton : Button, ISupportInitialize
+    {
+        private RootRadElement root;
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
+
+        public DisplayStyle DisplayStyle { get; set; } = DisplayStyle.ImageAndText;
+
+        public ContentAlignment ImageAlignment
+        {
+            get { return ImageAlign; }
+            set { ImageAlign = value; }
+        }
+
+        public ContentAlignment TextAlignment
+        {
+            get { return TextAlign; }
+            set { TextAlign = value; }
+        }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}

@@ -1,0 +1,45 @@
+// Part of the stand-in for the UI library: a check box whose state is a ToggleState; every change
+// raises ToggleStateChanged.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Telerik.WinControls.Enumerations;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadCheckBox : CheckBox, ISupportInitialize
+    {
+        private RootRadElement root;
+
+        public RadCheckBox()
+        {
+            CheckBoxElement = new RadCheckBoxElement { Owner = this };
+        }
+
+        public event StateChangedEventHandler ToggleStateChanged;
+
+        public RadCheckBoxElement CheckBoxElement { get; }
+
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this, CheckBoxElement));
+
+        public RadElement GetChildAt(int index) => RootElement.Children[index];
+
+        public ToggleState ToggleState
+        {
+            get { return CheckState == CheckState.Checked ? ToggleState.On : CheckState == CheckState.Indeterminate ? ToggleState.Indeterminate : ToggleState.Off; }
+            set { CheckState = value == ToggleState.On ? CheckState.Checked : value == ToggleState.Indeterminate ? CheckState.Indeterminate : CheckState.Unchecked; }
+        }
+
+        public bool IsChecked => Checked;
+
+        protected override void OnCheckStateChanged(EventArgs e)
+        {
+            base.OnCheckStateChanged(e);
+            CheckBoxElement.ToggleState = ToggleState;
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+        }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}

@@ -1,0 +1,45 @@
+// Part of the stand-in for the UI library: a drop-down list element and the settings the designer
+// writes for it.
+using System.ComponentModel;
+using Telerik.WinControls.Enumerations;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadDropDownListElement : LightVisualElement, ISupportInitialize
+    {
+        public RadListDataItemCollection Items { get; } = new RadListDataItemCollection();
+
+        public int ArrowButtonMinWidth { get; set; }
+        public object AutoCompleteAppend { get; set; }
+        public object AutoCompleteDataSource { get; set; }
+        public object AutoCompleteSuggest { get; set; }
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public object DefaultValue { get; set; }
+        public RadEasingType DropDownAnimationEasing { get; set; }
+        public bool DropDownAnimationEnabled { get; set; }
+        public string EditableElementText { get; set; }
+        public RadDropDownListElement EditorElement { get; set; }
+        public object EditorManager { get; set; }
+        public object Filter { get; set; }
+        public string FilterExpression { get; set; }
+        public bool Focusable { get; set; }
+        public string FormatString { get; set; }
+        public bool FormattingEnabled { get; set; }
+        public int ItemHeight { get; set; }
+        public int MaxDropDownItems { get; set; }
+        public int MaxLength { get; set; }
+        public object MaxValue { get; set; }
+        public object MinValue { get; set; }
+        public object NullValue { get; set; }
+        public int OwnerOffset { get; set; }
+        public bool ShowImageInEditorArea { get; set; }
+        public SortStyle SortStyle { get; set; }
+        public object Value { get; set; }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+}
