@@ -21,8 +21,10 @@ namespace Examples
                     return DataFilterExample.Run(rest);
                 case "barcode":
                     return BarcodeExample.Run(rest);
+                case "diagram":
+                    return DiagramExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode");
+                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode, diagram");
                     return 2;
             }
         }

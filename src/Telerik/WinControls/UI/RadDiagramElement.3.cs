@@ -487,7 +487,7 @@ namespace Telerik.WinControls.UI
             float xRightToLeft = this.RightToLeft ? scrollBarSize.Width : 0;
             RectangleF vBarRect = new RectangleF(left, 0, scrollBarSize.Width, Math.Max(0, finalSize.Height - scrollBarSize.Height));
             RectangleF hBarRect = new RectangleF(xRightToLeft, finalSize.Height - scrollBarSize.Height, Math.Max(0, finalSize.Width - scrollBarSize.Width), scrollBarSize.Height);
-            RectangleF scrollPanelRect = new RectangleF(0, 0, finalSize.Width - vBarRect.Width, finalSize.Height - vBarRect.Height);
+            RectangleF scrollPanelRect = new RectangleF(0, 0, finalSize.Width - vBarRect.Width, finalSize.Height - hBarRect.Height);
             // The blank spot fills the corner where the two bars would meet. Its size is 0 in a
             // dimension whose bar is hidden.
             RectangleF blankSpotRect = new RectangleF(finalSize.Width - vBarRect.Width, finalSize.Height - hBarRect.Height, vBarRect.Width, hBarRect.Height);

@@ -282,7 +282,7 @@ namespace Telerik.WinControls.UI
         }
 
         /// <summary>
-        /// Puts each end that is on a shape on the shape's connector: a named one, or for "Auto" the one nearest the other end (or the outline point towards it when the shape glides).
+        /// Puts each end that is on a shape on the shape's connector: a named one, or for "Auto" the side facing the other end (or the outline point towards it when the shape glides).
         /// </summary>
         public void Update(bool isManipulating)
         {
@@ -436,7 +436,7 @@ namespace Telerik.WinControls.UI
                     return ShapeUtilities.GetGlidingPoint(shape, towards);
                 }
 
-                connector = ShapeUtilities.GetNearestConnector(shape, towards);
+                connector = ShapeUtilities.GetFacingConnector(shape, towards);
             }
 
             this.SetConnectorResult(isSource, connector);

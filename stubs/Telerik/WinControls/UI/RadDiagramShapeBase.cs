@@ -135,6 +135,22 @@ namespace Telerik.WinControls.UI
             get { return this.Diagram == null ? Enumerable.Empty<IConnection>() : this.Diagram.Connections.Where(c => c.Source == this); }
         }
 
+        /// <summary>
+        /// Without themes, a plain shape gets the look a theme would give it (a filled, bordered outline with the text in the middle) as its default; values set on it win.
+        /// </summary>
+        protected override void InitializeGlobalSettingsFromDiagram(RadDiagramElement diagramParent)
+        {
+            base.InitializeGlobalSettingsFromDiagram(diagramParent);
+            var shape = this as RadDiagramShape;
+            if (shape != null && shape.DiagramShapeElement != null)
+            {
+                shape.DiagramShapeElement.SetDefaultValueOverride(VisualElement.BackColorProperty, Color.FromArgb(214, 228, 244));
+                shape.DiagramShapeElement.SetDefaultValueOverride(LightVisualElement.BorderColorProperty, Color.FromArgb(70, 110, 160));
+                shape.DiagramShapeElement.SetDefaultValueOverride(LightVisualElement.DrawBorderProperty, true);
+                shape.DiagramShapeElement.SetDefaultValueOverride(LightVisualElement.TextAlignmentProperty, ContentAlignment.MiddleCenter);
+            }
+        }
+
         public override SerializationInfo Serialize()
         {
             SerializationInfo info = base.Serialize();

@@ -21,6 +21,20 @@ namespace Telerik.Windows.Diagrams.Core
                 ?? shape.Connectors.FirstOrDefault();
         }
 
+        /// <summary>
+        /// The side connector facing the point: left or right when the point lies more to the side than
+        /// above or below (measured against the shape's width and height), else top or bottom.
+        /// </summary>
+        public static IConnector GetFacingConnector(IShape shape, Point towards)
+        {
+            Rect bounds = shape.Bounds;
+            Point center = bounds.Center();
+            double dx = (towards.X - center.X) / System.Math.Max(bounds.Width, 1);
+            double dy = (towards.Y - center.Y) / System.Math.Max(bounds.Height, 1);
+            string name = System.Math.Abs(dx) > System.Math.Abs(dy) ? (dx < 0 ? "Left" : "Right") : (dy < 0 ? "Top" : "Bottom");
+            return GetConnector(shape, name) ?? GetNearestConnector(shape, towards);
+        }
+
         public static IConnector GetConnector(IShape shape, string name)
         {
             return shape == null ? null : shape.Connectors.FirstOrDefault(c => c.Name == name);

@@ -1,0 +1,76 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Telerik.Windows.Diagrams.Core;
+using DPoint = Telerik.Windows.Diagrams.Core.Point;
+
+namespace Examples
+{
+    /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
+    /// undone; the diagram is saved as XML and loaded back. With "snapshot FILE" the window is drawn into FILE (PNG) and closed.</summary>
+    internal static class DiagramExample
+    {
+        public static int Run(string[] args)
+        {
+            var form = new Form { Text = "Diagram", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(20, 20, 800, 560) };
+            var diagram = new RadDiagram { Dock = DockStyle.Fill };
+            form.Controls.Add(diagram);
+            form.Shown += (s, e) =>
+            {
+                RadDiagramShape boss = AddShape(diagram, "Boss"), left = AddShape(diagram, "Left"), right = AddShape(diagram, "Right"), leaf = AddShape(diagram, "Leaf");
+                diagram.AddConnection(boss, left);
+                diagram.AddConnection(boss, right);
+                diagram.AddConnection(right, leaf);
+                diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown });
+
+                // Select "Leaf" and drag it 100 to the right by the mouse, then undo the drag.
+                var input = diagram.DiagramElement.InputBehavior;
+                DPoint start = leaf.Bounds.Center();
+                Func<double, MouseEventArgs> at = dx => new MouseEventArgs(MouseButtons.Left, 1, (int)(start.X + dx), (int)start.Y, 0);
+                input.HandleMouseDown(at(0));
+                for (int dx = 25; dx <= 100; dx += 25)
+                {
+                    System.Threading.Thread.Sleep(60);
+                    input.HandleMouseMove(at(dx));
+                }
+
+                input.HandleMouseUp(at(100));
+                Console.WriteLine("dragged to {0}", leaf.Position);
+                diagram.Undo();
+                Console.WriteLine("after undo {0}", leaf.Position);
+
+                string file = Path.Combine(Path.GetTempPath(), "diagram-example.xml");
+                File.WriteAllText(file, diagram.Save());
+                diagram.Clear();
+                diagram.Load(File.ReadAllText(file));
+                Console.WriteLine("loaded {0} shapes and {1} connections from {2}", diagram.Shapes.Count, diagram.Connections.Count, file);
+                diagram.DiagramElement.Invalidate();
+
+                int index = Array.IndexOf(args, "snapshot");
+                if (index >= 0 && index + 1 < args.Length)
+                {
+                    Application.DoEvents();
+                    using (var bitmap = new Bitmap(form.ClientSize.Width, form.ClientSize.Height))
+                    {
+                        diagram.DrawToBitmap(bitmap, new Rectangle(0, 0, form.ClientSize.Width, form.ClientSize.Height));
+                        bitmap.Save(args[index + 1]);
+                    }
+
+                    form.Close();
+                }
+            };
+            Application.Run(form);
+            return 0;
+        }
+
+        private static RadDiagramShape AddShape(RadDiagram diagram, string text)
+        {
+            var shape = new RadDiagramShape { Text = text, Width = 120, Height = 60 };
+            diagram.AddShape(shape);
+            return shape;
+        }
+    }
+}
