@@ -14,7 +14,19 @@ namespace Cynotia.ReplaceMagic.My
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // SPLASH
+            Application.Run(Start());
+        }
+
+        /// <summary>Shows the splash while MMain starts up, then gives the main window to run.</summary>
+        internal static Form Start()
+        {
+            var splash = new frmSplashNew();
+            splash.Show();
+            Application.DoEvents();
+            MMain.Initialize();
+            var main = MyProject.Forms.frmMain;
+            main.Shown += (s, e) => splash.Close();
+            return main;
         }
     }
 }

@@ -14,6 +14,14 @@ namespace Cynotia.ReplaceMagic.My
 
         internal sealed class MyForms
         {
+            private static frmMain m_frmMain;
+
+            public frmMain frmMain
+            {
+                get { return Instance(ref m_frmMain); }
+                set { m_frmMain = value; }
+            }
+
             // A default instance is made on first use, and made again once it has been closed.
             private static T Instance<T>(ref T form) where T : System.Windows.Forms.Form, new()
             {
@@ -47,5 +55,14 @@ namespace Cynotia.ReplaceMagic.My
 
             public string Copyright => assembly.GetCustomAttribute<AssemblyCopyrightAttribute>()?.Copyright ?? "";
         }
+    }
+}
+
+namespace Cynotia.ReplaceMagic
+{
+    /// <summary>The report screen's name for the main window's default instance.</summary>
+    internal static class Project
+    {
+        internal static frmMain frmMain => My.MyProject.Forms.frmMain;
     }
 }

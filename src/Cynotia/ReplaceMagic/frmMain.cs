@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cynotia.ReplaceMagic.GridArrays;
+using Telerik.WinControls.UI;
+
+namespace Cynotia.ReplaceMagic
+{
+    /// <summary>
+    /// The main window: the seven result grids, the chosen file filter and modification date, and the
+    /// menu that opens the screens.
+    /// </summary>
+    public partial class frmMain : RadForm
+    {
+        internal RadGridView gridFindDocuments;
+        internal RadGridView gridHyperlinks;
+        internal RadGridView gridOLELinks;
+        internal RadGridView gridLinkSources;
+        internal RadGridView gridPivotTables;
+        internal RadGridView gridSearchReplace;
+        internal RadGridView gridAdditionalInfo;
+        internal RadLabel lblFileFilter;
+        internal RadLabel lblModificationDate;
+        internal RadButton btnFDActiveDocuments;
+        internal RadPageView pvResults;
+        internal MenuStrip mnuMain;
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            Text = "Documents, links and replacements";
+            Size = new System.Drawing.Size(1200, 760);
+            StartPosition = FormStartPosition.CenterScreen;
+            pvResults = new RadPageView { Dock = DockStyle.Fill, Name = "pvResults" };
+            gridFindDocuments = AddGrid("Find Documents", "gridFindDocuments", typeof(ArrayFindDocuments));
+            gridHyperlinks = AddGrid("Hyperlinks", "gridHyperlinks", typeof(ArrayHyperlinks));
+            gridOLELinks = AddGrid("OLE", "gridOLELinks", typeof(ArrayOLEObjects));
+            gridLinkSources = AddGrid("Link Sources", "gridLinkSources", typeof(ArrayLinkSources));
+            gridPivotTables = AddGrid("Pivot Tables", "gridPivotTables", typeof(ArrayPivotTables));
+            gridSearchReplace = AddGrid("Search&Replace", "gridSearchReplace", typeof(ArraySearchReplace));
+            gridAdditionalInfo = AddGrid("AdditionalInfo", "gridAdditionalInfo", typeof(ArrayAdditionalInfo));
+            // The exports look up the Find Documents file column by the name "Document" and take its
+            // header texts as their column names.
+            gridFindDocuments.Columns["Filename"].Name = "Document";
+            var headers = new[] { "Folder", "Filename", "Extension", "Template Name", "Template Path", "# Hyperlinks", "# OLE Links", "# Link Sources", "# Pivot Tables", "# Broken Links", "File Size", "Is ReadOnly?", "Last Modification Date", "Last Access Date", "Owner", "SharePoint URL" };
+            for (int i = 0; i < headers.Length; i++)
+            {
+                gridFindDocuments.Columns[i].HeaderText = headers[i];
+            }
+            var status = new Panel { Dock = DockStyle.Bottom, Height = 30, Name = "pnlStatus" };
+            lblFileFilter = new RadLabel { Name = "lblFileFilter", Text = "File types: all", Location = new System.Drawing.Point(6, 6), AutoSize = true };
+            lblModificationDate = new RadLabel { Name = "lblModificationDate", Text = "", Location = new System.Drawing.Point(400, 6), AutoSize = true };
+            btnFDActiveDocuments = new RadButton { Name = "btnFDActiveDocuments", Text = "Active Documents", Location = new System.Drawing.Point(640, 3), Size = new System.Drawing.Size(150, 24) };
+            status.Controls.AddRange(new Control[] { lblFileFilter, lblModificationDate, btnFDActiveDocuments });
+            mnuMain = new MenuStrip { Dock = DockStyle.Top, Name = "mnuMain" };
+            Controls.Add(pvResults);
+            Controls.Add(status);
+            Controls.Add(mnuMain);
+            MainMenuStrip = mnuMain;
+            AddMenus();
+            ResumeLayout(false);
+        }
+
+        private RadGridView AddGrid(string title, string name, Type row)
+        {
+            var grid = new RadGridView { Dock = DockStyle.Fill, Name = name, ReadOnly = true, AutoGenerateColumns = false };
+            grid.MasterTemplate.AllowAddNewRow = false;
+            foreach (var property in row.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                grid.Columns.Add(property.Name, property.Name).FieldName = property.Name;
+            }
+            var page = new RadPageViewPage { Text = title, Name = "pv" + name.Substring(4) };
+            page.Controls.Add(grid);
+            pvResults.Controls.Add(page);
+            return grid;
+        }
+
+        /// <summary>The screens that nothing else opens.</summary>
+        private void AddMenus()
+        {
+            AddMenu("Locations", "File Search...", () => new FrmFileSearch().ShowDialog(this));
+            AddMenu("Locations", "Import Found Files...", () => new FrmImportFoundFiles().ShowDialog(this));
+            AddMenu("Locations", "File Types...", () => new FrmFileFilter().ShowDialog(this));
+            AddMenu("Replace", "Search and Replace...", () => new FrmSearchMore().ShowDialog(this));
+            AddMenu("Results", "Match View...", () => new FrmMatchView().ShowDialog(this));
+            AddMenu("Tools", "Job Wizard...", () => new FrmJobWizard().ShowDialog(this));
+            AddMenu("Tools", "Language...", () => new FrmLocalization().ShowDialog(this));
+            AddMenu("Tools", "Office Restart...", () => new FrmOfficeReboot().ShowDialog(this));
+            AddMenu("Help", "License...", () => new FrmLicense().ShowDialog(this));
+            AddMenu("Help", "About...", () => new frmAbout().ShowDialog(this));
+        }
+
+        /// <summary>Adds an entry to a menu of the main menu, made on first use.</summary>
+        private ToolStripMenuItem AddMenu(string menu, string text, Action open)
+        {
+            var parent = mnuMain.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Text == menu);
+            if (parent == null)
+            {
+                parent = new ToolStripMenuItem(menu);
+                mnuMain.Items.Add(parent);
+            }
+            var item = new ToolStripMenuItem(text) { Name = "mnu" + new string(text.Where(char.IsLetterOrDigit).ToArray()) };
+            item.Click += (s, e) => open();
+            parent.DropDownItems.Add(item);
+            return item;
+        }
+
+        /// <summary>Shows the result queues in the grids.</summary>
+        internal void RefreshGrids()
+        {
+            gridFindDocuments.DataSource = MMain.myTSCFindDocuments?.ToList();
+            gridHyperlinks.DataSource = MMain.myTSCHyperlinks?.ToList();
+            gridOLELinks.DataSource = MMain.myTSCOLE?.ToList();
+            gridLinkSources.DataSource = MMain.myTSCLinkSources?.ToList();
+            gridPivotTables.DataSource = MMain.myTSCPivotTables?.ToList();
+            gridSearchReplace.DataSource = MMain.myTSCSearchReplace?.ToList();
+            gridAdditionalInfo.DataSource = MMain.myTSCAdditionalInfo?.ToList();
+        }
+    }
+}
