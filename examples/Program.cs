@@ -23,8 +23,10 @@ namespace Examples
                     return BarcodeExample.Run(rest);
                 case "diagram":
                     return DiagramExample.Run(rest);
+                case "pdf":
+                    return PdfExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode, diagram");
+                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode, diagram, pdf");
                     return 2;
             }
         }

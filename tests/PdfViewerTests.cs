@@ -1,13 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
+using Point = System.Windows.Point;
+using Rect = System.Windows.Rect;
+using Telerik.WinControls.UI;
+using Telerik.Windows.Documents.Fixed.FormatProviders;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export.ContentElementWriters;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import.Parser;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types;
+using Telerik.Windows.Documents.Fixed.Model;
+using Telerik.Windows.Documents.Fixed.Search;
 using Telerik.Windows.Documents.Fixed.Model.Graphics;
+using Telerik.Windows.Documents.Fixed.Model.Content;
 using Telerik.Windows.Documents.Fixed.Model.Internal;
 using Xunit;
 
@@ -22,6 +34,137 @@ namespace Tests
             interpreter.TextState.FontSize = fontSize;
             interpreter.Execute(context ?? new PdfContentImportContext());
             return interpreter;
+        }
+
+        // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle, then a smaller page.
+        private static byte[] MakePdf()
+        {
+            var objects = new List<string>
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 5 0 R >> >> /Contents 6 0 R >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /Font << /F1 5 0 R >> >> /Contents 7 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                Stream("BT /F1 24 Tf 72 700 Td (Hello PDF world) Tj ET 0 0 1 RG 4 w 72 500 200 50 re S"),
+                Stream("BT /F1 12 Tf 50 300 Td (Second page text) Tj ET"),
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            offsets.ForEach(o => pdf.Append(o.ToString("D10")).Append(" 00000 n \n"));
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        private static string Stream(string content)
+        {
+            return "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream";
+        }
+
+        private static RadFixedDocument Import()
+        {
+            return (RadFixedDocument)new PdfFormatProvider(new MemoryStream(MakePdf()), new FormatProviderSettings(Telerik.Windows.Documents.Fixed.FormatProviders.ReadingMode.AllAtOnce)).Import();
+        }
+
+        [Fact]
+        public void ImportGivesPagesTextWithPlacesAndPaths()
+        {
+            RadFixedDocument document = Import();
+
+            Assert.Equal(new[] { 612.0, 300.0 }, document.Pages.Select(p => p.ActualWidth));
+            Assert.Equal(new[] { 792.0, 400.0 }, document.Pages.Select(p => p.ActualHeight));
+            var text = document.Pages[0].InternalRadFixedPage.TextPage;
+            Assert.Equal("Hello PDF world", text.Text);
+            Assert.Equal("Second page text", document.Pages[1].InternalRadFixedPage.TextPage.Text);
+            // The H starts at 72 on the baseline 700 up from the bottom (92 down from the top); its line is 24 high.
+            Rect h = text.GetBox(0);
+            Assert.Equal(72, h.Left, 1);
+            Assert.Equal(92 - 19.2, h.Top, 1);
+            Assert.Equal(24, h.Height, 1);
+            Assert.Equal(text.GetBox(1).Left, h.Right, 1);
+            var content = document.Pages[0].InternalRadFixedPage.Content;
+            Assert.Equal(13, content.OfType<GlyphOld>().Count());
+            var path = content.OfType<Telerik.Windows.Documents.Fixed.Model.Internal.Path>().Single();
+            Assert.Equal(new byte[] { 0, 0, 255 }, new[] { path.Stroke.R, path.Stroke.G, path.Stroke.B });
+            Assert.Null(path.Fill);
+            Assert.Equal(4, path.StrokeThickness);
+        }
+
+        [Fact]
+        public void FindMovesThroughThePagesAndSelectsWhatItFinds()
+        {
+            RadFixedDocument document = Import();
+            var search = document.InternalDocument.TextSearch;
+
+            SearchResult first = search.Find("page", TextSearchOptions.Default);
+            Assert.Equal(2, first.Range.StartPosition.Page.PageNo);
+            Assert.Equal(7, first.Range.StartPosition.Index);
+            Assert.Equal("page", document.Selection.GetSelectedText());
+            // The next search starts after the found text and comes round to the first page.
+            SearchResult next = search.Find("e", TextSearchOptions.Default);
+            Assert.Equal(2, next.Range.StartPosition.Page.PageNo);
+            Assert.Equal(13, next.Range.StartPosition.Index);
+            Assert.Equal(1, search.Find("e", TextSearchOptions.Default).Range.StartPosition.Page.PageNo);
+            Assert.Equal("PDF", search.FindPrevious("pdf", TextSearchOptions.Default).Result);
+            Assert.Same(SearchResult.NotFound, search.Find("HELLO", new TextSearchOptions(true, false)));
+            Assert.Same(SearchResult.NotFound, search.Find("worl", new TextSearchOptions(false, true)));
+        }
+
+        [Fact]
+        public void ViewerDrawsTheTextAndTheRectangleWhereThePageHasThem()
+        {
+            var viewer = new RadPdfViewerElement();
+            viewer.Document = Import();
+            using (Bitmap page = viewer.ExportPage(1, 1.0, true, ImageFormat.Png))
+            {
+                Assert.Equal(new System.Drawing.Size(612, 792), page.Size);
+                Func<int, int, int, int, Func<Color, bool>, int> count = (x0, y0, x1, y1, test) =>
+                    Enumerable.Range(x0, x1 - x0).SelectMany(x => Enumerable.Range(y0, y1 - y0).Select(y => page.GetPixel(x, y))).Count(test);
+                Func<Color, bool> dark = c => c.R < 100 && c.G < 100 && c.B < 100;
+                Assert.True(count(72, 72, 260, 94, dark) > 200, "the line of text is drawn on its baseline");
+                Assert.Equal(0, count(72, 100, 260, 280, dark));
+                Assert.True(count(70, 240, 275, 296, c => c.B > 200 && c.R < 80) > 100, "the blue rectangle's edges");
+                Assert.Equal(Color.White.ToArgb(), page.GetPixel(170, 267).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ViewerLoadsAFileGoesToAPageAndFindsText()
+        {
+            // Lower than the second page, so that page can come to the top.
+            using (var form = new System.Windows.Forms.Form { Width = 700, Height = 380 })
+            {
+                var viewer = new RadPdfViewer { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(viewer);
+                form.Show();
+                bool loaded = false;
+                viewer.DocumentLoaded += (sender, e) => loaded = true;
+                viewer.LoadDocument(new MemoryStream(MakePdf()));
+                for (DateTime until = DateTime.Now.AddSeconds(30); !loaded && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+
+                RadPdfViewerElement element = viewer.PdfViewerElement;
+                Assert.Equal(2, viewer.Document.Pages.Count);
+                Assert.Equal(1, element.CurrentPage.PageNo);
+                element.GoToPage(2);
+                Assert.Equal(2, element.CurrentPage.PageNo);
+                element.PageUp();
+                Assert.Equal(1, element.CurrentPage.PageNo);
+                SearchResult found = element.Find("text");
+                Assert.Equal(2, found.Range.StartPosition.Page.PageNo);
+                Assert.Equal("text", element.GetSelectedText());
+                Assert.Equal(2, element.CurrentPage.PageNo);
+            }
         }
 
         [Fact]

@@ -101,6 +101,18 @@ namespace Telerik.WinControls
             return this.rootElement != null ? this.rootElement.ElementFromPoint(point) : null;
         }
 
+        // The element at the point, or its nearest ancestor of the type.
+        public T GetElementAtPoint<T>(Point point) where T : RadElement
+        {
+            RadElement element = this.GetElementAtPoint(point);
+            while (element != null && !(element is T))
+            {
+                element = element.Parent;
+            }
+
+            return (T)element;
+        }
+
         public void SetFocusedElement(RadElement element)
         {
             if (this.focusedElement == element)

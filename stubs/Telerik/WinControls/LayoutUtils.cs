@@ -25,6 +25,12 @@ namespace Telerik.WinControls
             return (alignment & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Near;
         }
 
+        // Mirrors a rectangle from left to right inside another.
+        public static RectangleF RTLTranslateNonRelative(RectangleF rectangle, RectangleF within)
+        {
+            return new RectangleF(within.Right - (rectangle.X - within.X) - rectangle.Width, rectangle.Y, rectangle.Width, rectangle.Height);
+        }
+
         public static RectangleF Align(SizeF size, RectangleF rectangle, ContentAlignment alignment)
         {
             float x = rectangle.X;

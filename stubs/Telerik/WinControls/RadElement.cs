@@ -1442,6 +1442,12 @@ namespace Telerik.WinControls
             }
 
             this.children.Clear();
+            // A disposed element leaves its parent, as in the library.
+            if (this.Parent != null && this.Parent.ElementState != ElementState.Disposing)
+            {
+                this.Parent.Children.Remove(this);
+            }
+
             base.DisposeManagedResources();
             this.ElementState = ElementState.Disposed;
         }

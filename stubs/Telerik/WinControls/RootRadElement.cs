@@ -14,6 +14,21 @@ namespace Telerik.WinControls
             this.ShouldHandleMouseInput = false;
         }
 
+        // The bounds of the control the root is in.
+        public Rectangle ControlBounds
+        {
+            get { return this.ElementTree != null && this.ElementTree.Control != null ? this.ElementTree.Control.Bounds : Rectangle.Empty; }
+            set
+            {
+                if (this.ElementTree != null && this.ElementTree.Control != null)
+                {
+                    this.ElementTree.Control.Bounds = value;
+                }
+            }
+        }
+
+        public bool EnableElementShadow { get; set; }
+
         public string ThemeName
         {
             get { return this.ElementTree != null ? this.ElementTree.ThemeName : string.Empty; }

@@ -14,5 +14,11 @@ namespace Telerik.WinControls
         public string OldThemeName { get; private set; }
 
         public string NewThemeName { get; private set; }
+
+        // The library's own spelling, which its dialogs read.
+        public string newThemeName
+        {
+            get { return this.NewThemeName; }
+        }
     }
 }

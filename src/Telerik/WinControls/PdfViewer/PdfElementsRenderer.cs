@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using Telerik.Windows.Documents.Core.Shapes;
 using Telerik.Windows.Documents.Fixed.Model.Internal;
 using Telerik.Windows.Documents.Fixed.Model.Internal.Classes;
+using Image = System.Drawing.Image;
 
 namespace Telerik.WinControls.PdfViewer
 {

@@ -43,12 +43,12 @@ namespace Telerik.WinControls.PdfViewer
         }
 
         /// <summary>
-        /// Non-smooth scrolling uses the base measuring. In smooth mode only the first visible page
+        /// Smooth scrolling uses the base measuring. In discrete mode only the first visible page
         /// is realized, into slot 0.
         /// </summary>
         protected override void MeasureElements()
         {
-            if (this.owner.Scroller.ScrollMode != ScrollMode.Smooth) {
+            if (this.owner.Scroller.ScrollMode != ItemScrollerScrollModes.Discrete) {
                 base.MeasureElements();
                 return;
             }

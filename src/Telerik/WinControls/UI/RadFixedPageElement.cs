@@ -10,6 +10,7 @@ using System.Windows.Media;
 using Telerik.Windows.Documents.Core.Data;
 using Telerik.Windows.Documents.Fixed.Model;
 using Telerik.Windows.Documents.Fixed.Model.Actions;
+using Telerik.Windows.Documents.Fixed.Model.Graphics;
 using Telerik.Windows.Documents.Fixed.Model.Annotations;
 using Telerik.Windows.Documents.Fixed.Model.Navigation;
 using Telerik.Windows.Documents.Fixed.Text;

@@ -7,6 +7,9 @@ namespace Telerik.WinControls.Primitives
     {
         public static readonly RadProperty ShapeProperty = RadProperty.Register("Shape", typeof(ElementShape), typeof(BasePrimitive), new RadElementPropertyMetadata(null, ElementPropertyOptions.AffectsDisplay));
 
+        // A shape drawn behind the primitive; the stand-in keeps it only.
+        public ElementShape BackgroundShape { get; set; }
+
         public BasePrimitive()
         {
             this.ShouldHandleMouseInput = false;

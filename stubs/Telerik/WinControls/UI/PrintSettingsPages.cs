@@ -1,14 +1,8 @@
-// Part of the stand-in for the UI library (used by its chart).
-using System.Windows.Forms;
-
+// Part of the stand-in for the UI library (used by its chart and PDF viewer).
 namespace Telerik.WinControls.UI
 {
     /// <summary>The pages of the print settings dialog.</summary>
-    public class PrintSettingsPages : TabControl
+    public class PrintSettingsPages : RadPageView
     {
-        public TabPageCollection Pages
-        {
-            get { return this.TabPages; }
-        }
     }
 }

@@ -26,24 +26,47 @@ namespace Telerik.WinControls.UI
         /// <summary>Shows the items at a screen position; choosing one clicks it.</summary>
         public void Show(Point screenLocation)
         {
-            this.Fill();
-            this.dropDown.Show(screenLocation);
+            if (this.Fill())
+            {
+                this.dropDown.Show(screenLocation);
+            }
         }
 
         public void Show(Control control, Point location)
         {
-            this.Fill();
-            this.dropDown.Show(control, location);
+            if (this.Fill())
+            {
+                this.dropDown.Show(control, location);
+            }
         }
 
-        private void Fill()
+        public string ThemeName { get; set; }
+
+        public void Show(Control control, int x, int y)
         {
+            this.Show(control, new Point(x, y));
+        }
+
+        protected virtual void OnDropDownOpening(CancelEventArgs e) { }
+
+        // False when the opening is cancelled.
+        private bool Fill()
+        {
+            var opening = new CancelEventArgs();
+            this.OnDropDownOpening(opening);
+            if (opening.Cancel)
+            {
+                return false;
+            }
+
             this.dropDown.Items.Clear();
             foreach (RadItem item in this.items)
             {
                 RadItem source = item;
                 this.dropDown.Items.Add(item.Text, null, (sender, e) => source.CallDoClick(e));
             }
+
+            return true;
         }
     }
 }

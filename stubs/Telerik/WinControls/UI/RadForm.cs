@@ -28,5 +28,9 @@ namespace Telerik.WinControls.UI
         {
             Initialized?.Invoke(this, EventArgs.Empty);
         }
+
+        protected virtual void OnThemeChanged() { }
+
+        protected internal virtual void OnThemeNameChanged(ThemeNameChangedEventArgs e) { }
     }
 }

@@ -17,6 +17,14 @@ namespace Telerik.WinControls.UI
 
         public bool TextWrap { get; set; } = true;
 
+        public string ThemeName { get; set; }
+
+        public System.Drawing.ContentAlignment TextAlignment
+        {
+            get { return TextAlign; }
+            set { TextAlign = value; }
+        }
+
         public bool AutoScroll { get; set; }
 
         public virtual void BeginInit() { }

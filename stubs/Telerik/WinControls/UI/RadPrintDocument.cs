@@ -16,6 +16,31 @@ namespace Telerik.WinControls.UI
             set { this.DefaultPageSettings.Landscape = value; }
         }
 
+        public bool AutoPortraitLandscape { get; set; }
+
+        // The page the preview shows, and how many pages a print of the selection takes.
+        public int CurrentPage { get; set; }
+
+        public int SelectionLength { get; set; }
+
+        public PaperSize PaperSize
+        {
+            get { return this.DefaultPageSettings.PaperSize; }
+            set { this.DefaultPageSettings.PaperSize = value; }
+        }
+
+        public string LeftHeader { get; set; }
+
+        public string MiddleHeader { get; set; }
+
+        public string RightHeader { get; set; }
+
+        public string LeftFooter { get; set; }
+
+        public string MiddleFooter { get; set; }
+
+        public string RightFooter { get; set; }
+
         public int HeaderHeight { get; set; }
 
         public int FooterHeight { get; set; }

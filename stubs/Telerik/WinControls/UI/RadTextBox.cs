@@ -14,6 +14,8 @@ namespace Telerik.WinControls.UI
 
         public string NullText { get; set; }
 
+        public string ThemeName { get; set; }
+
         public bool ShowNullText { get; set; }
 
         public bool AutoScroll { get; set; }

@@ -12,6 +12,21 @@ namespace Telerik.WinControls.UI
 
         public RadTreeNode(string text) : base(text) { }
 
+        public RadTreeNode(string text, bool expanded) : base(text)
+        {
+            if (expanded) Expand();
+        }
+
+        public bool Selected
+        {
+            get { return IsSelected; }
+            set { if (value && TreeView != null) TreeView.SelectedNode = this; }
+        }
+
+        public void SuspendPropertyNotifications() { }
+
+        public void ResumePropertyNotifications() { }
+
         public new RadTreeNodeCollection Nodes => nodes ?? (nodes = new RadTreeNodeCollection(base.Nodes));
 
         public object Value { get; set; }

@@ -92,6 +92,7 @@ namespace Telerik.WinControls.UI
         {
             base.OnAfterSelect(e);
             TreeViewElement.OnSelectedNodeChanged(e.Node as RadTreeNode);
+            FormatNodes();
         }
 
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
@@ -188,6 +189,26 @@ namespace Telerik.WinControls.UI
         }
 
         public new event TreeViewEventHandler NodeMouseDoubleClick;
+
+        public event EventHandler<TreeNodeFormattingEventArgs> NodeFormatting;
+
+        public string ThemeName { get; set; }
+
+        // The tree scrolls itself; this bar only keeps the value it is given.
+        public RadScrollBarElement HScrollBar { get; } = new RadScrollBarElement { ScrollType = ScrollType.Horizontal };
+
+        // The nodes are formatted again when the selection moves, as their look may depend on it.
+        private void FormatNodes()
+        {
+            if (NodeFormatting == null) return;
+            var pending = new Stack<TreeNode>(base.Nodes.Cast<TreeNode>());
+            while (pending.Count > 0)
+            {
+                TreeNode node = pending.Pop();
+                foreach (TreeNode child in node.Nodes) pending.Push(child);
+                if (node is RadTreeNode radNode) NodeFormatting(this, new TreeNodeFormattingEventArgs(radNode));
+            }
+        }
 
         public virtual bool AllowArbitraryItemHeight { get; set; }
         public bool AllowDefaultContextMenu { get; set; }

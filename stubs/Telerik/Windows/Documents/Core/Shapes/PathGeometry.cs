@@ -13,5 +13,8 @@ namespace Telerik.Windows.Documents.Core.Shapes
         public List<PathFigure> Figures { get; private set; }
 
         public bool IsEvenOdd { get; set; }
+
+        // Where the geometry goes; only a clip uses it.
+        public Telerik.Windows.Documents.Core.Data.Matrix TransformMatrix { get; set; }
     }
 }

@@ -4,6 +4,8 @@ using Telerik.Windows.Documents.Core.Data;
 using Telerik.Windows.Documents.Core.Imaging;
 using Telerik.Windows.Documents.Core.Shapes;
 
+using Telerik.Windows.Documents.Fixed.Model.Content;
+
 namespace Telerik.Windows.Documents.Fixed.Model.Internal
 {
     internal class Path : IContentElement

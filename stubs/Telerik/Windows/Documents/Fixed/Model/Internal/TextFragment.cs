@@ -1,6 +1,8 @@
 // Part of the stand-in for the UI library's PDF document model: text shown by a content stream, where its text matrix put it.
 using Telerik.Windows.Documents.Core.Data;
 
+using Telerik.Windows.Documents.Fixed.Model.Content;
+
 namespace Telerik.Windows.Documents.Fixed.Model.Internal
 {
     internal class TextFragment : IContentElement

@@ -1,0 +1,8 @@
+// Part of the stand-in for the UI library's PDF document model: mouse input given to a handler.
+namespace Telerik.WinControls.PdfViewer.MouseHandlers.Args
+{
+    public class MouseHandlerArgs
+    {
+        public bool IsHandled { get; set; }
+    }
+}

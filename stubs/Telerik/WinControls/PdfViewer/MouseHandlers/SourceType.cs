@@ -1,0 +1,9 @@
+// Part of the stand-in for the UI library's PDF document model: where input comes from.
+namespace Telerik.WinControls.PdfViewer.MouseHandlers
+{
+    public enum SourceType
+    {
+        Mouse,
+        Touch
+    }
+}

@@ -1,0 +1,10 @@
+// Part of the stand-in for the UI library's PDF document model: how an item scroller moves.
+namespace Telerik.WinControls.UI
+{
+    public enum ItemScrollerScrollModes
+    {
+        Smooth,
+        Discrete,
+        Deferred
+    }
+}

@@ -1,0 +1,5 @@
+// Part of the stand-in for the UI library's PDF document model: a failure of the viewer.
+namespace Telerik.WinControls.UI
+{
+    public delegate void PdfExceptionEventHandler(object sender, PdfExceptionEventArgs e);
+}

@@ -1,0 +1,10 @@
+// Part of the stand-in for the UI library's PDF document model: when a scroll bar shows.
+namespace Telerik.WinControls.UI
+{
+    public enum ScrollState
+    {
+        AutoHide,
+        AlwaysShow,
+        AlwaysHide
+    }
+}
