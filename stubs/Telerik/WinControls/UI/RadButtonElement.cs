@@ -21,6 +21,9 @@ namespace Telerik.WinControls.UI
 
         public BorderPrimitive BorderElement { get; private set; }
 
+        // The image part the library builds a button of; this button draws its image itself, so it only carries settings.
+        public ImagePrimitive ImagePrimitive { get; } = new ImagePrimitive();
+
         public DisplayStyle DisplayStyle { get; set; } = DisplayStyle.ImageAndText;
 
         public bool ShowBorder

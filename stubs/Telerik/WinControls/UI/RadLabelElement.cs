@@ -12,6 +12,11 @@ namespace Telerik.WinControls.UI
             this.Text = text;
         }
 
+        // The parts the library builds a label of; this label draws itself, so they only carry settings.
+        public Telerik.WinControls.Primitives.FillPrimitive LabelFill { get; } = new Telerik.WinControls.Primitives.FillPrimitive();
+
+        public Telerik.WinControls.Primitives.BorderPrimitive LabelBorder { get; } = new Telerik.WinControls.Primitives.BorderPrimitive();
+
         public RadAutoSizeMode AutoSizeMode { get; set; } = RadAutoSizeMode.WrapAroundChildren;
 
         public bool SerializeChildren { get; set; }
