@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: a rectangle in view or page units.
+// Part of the stand-in for the UI library's PDF viewer: a rectangle in view or page units.
 namespace Telerik.Fixed.Legacy
 {
     public struct Rect

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: the slant of a font (the framework's own is not on this platform).
+// Part of the stand-in for the UI library's PDF viewer: the slant of a font (the framework's own is not on this platform).
 namespace System.Windows
 {
     public struct FontStyle

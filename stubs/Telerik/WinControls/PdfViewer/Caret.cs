@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: the blinking text caret on a page.
+// Part of the stand-in for the UI library's PDF viewer: the blinking text caret on a page.
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.Paint;

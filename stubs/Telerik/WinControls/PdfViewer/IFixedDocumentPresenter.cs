@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: what shows a document to the mouse handlers.
+// Part of the stand-in for the UI library's PDF viewer: what shows a document to the mouse handlers.
 using Telerik.WinControls.UI;
 using Telerik.Windows.Documents.Fixed.Model;
 

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: base of the element makers of virtualized lists.
+// Part of the stand-in for the UI library's PDF viewer: base of the element makers of virtualized lists.
 using System.Drawing;
 
 namespace Telerik.WinControls.UI

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: what the mouse does in the viewer.
+// Part of the stand-in for the UI library's PDF viewer: what the mouse does in the viewer.
 namespace Telerik.WinControls.UI
 {
     public enum FixedDocumentViewerMode

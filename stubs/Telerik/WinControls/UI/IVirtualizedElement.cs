@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: an element that shows one item of a virtualized list.
+// Part of the stand-in for the UI library's PDF viewer: an element that shows one item of a virtualized list.
 namespace Telerik.WinControls.UI
 {
     public interface IVirtualizedElement<T>

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: makes the elements of a virtualized list.
+// Part of the stand-in for the UI library's PDF viewer: makes the elements of a virtualized list.
 using System.Drawing;
 
 namespace Telerik.WinControls.UI

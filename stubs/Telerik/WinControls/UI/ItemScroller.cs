@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: scrolls the items of a virtualized list with a scroll bar.
+// Part of the stand-in for the UI library: what scrolls a view's items, with its scroll bar (the PDF viewer's pages scroll through it).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: how an item scroller moves.
+// Part of the stand-in for the UI library's PDF viewer: how an item scroller moves.
 namespace Telerik.WinControls.UI
 {
     public enum ItemScrollerScrollModes

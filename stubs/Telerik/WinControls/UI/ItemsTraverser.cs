@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: walks the items of a list from the first shown one.
+// Part of the stand-in for the UI library's PDF viewer: walks the items of a list from the first shown one.
 using System.Collections;
 using System.Collections.Generic;
 

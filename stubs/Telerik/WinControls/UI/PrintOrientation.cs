@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: how pages are turned on paper.
+// Part of the stand-in for the UI library's PDF viewer: how pages are turned on paper.
 namespace Telerik.WinControls.UI
 {
     public enum PrintOrientation

@@ -13,6 +13,11 @@ namespace Telerik.WinControls.UI
 
         public DisplayStyle DisplayStyle { get; set; } = DisplayStyle.ImageAndText;
 
+        public string ThemeName { get; set; }
+
+        // The library's button element; this button is a Windows Forms button, so the element only carries settings.
+        public RadButtonElement ButtonElement { get; } = new RadButtonElement();
+
         public ContentAlignment ImageAlignment
         {
             get { return ImageAlign; }

@@ -27,6 +27,11 @@ namespace Telerik.WinControls.UI
 
         public bool ReadOnly { get; set; }
 
+        public bool IsChecked
+        {
+            get { return Checked; }
+        }
+
         protected override void OnPropertyChanged(RadPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);

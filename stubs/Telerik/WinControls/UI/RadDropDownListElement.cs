@@ -39,6 +39,20 @@ namespace Telerik.WinControls.UI
         public SortStyle SortStyle { get; set; }
         public object Value { get; set; }
 
+        public event System.EventHandler<VisualItemFormattingEventArgs> VisualItemFormatting;
+
+        public bool AutoSizeItems { get; set; }
+
+        public RadDropDownStyle DropDownStyle { get; set; }
+
+        public RadListDataItem SelectedItem { get; set; }
+
+        public object SelectedValue
+        {
+            get { return SelectedItem?.Value; }
+            set { SelectedItem = System.Linq.Enumerable.FirstOrDefault(Items, i => Equals(i.Value, value)); }
+        }
+
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
     }

@@ -25,6 +25,12 @@ namespace Telerik.WinControls.UI
 
         public bool IsChecked => Checked;
 
+        public event EventHandler CheckStateChanged
+        {
+            add { CheckedChanged += value; }
+            remove { CheckedChanged -= value; }
+        }
+
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: when the viewer reads pages.
+// Part of the stand-in for the UI library's PDF viewer: when the viewer reads pages.
 namespace Telerik.WinControls.UI
 {
     // The same values as the reader's own setting: the viewer converts one to the other by value.

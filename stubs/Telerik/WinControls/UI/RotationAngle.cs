@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: turns of the pages.
+// Part of the stand-in for the UI library's PDF viewer: turns of the pages.
 namespace Telerik.WinControls.UI
 {
     public enum RotationAngle

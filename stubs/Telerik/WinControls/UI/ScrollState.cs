@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: when a scroll bar shows.
+// Part of the stand-in for the UI library's PDF viewer: when a scroll bar shows.
 namespace Telerik.WinControls.UI
 {
     public enum ScrollState

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: a virtualized list with scroll bars.
+// Part of the stand-in for the UI library's PDF viewer: a virtualized list with scroll bars.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: stacks the elements of the shown items of a virtualized list.
+// Part of the stand-in for the UI library's PDF viewer: stacks the elements of the shown items of a virtualized list.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

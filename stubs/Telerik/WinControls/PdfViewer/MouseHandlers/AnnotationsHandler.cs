@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: the mouse handler of links and fields on pages.
+// Part of the stand-in for the UI library's PDF viewer: the mouse handler of links and fields on pages.
 using System;
 using System.Windows.Forms;
 using Telerik.Fixed.Legacy;

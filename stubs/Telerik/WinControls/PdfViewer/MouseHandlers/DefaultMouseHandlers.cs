@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: the names of the viewer's mouse handlers.
+// Part of the stand-in for the UI library's PDF viewer: the names of the viewer's mouse handlers.
 namespace Telerik.WinControls.PdfViewer.MouseHandlers
 {
     public static class DefaultMouseHandlers

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: a mouse handler of the viewer.
+// Part of the stand-in for the UI library's PDF viewer: a mouse handler of the viewer.
 using System.Windows.Forms;
 using Telerik.Fixed.Legacy;
 using Telerik.WinControls.PdfViewer.MouseHandlers.Args;

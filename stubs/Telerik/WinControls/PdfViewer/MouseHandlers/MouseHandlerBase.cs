@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: base of the viewer's mouse handlers.
+// Part of the stand-in for the UI library's PDF viewer: base of the viewer's mouse handlers.
 using System.Windows.Forms;
 using Telerik.Fixed.Legacy;
 using Telerik.WinControls.PdfViewer.MouseHandlers.Args;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: hands the viewer's mouse input to its handlers.
+// Part of the stand-in for the UI library's PDF viewer: hands the viewer's mouse input to its handlers.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.Fixed.Legacy;

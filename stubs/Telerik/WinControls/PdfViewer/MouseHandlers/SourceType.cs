@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: where input comes from.
+// Part of the stand-in for the UI library's PDF viewer: where input comes from.
 namespace Telerik.WinControls.PdfViewer.MouseHandlers
 {
     public enum SourceType

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: mouse input given to a handler.
+// Part of the stand-in for the UI library's PDF viewer: mouse input given to a handler.
 namespace Telerik.WinControls.PdfViewer.MouseHandlers.Args
 {
     public class MouseHandlerArgs

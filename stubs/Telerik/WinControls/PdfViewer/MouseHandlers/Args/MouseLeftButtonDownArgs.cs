@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: a press of the left button given to a handler.
+// Part of the stand-in for the UI library's PDF viewer: a press of the left button given to a handler.
 using Telerik.Fixed.Legacy;
 
 namespace Telerik.WinControls.PdfViewer.MouseHandlers.Args

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's PDF document model: a mouse move given to a handler.
+// Part of the stand-in for the UI library's PDF viewer: a mouse move given to a handler.
 using Telerik.Fixed.Legacy;
 
 namespace Telerik.WinControls.PdfViewer.MouseHandlers.Args
