@@ -160,6 +160,18 @@ namespace Tests
                 Assert.Equal(2, element.CurrentPage.PageNo);
                 element.PageUp();
                 Assert.Equal(1, element.CurrentPage.PageNo);
+                // A drag in text selection mode over the first word of the first line selects it.
+                element.Mode = FixedDocumentViewerMode.TextSelection;
+                float scale = element.ScaleFactor;
+                System.Drawing.Rectangle page = element.GetElement(viewer.Document.Pages[0]).ControlBoundingRectangle;
+                Func<double, double, System.Drawing.Point> at = (x, y) => new System.Drawing.Point(page.X + (int)(x * scale), page.Y + (int)(y * scale));
+                var mouse = element.MouseHandlersController;
+                mouse.RegisterMouseLeftButtonDown(false, false, at(73, 85), Telerik.WinControls.PdfViewer.MouseHandlers.SourceType.Mouse);
+                mouse.RegisterMouseMove(at(100, 86));
+                mouse.RegisterMouseMove(at(128, 86));
+                mouse.RegisterMouseLeftButtonUp(Telerik.WinControls.PdfViewer.MouseHandlers.SourceType.Mouse);
+                Assert.Equal("Hello", element.GetSelectedText());
+
                 SearchResult found = element.Find("text");
                 Assert.Equal(2, found.Range.StartPosition.Page.PageNo);
                 Assert.Equal("text", element.GetSelectedText());

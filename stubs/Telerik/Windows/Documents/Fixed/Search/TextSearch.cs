@@ -13,7 +13,8 @@ namespace Telerik.Windows.Documents.Fixed.Search
             this.document = document;
         }
 
-        // A found text becomes the selection, so the next search starts after it.
+        // A found text becomes the selection, so the next search starts after it. The caret moves
+        // first: in text selection mode a caret move clears the selection.
         public SearchResult Find(string text, TextSearchOptions options)
         {
             return this.Select(KMPTextSearch.FindNext(this.document.InternalDocument.TextDocument, this.document.CaretPosition, text, options.CaseSensitive, options.WholeWordsOnly));
@@ -38,8 +39,8 @@ namespace Telerik.Windows.Documents.Fixed.Search
         {
             if (result != SearchResult.NotFound)
             {
-                this.document.Selection.SetSelection(result.Range.StartPosition, result.Range.EndPosition);
                 this.document.CaretPosition.MoveToPosition(result.Range.EndPosition);
+                this.document.Selection.SetSelection(result.Range.StartPosition, result.Range.EndPosition);
             }
 
             return result;

@@ -31,7 +31,22 @@ namespace Telerik.Windows.Documents.Fixed.Text
 
         public event EventHandler PositionChanged;
 
-        internal TextPage TextPage { get; private set; }
+        private TextPage textPage;
+
+        // A new position stands at the start of the document.
+        internal TextPage TextPage
+        {
+            get
+            {
+                this.EnsurePage();
+                return this.textPage;
+            }
+
+            private set
+            {
+                this.textPage = value;
+            }
+        }
 
         public int Index { get; private set; }
 
@@ -288,9 +303,9 @@ namespace Telerik.Windows.Documents.Fixed.Text
 
         private void EnsurePage()
         {
-            if (this.TextPage == null && this.document.Pages.Count > 0)
+            if (this.textPage == null && this.document != null && this.document.Pages.Count > 0)
             {
-                this.TextPage = this.GetPage(0);
+                this.textPage = this.GetPage(0);
                 this.Index = 0;
             }
         }
@@ -302,7 +317,7 @@ namespace Telerik.Windows.Documents.Fixed.Text
 
         private void Set(TextPage page, int index)
         {
-            if (page == this.TextPage && index == this.Index)
+            if (page == this.textPage && index == this.Index)
             {
                 return;
             }
