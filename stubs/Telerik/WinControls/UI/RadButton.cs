@@ -11,7 +11,14 @@ namespace Telerik.WinControls.UI
 
         public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
 
-        public DisplayStyle DisplayStyle { get; set; } = DisplayStyle.ImageAndText;
+        private DisplayStyle displayStyle = DisplayStyle.ImageAndText;
+
+        // Image shows the image without the text (the text is kept); Text and ImageAndText as a button does.
+        public DisplayStyle DisplayStyle
+        {
+            get { return displayStyle; }
+            set { displayStyle = value; Invalidate(); }
+        }
 
         public string ThemeName { get; set; }
 
@@ -28,6 +35,22 @@ namespace Telerik.WinControls.UI
         {
             get { return TextAlign; }
             set { TextAlign = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            if (displayStyle != DisplayStyle.Image)
+            {
+                base.OnPaint(pevent);
+                return;
+            }
+            bool pressed = MouseButtons == MouseButtons.Left && ClientRectangle.Contains(PointToClient(MousePosition));
+            ControlPaint.DrawButton(pevent.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : pressed ? ButtonState.Pushed : ButtonState.Normal);
+            if (Image == null) return;
+            var bounds = Rectangle.Inflate(ClientRectangle, -3, -3);
+            var at = new Point(bounds.X + (bounds.Width - Image.Width) / 2, bounds.Y + (bounds.Height - Image.Height) / 2);
+            if (Enabled) pevent.Graphics.DrawImage(Image, at);
+            else ControlPaint.DrawImageDisabled(pevent.Graphics, Image, at.X, at.Y, BackColor);
         }
 
         public virtual void BeginInit() { }

@@ -11,8 +11,10 @@ namespace Telerik.WinControls.UI
     {
         private RootRadElement root;
 
+        // As in the library, the check box sizes itself to its text.
         public RadCheckBox()
         {
+            AutoSize = true;
             CheckBoxElement = new RadCheckBoxElement { Owner = this };
         }
 

@@ -13,6 +13,7 @@ namespace Telerik.WinControls.UI
             Columns = new GridViewColumnCollection(this);
             Rows = new GridViewRowCollection(this);
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            BackgroundColor = System.Drawing.SystemColors.Window;
         }
 
         public MasterGridViewTemplate MasterTemplate { get; }

@@ -9,6 +9,12 @@ namespace Telerik.WinControls.UI
 {
     public class RadRadioButton : RadioButton, ISupportInitialize
     {
+        // As in the library, the button sizes itself to its text.
+        public RadRadioButton()
+        {
+            AutoSize = true;
+        }
+
         public event StateChangedEventHandler ToggleStateChanged;
 
         public ToggleState ToggleState
