@@ -149,5 +149,15 @@ namespace Tests
                 Assert.Throws<System.ArgumentNullException>(() => command.Execute("not a dock"));
             }
         }
+    
+        [Fact]
+        public void DistanceComparerOrdersPointsByDistanceWithTiesEqual()
+        {
+            var origin = new Telerik.Windows.Diagrams.Core.Point(1, 1);
+            var points = new[] { new Telerik.Windows.Diagrams.Core.Point(7, 1), new Telerik.Windows.Diagrams.Core.Point(2, 2), new Telerik.Windows.Diagrams.Core.Point(4, 5) };
+            var comparer = new DistanceToPointComparer(origin);
+            Assert.Equal(new[] { points[1], points[2], points[0] }, points.OrderBy(p => p, comparer));
+            Assert.Equal(0, comparer.Compare(new Telerik.Windows.Diagrams.Core.Point(4, 5), new Telerik.Windows.Diagrams.Core.Point(6, 1)));
+        }
     }
 }
