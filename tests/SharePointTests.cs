@@ -6,10 +6,12 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Windows.Forms;
 using Cynotia.ReplaceMagic;
 using Cynotia.ReplaceMagic.GridArrays;
 using Microsoft.SharePoint.Client;
 using Microsoft.VisualBasic;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Tests
@@ -21,6 +23,7 @@ namespace Tests
         private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string root = Path.Combine(Path.GetTempPath(), "sp-" + Guid.NewGuid().ToString("N"));
         private readonly string library;
+        private readonly string data = Path.Combine(Path.GetTempPath(), "spdata-" + Guid.NewGuid().ToString("N"));
         private const string Site = "http://intranet/sites/team";
 
         /// <summary>The scan row the engines read late-bound (library settings and the item's fields).</summary>
@@ -61,7 +64,9 @@ namespace Tests
             foreach (var kv in saved)
                 kv.Key.SetValue(null, kv.Value);
             Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", null);
-            try { Directory.Delete(root, true); } catch (IOException) { }
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            foreach (string folder in new[] { root, data })
+                try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         /// <summary>A Word document holding one hyperlink field to link.</summary>
@@ -102,6 +107,77 @@ namespace Tests
             ctx.Load(item);
             ctx.ExecuteQuery();
             return item;
+        }
+
+        /// <summary>Fills the connection screen as a user would and presses Connect.</summary>
+        private static void Connect(FrmAddSharePointSite form, string url)
+        {
+            form.txtURL.Text = url;
+            form.drpAuthenticationMode.SelectedIndex = 0;
+            form.txtUsername.Text = "bob";
+            form.txtPassword.Text = "pw";
+            form.btnConnect.PerformClick();
+        }
+
+        [Fact]
+        public void Connect_WrongAddressFailsAndASiteIsKeptInTheHistory()
+        {
+            Directory.CreateDirectory(data);
+            MMain.LocalFolderOverride = data;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            MMain.mainCtx = null;
+            MMain.sPointCollection = new Collection();
+            using (var form = new FrmAddSharePointSite())
+            {
+                form.Show();
+                Connect(form, "http://intranet/sites/nothing");
+                Assert.Equal("No connection, please check logon data!", form.lblLastConnection.Text);
+                Assert.Null(MMain.mainCtx);
+
+                Connect(form, Site);
+                Assert.Equal("SharePoint connection works...", form.lblLastConnection.Text);
+                Assert.False(form.Visible);
+            }
+            Assert.Equal(Site, MMain.mainCtx.Url);
+            Assert.Equal(Site, ((SharePointCollection)MMain.sPointCollection[1]).URL);
+            using (var again = new FrmAddSharePointSite())
+            {
+                again.Show();
+                Assert.Equal(Site, Assert.Single(again.ddConnectionHistory.Items).Text);
+            }
+        }
+
+        [Fact]
+        public void Browse_LibrariesAndFoldersAndPickOne()
+        {
+            Directory.CreateDirectory(Path.Combine(library, "..", "hr", "Policies"));
+            System.IO.File.WriteAllText(Path.Combine(library, "..", "hr", ".web"), "Human resources");
+            MMain.spData = new SharePointCollection { URL = Site };
+            MMain.sPointCollection = new Collection();
+            MMain.sPointCollection.Add(new SharePointCollection(Site, "bob", "pw", "0", "", "", ""));
+            MMain.sSelectedSharePointNodes = new Collection();
+            using (var form = new FrmSharePointBrowser())
+            {
+                form.Show();
+                typeof(FrmSharePointBrowser).GetMethod("LoadAddedSite", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(ClientContext) }, null)
+                    .Invoke(form, new object[] { MMain.mainCtx });
+                RadTreeNode site = form.rtvSharePoint.Nodes.Cast<RadTreeNode>().Single();
+                Assert.Equal(new[] { "hr|Site", "Shared Documents|Document Library" }, site.Nodes.Cast<RadTreeNode>().Select(n => n.Text + "|" + n.ToolTipText));
+
+                RadTreeNode lib = site.Nodes.Cast<RadTreeNode>().Last();
+                form.rtvSharePoint.SelectedNode = lib;
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.rtvSharePoint, new object[] { new TreeNodeMouseClickEventArgs(lib, MouseButtons.Left, 2, 0, 0) });
+                RadTreeNode folder = Assert.Single(lib.Nodes.Cast<RadTreeNode>());
+                Assert.Equal("/sites/team/Shared Documents/Plans", folder.Tag);
+
+                form.rtvSharePoint.SelectedNode = folder;
+                form.btnMoveRight.PerformClick();
+                form.btnOK.PerformClick();
+            }
+            var picked = (SelectedSharePointNodes)MMain.sSelectedSharePointNodes[1];
+            Assert.Equal(Site + "/Shared Documents/Plans|/sites/team/Shared Documents/Plans|" + Site, picked.SelectedNodeURL + "|" + picked.NodeTag + "|" + picked.WebURL);
         }
 
         [Fact]

@@ -25,6 +25,8 @@ namespace Cynotia.ReplaceMagic
         internal RadButton btnFDActiveDocuments;
         internal RadPageView pvResults;
         internal MenuStrip mnuMain;
+        // Kept between showings: the browser hides on OK/Cancel and keeps its tree and picks.
+        internal FrmSharePointBrowser spBrowser;
 
         public frmMain()
         {
@@ -87,6 +89,8 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Locations", "File Search...", () => new FrmFileSearch().ShowDialog(this));
             AddMenu("Locations", "Import Found Files...", () => new FrmImportFoundFiles().ShowDialog(this));
             AddMenu("Locations", "File Types...", () => new FrmFileFilter().ShowDialog(this));
+            AddMenu("Locations", "SharePoint...", () => (spBrowser ?? (spBrowser = new FrmSharePointBrowser())).ShowDialog(this));
+            AddMenu("Locations", "SharePoint Search...", () => new FrmSharePointSearch().ShowDialog(this));
             AddMenu("Replace", "Search and Replace...", () => new FrmSearchMore().ShowDialog(this));
             AddMenu("Results", "Match View...", () => new FrmMatchView().ShowDialog(this));
             AddMenu("Tools", "Job Wizard...", () => new FrmJobWizard().ShowDialog(this));

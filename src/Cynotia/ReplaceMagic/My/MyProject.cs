@@ -22,6 +22,14 @@ namespace Cynotia.ReplaceMagic.My
                 set { m_frmMain = value; }
             }
 
+            private static FrmSetClaims m_FrmSetClaims;
+
+            public FrmSetClaims FrmSetClaims
+            {
+                get { return Instance(ref m_FrmSetClaims); }
+                set { m_FrmSetClaims = value; }
+            }
+
             // A default instance is made on first use, and made again once it has been closed.
             private static T Instance<T>(ref T form) where T : System.Windows.Forms.Form, new()
             {
