@@ -13,7 +13,7 @@ namespace Telerik.WinControls.UI
         public ListViewDataItem Add(string text)
         {
             var item = new ListViewDataItem(text);
-            Add(item);
+            base.Add(item);
             return item;
         }
 
