@@ -149,6 +149,42 @@ namespace Tests
         }
 
         [Fact]
+        public void Connect_ClaimsModeAsksForTheDomainAndSignsInAsThatUser()
+        {
+            Directory.CreateDirectory(data);
+            MMain.LocalFolderOverride = data;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            MMain.mainCtx = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var claims = Application.OpenForms.OfType<FrmSetClaims>().FirstOrDefault();
+                if (claims == null)
+                    return;
+                timer.Stop();
+                claims.txtDomain.Text = "CORP";
+                claims.txtSTS.Text = "sts.corp";
+                claims.txtIDPLD.Text = "urn:sp";
+                claims.btnOK.PerformClick();
+            };
+            using (var form = new FrmAddSharePointSite())
+            {
+                form.Show();
+                form.txtURL.Text = Site;
+                form.txtUsername.Text = "bob";
+                timer.Start();
+                form.drpAuthenticationMode.SelectedIndex = 4;
+                Assert.Equal("CORP|sts.corp|urn:sp", MMain.claimsDomain + "|" + MMain.claimsSTS + "|" + MMain.claimsIDPLD);
+                form.txtPassword.Text = "pw";
+                form.btnConnect.PerformClick();
+                Assert.Equal("SharePoint connection works...", form.lblLastConnection.Text);
+            }
+            timer.Dispose();
+            Assert.Equal("CORP", ((NetworkCredential)MMain.mainCtx.Credentials).Domain);
+        }
+
+        [Fact]
         public void Browse_LibrariesAndFoldersAndPickOne()
         {
             Directory.CreateDirectory(Path.Combine(library, "..", "hr", "Policies"));
