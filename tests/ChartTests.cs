@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cynotia.ReplaceMagic;
 using Telerik.Charting;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -213,6 +217,66 @@ namespace Tests
                     }
                     if (!(series is PieSeries))
                         Assert.NotEqual(points[0].LayoutSlot, points[1].LayoutSlot);
+                }
+            }
+        }
+    
+        /// <summary>Sets MMain's fields for a test and puts them back after it.</summary>
+        private sealed class CounterScope : IDisposable
+        {
+            private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
+
+            public CounterScope()
+            {
+                foreach (var field in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                    this.saved[field] = field.GetValue(null);
+            }
+
+            public void Dispose()
+            {
+                foreach (var pair in this.saved)
+                    pair.Key.SetValue(null, pair.Value);
+            }
+        }
+
+        private static PieDataPoint[] Slices(RadChartView chart) => chart.Series[0].DataPoints.Cast<PieDataPoint>().ToArray();
+
+        [Fact]
+        public void ScanDashboardChartsTheScanCounters()
+        {
+            using (new CounterScope())
+            {
+                MMain.TotalDocumentsFound = 10;
+                MMain.BadFilesCounter = 2;
+                MMain.ExcelCounter = 6;
+                MMain.WordCounter = 2;
+                MMain.ExcelHyperlinksCounter = 3;
+                MMain.WordOLECounter = 1;
+                MMain.FileSize = 2;
+                MMain.ExcelSizeCounter = 3 * 1024;
+                MMain.WordSizeCounter = 1024;
+                MMain.DocsAgeStats = true;
+                MMain.To2WeeksCounterCreated = 5;
+                MMain.To1MonthCounterCreated = 10;
+                using (var form = new FrmResultSummary())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { 8d, 2d }, Slices(form.rcvTotalError).Select(p => p.Value.Value).ToArray());
+                    Assert.Equal(new[] { 288d, 72d }, Slices(form.rcvTotalError).Select(p => Math.Round(p.SweepAngle, 6)).ToArray());
+                    Assert.Equal(new[] { "Excel (6)", "Word (2)" }, Slices(form.rcvDocTypes).Select(p => p.LegendTitle).ToArray());
+                    Assert.Equal(new[] { 3d, 1d }, Slices(form.rcvLinkTypes).Select(p => p.Value.Value).ToArray());
+                    Assert.Equal(new[] { 3d, 1d }, Slices(form.rcvDocsSize).Select(p => p.Value.Value).ToArray());
+                    // The age charts are on tabs of their own: the one shown is laid out when it is drawn.
+                    Draw(form.rcvCreateDateCounter).Dispose();
+                    var bars = form.rcvCreateDateCounter.Series[0].DataPoints.Cast<CategoricalDataPoint>().ToArray();
+                    Assert.Equal("0-2 weeks", bars[0].Category);
+                    Assert.Equal(2, bars[1].LayoutSlot.Height / bars[0].LayoutSlot.Height, 3);
+                    string label = null;
+                    form.rcvTotalError.LabelFormatting += (sender, e) => label = label ?? e.LabelElement.Text;
+                    Draw(form.rcvTotalError).Dispose();
+                    Assert.Equal(string.Format(CultureInfo.CurrentCulture, "{0:P2}", 0.8), label);
+                    form.Close();
                 }
             }
         }
