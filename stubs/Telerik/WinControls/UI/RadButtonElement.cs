@@ -39,6 +39,15 @@ namespace Telerik.WinControls.UI
             this.BorderElement = new BorderPrimitive();
         }
 
+        // The fill shows while its fill part is visible (a collapsed fill part leaves the button clear).
+        protected override void PaintFill(Paint.IGraphics graphics, float angle, SizeF scale)
+        {
+            if (this.ButtonFillElement == null || this.ButtonFillElement.Visibility == ElementVisibility.Visible)
+            {
+                base.PaintFill(graphics, angle, scale);
+            }
+        }
+
         protected override void InitializeFields()
         {
             base.InitializeFields();
