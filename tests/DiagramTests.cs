@@ -158,5 +158,42 @@ namespace Tests
                 Assert.False(c.IsSelected);
             }
         }
+
+        [Fact]
+        public void SettingsPaneLoadsTheSelectedShapeAndWritesItsEditsBack()
+        {
+            using (var form = new Form { Size = new System.Drawing.Size(820, 640) })
+            using (var diagram = NewDiagram())
+            {
+                form.Controls.Add(diagram);
+                form.Show();
+                var shape = Shape(diagram, "s", 100, 80);
+                diagram.IsSettingsPaneEnabled = true;
+                shape.IsSelected = true;
+                diagram.DiagramElement.ShowSettingsPane();
+                var pane = diagram.DiagramElement.SettingsPane;
+                try
+                {
+                    Assert.True(pane.IsPopupOpen);
+                    Assert.Equal(100m, pane.RadSpinEditorX.Value);
+                    Assert.Equal(60m, pane.RadSpinEditorHeight.Value);
+
+                    pane.RadSpinEditorX.Value = 250;
+                    Assert.Equal(250, shape.Position.X);
+
+                    // General and Arrange act as a pair: switching one on switches the other off.
+                    pane.ButtonArrange.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    Assert.Equal(Telerik.WinControls.Enumerations.ToggleState.Off, pane.ButtonGeneral.ToggleState);
+
+                    // A press on the diagram hides the pane.
+                    Mouse(diagram, 600, 500, diagram.DiagramElement.InputBehavior.HandleMouseDown);
+                    Assert.False(pane.IsPopupOpen);
+                }
+                finally
+                {
+                    pane.Dispose();
+                }
+            }
+        }
     }
 }

@@ -333,6 +333,7 @@ namespace Telerik.WinControls.UI
         private DrawingAdorner drawingAdorner;
         private ConnectionManipulationAdorner connectionManipulationAdorner;
         private GroupsAdorner groupsAdorner;
+        private RadDiagramSettingsPane settingsPane;
         private bool isSettingsPanelEnabled;
         private ItemInformationAdorner itemInformationAdorner;
         internal Telerik.WinControls.UI.Diagrams.Panel mainPanel;
@@ -344,6 +345,7 @@ namespace Telerik.WinControls.UI
         private readonly DiagramDataLayer dataLayer;
         private LayoutTransformation currentLayoutTransformation;
         internal Telerik.Windows.Diagrams.Core.IConnector activeConnector;
+        internal RadDiagramSettingsPanelManager settingsPanelManager;
         private RadButtonElement additionalContent;
         private Telerik.WinControls.UI.Diagrams.Panel scrollPanel;
         private Telerik.Windows.Diagrams.Core.Point curPos;

@@ -16,6 +16,7 @@ using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
 
 using Telerik.Windows.Diagrams.Core;
+using PositionChangedEventArgs = Telerik.WinControls.UI.Data.PositionChangedEventArgs;
 
 namespace Telerik.WinControls.UI
 {
@@ -357,12 +358,12 @@ namespace Telerik.WinControls.UI
 
         public virtual void SetStandardIcons()
         {
-            this.radButtonCut.Image = Resources.cut1;
+            this.radButtonCut.Image = Properties.Resources.cut1;
         }
 
         public virtual void SetDarkIcons()
         {
-            this.radButtonCut.Image = Resources.cutDark16;
+            this.radButtonCut.Image = Properties.Resources.cutDark16;
         }
 
         internal void SelectedItemChanged(RadDiagramItem selectedItem)
@@ -724,8 +725,8 @@ namespace Telerik.WinControls.UI
         /// </summary>
         private Bitmap GetLineNumber(int number)
         {
-            var rm = Resources.ResourceManager;
-            var result = rm.GetObject(string.Format("Line{0}", number), Resources.Culture);
+            var rm = Properties.Resources.ResourceManager;
+            var result = rm.GetObject(string.Format("Line{0}", number), Properties.Resources.Culture);
             return (Bitmap)result;
         }
         /// <summary>

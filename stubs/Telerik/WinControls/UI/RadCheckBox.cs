@@ -28,8 +28,8 @@ namespace Telerik.WinControls.UI
 
         public ToggleState ToggleState
         {
-            get { return CheckState == CheckState.Checked ? ToggleState.On : CheckState == CheckState.Indeterminate ? ToggleState.Indeterminate : ToggleState.Off; }
-            set { CheckState = value == ToggleState.On ? CheckState.Checked : value == ToggleState.Indeterminate ? CheckState.Indeterminate : CheckState.Unchecked; }
+            get { return ToggleStateConversion.FromCheckState(CheckState); }
+            set { CheckState = ToggleStateConversion.ToCheckState(value); }
         }
 
         public bool IsChecked => Checked;

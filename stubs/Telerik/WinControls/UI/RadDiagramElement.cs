@@ -123,7 +123,40 @@ namespace Telerik.WinControls.UI
         public bool IsSettingsPaneEnabled
         {
             get { return this.isSettingsPanelEnabled; }
-            set { this.isSettingsPanelEnabled = value; }
+            set
+            {
+                this.isSettingsPanelEnabled = value;
+                this.UpdateAdorners();
+            }
+        }
+
+        /// <summary>
+        /// The floating pane that edits the selection; made on its first showing (see ShowSettingsPane).
+        /// </summary>
+        public RadDiagramSettingsPane SettingsPane
+        {
+            get { return this.settingsPane; }
+            set { this.settingsPane = value; }
+        }
+
+        /// <summary>
+        /// Shows the settings pane just right of the "..." button beside the selection; does nothing
+        /// when the pane is not enabled.
+        /// </summary>
+        public void ShowSettingsPane()
+        {
+            if (!this.IsSettingsPaneEnabled)
+            {
+                return;
+            }
+
+            if (this.settingsPane == null)
+            {
+                this.settingsPane = new RadDiagramSettingsPane();
+            }
+
+            var bounds = this.additionalContent.ControlBoundingRectangle;
+            this.settingsPane.Show(new System.Drawing.Point(bounds.Right + 5, bounds.Top + bounds.Height / 2), this);
         }
 
         public double ItemsSurfaceActualWidth
@@ -669,6 +702,7 @@ namespace Telerik.WinControls.UI
             this.UpdateManipulationAdorner();
             this.connectionManipulationAdorner.Update(this.SelectionService.SelectedItems, true);
             this.UpdateGroupsAdorner();
+            this.additionalContent.Visibility = this.IsSettingsPaneEnabled && this.SelectionService.SelectedItems.Any() ? ElementVisibility.Visible : ElementVisibility.Collapsed;
             this.Invalidate();
         }
 
@@ -880,6 +914,8 @@ namespace Telerik.WinControls.UI
             this.itemInformationAdorner = new ItemInformationAdorner { Diagram = this };
             this.additionalContent = new RadButtonElement { Text = "...", Visibility = ElementVisibility.Collapsed };
             ItemInformationAdorner.SetAdditionalContent(this.itemInformationAdorner, this.additionalContent);
+            this.additionalContent.Click += (s, e) => this.ShowSettingsPane();
+            this.settingsPanelManager = new RadDiagramSettingsPanelManager(this);
             this.horizontalScrollbar = new RadScrollBarElement { ScrollType = ScrollType.Horizontal, Visibility = ElementVisibility.Collapsed };
             this.verticalScrollbar = new RadScrollBarElement { ScrollType = ScrollType.Vertical, Visibility = ElementVisibility.Collapsed };
             this.blankSpot = new FillPrimitive();

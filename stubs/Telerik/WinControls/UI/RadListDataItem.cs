@@ -25,6 +25,7 @@ namespace Telerik.WinControls.UI
         public Image Image { get; set; }
         public bool Selected { get; set; }
         public object DataBoundItem { get; set; }
+        public int Index { get; set; } = -1;
 
         public override string ToString()
         {

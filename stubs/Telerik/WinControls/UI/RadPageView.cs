@@ -58,6 +58,9 @@ namespace Telerik.WinControls.UI
 
         public bool AllowShowFocusCues { get; set; }
 
+        /// <summary>The space around the pages (the tab control's own Padding is the tabs' inner space).</summary>
+        public new Padding Padding { get; set; }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

@@ -5,5 +5,9 @@ namespace Telerik.WinControls.UI
     {
         public StripViewButtons StripButtons { get; set; } = StripViewButtons.Scroll | StripViewButtons.Close;
         public bool ShowItemCloseButton { get; set; }
+        public StripViewItemAlignment ItemAlignment { get; set; }
+        public StripViewItemFitMode ItemFitMode { get; set; }
+        public StripViewAlignment StripAlignment { get; set; }
+        public int ItemSpacing { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace Telerik.WinControls.UI
     public class RadPanel : Panel, ISupportInitialize
     {
         private RootRadElement root;
+        private RadPanelElement panelElement;
 
         // A panel element holding its fill and its border.
         public RootRadElement RootElement
@@ -16,13 +17,19 @@ namespace Telerik.WinControls.UI
                 if (root == null)
                 {
                     root = new ControlRootElement(this);
-                    var element = new LightVisualElement();
-                    element.Children.Add(new Telerik.WinControls.Primitives.FillPrimitive());
-                    element.Children.Add(new Telerik.WinControls.Primitives.BorderPrimitive());
-                    root.Children.Add(element);
+                    panelElement = new RadPanelElement();
+                    root.Children.Add(panelElement);
                 }
 
                 return root;
+            }
+        }
+
+        public RadPanelElement PanelElement
+        {
+            get
+            {
+                return RootElement == null ? null : panelElement;
             }
         }
 

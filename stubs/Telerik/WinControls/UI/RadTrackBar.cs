@@ -6,6 +6,13 @@ namespace Telerik.WinControls.UI
 {
     public class RadTrackBar : TrackBar
     {
+        private RootRadElement root;
+
+        // Child 0 is the track bar's element (thumb, then body).
+        public RootRadElement RootElement => root ?? (root = new ControlRootElement(this, new RadTrackBarElement()));
+
+        public RadElement GetChildAt(int index) => RootElement.Children[index];
+
         public new TickStyles TickStyle
         {
             get { return base.TickStyle == System.Windows.Forms.TickStyle.None ? TickStyles.None : TickStyles.Both; }

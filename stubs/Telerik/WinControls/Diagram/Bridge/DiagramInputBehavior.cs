@@ -24,6 +24,8 @@ namespace Telerik.WinControls.Diagram.Bridge
 
         public bool HandleMouseDown(MouseEventArgs e)
         {
+            // Any press on the diagram hides its settings pane.
+            this.diagram.settingsPanelManager?.RegisterMousButtonDown();
             if (e.Button != MouseButtons.Left)
             {
                 return false;

@@ -1,5 +1,7 @@
 // Part of the stand-in for the UI library's diagram: the icons of the diagram's settings pane; blank placeholders, as the icons are not in the files.
+using System.Globalization;
 using System.Drawing;
+using System.Resources;
 
 namespace Telerik.WinControls.UI.Properties
 {
@@ -80,6 +82,11 @@ namespace Telerik.WinControls.UI.Properties
             get { return Blank(); }
         }
 
+        public static Bitmap cutDark16
+        {
+            get { return Blank(); }
+        }
+
         public static Bitmap delete
         {
             get { return Blank(); }
@@ -125,9 +132,27 @@ namespace Telerik.WinControls.UI.Properties
             get { return Blank(); }
         }
 
+        /// <summary>Gives a blank icon for every name (the border style list asks for "Line1" to "Line8").</summary>
+        public static ResourceManager ResourceManager { get; } = new BlankResourceManager();
+
+        public static CultureInfo Culture { get; set; }
+
         private static Bitmap Blank()
         {
             return new Bitmap(16, 16);
+        }
+
+        private sealed class BlankResourceManager : ResourceManager
+        {
+            public override object GetObject(string name, CultureInfo culture)
+            {
+                return Blank();
+            }
+
+            public override object GetObject(string name)
+            {
+                return Blank();
+            }
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Telerik.Windows.Diagrams.Core
 {
-    public interface IServiceLocator
+    public interface IServiceLocator : IGraphServiceLocator
     {
         event EventHandler<ServiceRegisterEventArgs> ServiceRegistered;
 

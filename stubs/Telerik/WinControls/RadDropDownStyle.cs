@@ -1,5 +1,5 @@
 // Part of the stand-in for the UI library's PDF viewer: whether a drop-down list takes typed text.
-namespace Telerik.WinControls.UI
+namespace Telerik.WinControls
 {
     public enum RadDropDownStyle
     {

@@ -1,0 +1,11 @@
+// Part of the stand-in for the UI library (used by the diagram's settings pane): a page view strip's alignment setting.
+namespace Telerik.WinControls.UI
+{
+    public enum StripViewAlignment
+    {
+        Top,
+        Right,
+        Bottom,
+        Left
+    }
+}
