@@ -149,6 +149,41 @@ namespace Tests
         }
 
         [Fact]
+        public void SearchAndReplaceScreenHandsOnItsPairs()
+        {
+            var fields = typeof(Cynotia.ReplaceMagic.MMain).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral).ToList();
+            var saved = fields.Select(f => f.GetValue(null)).ToList();
+            string dir = Path.Combine(Path.GetTempPath(), "search-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Cynotia.ReplaceMagic.MMain.LocalFolderOverride = dir;
+                Cynotia.ReplaceMagic.MMain.SuppressWarnings = true;
+                Cynotia.ReplaceMagic.MMain.LicenseProductID = "NRM";
+                using (var form = new Cynotia.ReplaceMagic.FrmSearchMore())
+                {
+                    form.Show();
+                    form.txtSearchFor.Text = "old.docx";
+                    form.txtReplaceWith.Text = "new.docx";
+                    form.btnAddStrings.PerformClick();
+                    form.chkHyperlinks.ToggleState = ToggleState.On;
+                    form.btnOK.PerformClick();
+
+                    Assert.True(form.chkHyperlinksOnly.Enabled);
+                    Assert.False(form.Visible);
+                    Assert.True(form.getOfficeHyperlinks());
+                    Assert.False(form.Canceled());
+                }
+                Assert.Equal(new object[] { "old.docx", "new.docx" }, Cynotia.ReplaceMagic.MMain.C.Cast<object>().ToArray());
+            }
+            finally
+            {
+                for (int i = 0; i < fields.Count; i++) fields[i].SetValue(null, saved[i]);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void FolderListsShowRealFoldersAndFiles()
         {
             string dir = Path.Combine(Path.GetTempPath(), "vb6-" + Guid.NewGuid().ToString("N"));
