@@ -23,7 +23,9 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public static string ReturnLocalFolderAllUsers()
         {
-            string folder = LocalFolderOverride ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), System.Windows.Forms.Application.ProductName);
+            // Company and product folders, as the code's namespace names them.
+            string name = typeof(MMain).Namespace.Replace('.', Path.DirectorySeparatorChar);
+            string folder = LocalFolderOverride ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), name);
             try
             {
                 Directory.CreateDirectory(folder);
@@ -31,7 +33,7 @@ namespace Cynotia.ReplaceMagic
             catch (UnauthorizedAccessException)
             {
                 // Where the all-users folder is closed to this user, the user's own one serves.
-                folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), System.Windows.Forms.Application.ProductName);
+                folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), name);
                 Directory.CreateDirectory(folder);
             }
             return folder.EndsWith(Path.DirectorySeparatorChar.ToString()) ? folder : folder + Path.DirectorySeparatorChar;

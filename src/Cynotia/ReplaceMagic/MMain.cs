@@ -112,7 +112,8 @@ namespace Cynotia.ReplaceMagic
         // Identity and licence. ApplicationID 300651715 is the edition that handles every document
         // type the processors here take (Office, text files, shortcuts, OneNote).
         public static string ApplicationID = "300651715";
-        public static string AppProductName = System.Windows.Forms.Application.ProductName;
+        /// <summary>The product's name in window captions: the last part of the code's namespace.</summary>
+        public static string AppProductName = typeof(MMain).Namespace.Substring(typeof(MMain).Namespace.LastIndexOf('.') + 1);
         public static string RMDocName = "", LEDate = "", LPID = "", SPID = "", LPDD = "", LicDatV = "";
         public static string RMSchlussel = "N/A";
         public static string LStatus = "Trial";
