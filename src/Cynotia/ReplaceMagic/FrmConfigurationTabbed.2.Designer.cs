@@ -3,7 +3,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace Cynotia.ReplaceMagic
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class FrmConfigurationTabbed : global::Telerik.WinControls.UI.RadForm
     {
         internal virtual global::Telerik.WinControls.UI.RadCheckBox chkSkipOfflineDocuments

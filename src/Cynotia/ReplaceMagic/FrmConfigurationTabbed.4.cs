@@ -70,7 +70,7 @@ public partial class FrmConfigurationTabbed : Telerik.WinControls.UI.RadForm
 		txtPasswordUnprotect.Text = MMain.PasswordUnprotect;
 		txtPasswordOpen.Text = MMain.PasswordOpen;
 		txtAutoPauseAfter.Text = MMain.AutoPauseAfter.ToString();
-		txtAutoPauseDuration.Text = MMain.AutoPauseAfter.ToString();
+		txtAutoPauseDuration.Text = MMain.AutoPauseDuration.ToString();
 		txtPushExport.Text = Conversions.ToString(MMain.PushExport);
 		txtImportSeparator.Text = MMain.ImportSeparator;
 		txtFDImportSeparator.Text = MMain.FDImportDelimiter;
