@@ -30,6 +30,22 @@ namespace Cynotia.ReplaceMagic.My
                 set { m_FrmSetClaims = value; }
             }
 
+            private static FrmConfigurationTabbed m_FrmConfigurationTabbed;
+
+            public FrmConfigurationTabbed FrmConfigurationTabbed
+            {
+                get { return Instance(ref m_FrmConfigurationTabbed); }
+                set { m_FrmConfigurationTabbed = value; }
+            }
+
+            private static FrmPasswordsImport m_FrmPasswordsImport;
+
+            public FrmPasswordsImport FrmPasswordsImport
+            {
+                get { return Instance(ref m_FrmPasswordsImport); }
+                set { m_FrmPasswordsImport = value; }
+            }
+
             // A default instance is made on first use, and made again once it has been closed.
             private static T Instance<T>(ref T form) where T : System.Windows.Forms.Form, new()
             {
