@@ -280,5 +280,28 @@ namespace Tests
                 }
             }
         }
+    
+        [Fact]
+        public void ReplacementDashboardWithNothingCountedShowsItsPlaceholders()
+        {
+            using (new CounterScope())
+            {
+                foreach (var field in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral && (f.FieldType == typeof(int) || f.FieldType == typeof(long))))
+                    field.SetValue(null, Convert.ChangeType(0, field.FieldType));
+                MMain.FileSize = 1;
+                using (var form = new FrmResultSummaryReplacement())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Empty(form.rcvDocTypes.Series[0].DataPoints);
+                    Draw(form.rcvDocTypes).Dispose();
+                    var placeholder = Slices(form.rcvLinkTypes).Single();
+                    Draw(form.rcvLinkTypes).Dispose();
+                    Assert.Equal(0, placeholder.SweepAngle);
+                    Assert.Equal(new[] { placeholder.LegendTitle }, form.rcvLinkTypes.ChartElement.LegendElement.Items.Select(i => i.Title).ToArray());
+                    form.Close();
+                }
+            }
+        }
     }
 }

@@ -124,6 +124,11 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            this.RouteMouseDown(e);
+        }
+
+        internal void RouteMouseDown(MouseEventArgs e)
+        {
             MouseEventArgs local = this.ToLocal(e);
             this.Route(c => c.OnMouseDown(local));
         }
@@ -131,6 +136,11 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            this.RouteMouseMove(e);
+        }
+
+        internal void RouteMouseMove(MouseEventArgs e)
+        {
             MouseEventArgs local = this.ToLocal(e);
             this.Route(c => c.OnMouseMove(local));
         }
@@ -138,6 +148,11 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            this.RouteMouseUp(e);
+        }
+
+        internal void RouteMouseUp(MouseEventArgs e)
+        {
             MouseEventArgs local = this.ToLocal(e);
             this.Route(c => c.OnMouseUp(local));
         }
@@ -145,6 +160,11 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
+            this.RouteMouseWheel(e);
+        }
+
+        internal void RouteMouseWheel(MouseEventArgs e)
+        {
             MouseEventArgs local = this.ToLocal(e);
             this.Route(c => c.OnMouseWheel(local));
         }
@@ -152,6 +172,11 @@ namespace Telerik.WinControls.UI
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            this.RouteMouseLeave(e);
+        }
+
+        internal void RouteMouseLeave(EventArgs e)
+        {
             this.Route(c => c.OnMouseLeave(e));
         }
 

@@ -42,6 +42,8 @@ namespace Telerik.WinControls.UI
             this.views = new ChartViewCollection(this.wrapper);
             this.views.AddNew();
             this.wrapper.View = this.views[0];
+            // Points follow the mouse, and a right click offers the palettes.
+            this.wrapper.Controlers.Add(new ChartDataPointElementController());
             this.titleElement = new LightVisualElement();
             this.titleElement.Text = string.Empty;
             this.titleElement.TextAlignment = ContentAlignment.MiddleCenter;
@@ -236,6 +238,37 @@ namespace Telerik.WinControls.UI
             {
                 this.ContextMenuOpening(sender, e);
             }
+        }
+
+        // The chart element takes the mouse capture (the control gives it), so it hands the mouse on to the views' host.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            this.wrapper.RouteMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            this.wrapper.RouteMouseMove(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            this.wrapper.RouteMouseUp(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            this.wrapper.RouteMouseWheel(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            this.wrapper.RouteMouseLeave(e);
         }
 
         protected override SizeF MeasureOverride(SizeF availableSize)

@@ -62,11 +62,30 @@ namespace Telerik.WinControls.UI
             this.dropDown.Items.Clear();
             foreach (RadItem item in this.items)
             {
-                RadItem source = item;
-                this.dropDown.Items.Add(item.Text, null, (sender, e) => source.CallDoClick(e));
+                this.dropDown.Items.Add(CreateStripItem(item));
             }
 
             return true;
+        }
+
+        /// <summary>A strip item for an item; a menu item's own items become its drop-down.</summary>
+        private static ToolStripItem CreateStripItem(RadItem item)
+        {
+            RadItem source = item;
+            ToolStripMenuItem stripItem = new ToolStripMenuItem(item.Text);
+            RadMenuItemBase menuItem = item as RadMenuItemBase;
+            if (menuItem != null && menuItem.Items.Count > 0)
+            {
+                foreach (RadItem child in menuItem.Items)
+                {
+                    stripItem.DropDownItems.Add(CreateStripItem(child));
+                }
+            }
+            else
+            {
+                stripItem.Click += (sender, e) => source.CallDoClick(e);
+            }
+            return stripItem;
         }
     }
 }
