@@ -23,6 +23,7 @@ namespace Telerik.WinControls.UI
         private string dataMember;
         private int suspendRefresh;
         private bool layoutValid;
+        private bool showSmartLabels;
 
         public ChartView(IChartViewHost owner)
         {
@@ -146,7 +147,34 @@ namespace Telerik.WinControls.UI
 
         public bool UseDataSource { get; set; } = true;
         public bool ShowPanZoom { get; set; }
-        public bool ShowSmartLabels { get; set; }
+        /// <summary>Whether labels are moved off each other (a smart labels controller is added to the chart).</summary>
+        public bool ShowSmartLabels
+        {
+            get { return this.showSmartLabels; }
+            set
+            {
+                this.showSmartLabels = value;
+                ChartViewControllerCollection controllers = this.Controllers;
+                if (controllers == null)
+                {
+                    return;
+                }
+                SmartLabelsController existing = null;
+                foreach (ChartViewController controller in controllers)
+                {
+                    existing = existing ?? controller as SmartLabelsController;
+                }
+                if (value && existing == null)
+                {
+                    controllers.Add(new SmartLabelsController());
+                }
+                else if (!value && existing != null)
+                {
+                    controllers.Remove(existing);
+                }
+                this.PerformRefresh(this, true);
+            }
+        }
         public bool ShowStillIndicators { get; set; }
         public bool ShowTrackBall { get; set; }
         public bool ShowToolTip { get; set; }

@@ -11,43 +11,54 @@ namespace Telerik.WinControls.UI
     {
         public override void CalculateLocations(ChartSeriesCollection series, Rectangle plotArea)
         {
-            List<LabelElement> right = new List<LabelElement>();
-            List<LabelElement> left = new List<LabelElement>();
-            foreach (LabelElement label in SmartLabelPlacer.GetLabels(series))
+            foreach (ChartSeries item in series)
             {
-                PieDataPoint point = label.DataPoint as PieDataPoint;
-                if (point == null)
+                PieSeries pie = item as PieSeries;
+                if (pie == null || !pie.ShowLabels)
                 {
                     continue;
                 }
-                double middle = (point.StartAngle + point.SweepAngle / 2) % 360;
-                (middle > 90 && middle < 270 ? left : right).Add(label);
+                List<LabelElement> right = new List<LabelElement>();
+                List<LabelElement> left = new List<LabelElement>();
+                foreach (UIChartElement child in pie.Children)
+                {
+                    DataPointElement point = child as DataPointElement;
+                    PieDataPoint data = point != null ? point.DataPoint as PieDataPoint : null;
+                    LabelElement label = point != null && point.Children.Count > 0 ? point.Children[0] as LabelElement : null;
+                    if (data == null || label == null || string.IsNullOrEmpty(label.Text))
+                    {
+                        continue;
+                    }
+                    double middle = (data.StartAngle + data.SweepAngle / 2) % 360;
+                    (middle > 90 && middle < 270 ? left : right).Add(label);
+                }
+                RadRect slot = pie.Model.LayoutSlot;
+                double radius = System.Math.Min(slot.Width, slot.Height) * pie.RadiusFactor / 2;
+                RadPoint center = slot.Center;
+                this.PlaceColumn(right, plotArea, (int)(center.X + radius) + this.DistanceToLabel, true);
+                this.PlaceColumn(left, plotArea, (int)(center.X - radius) - this.DistanceToLabel, false);
             }
-            this.PlaceColumn(right, plotArea, true);
-            this.PlaceColumn(left, plotArea, false);
         }
 
-        private void PlaceColumn(List<LabelElement> labels, Rectangle plotArea, bool rightSide)
+        /// <summary>One column beside the pie: labels one under another, the whole column centred on the plot's height.</summary>
+        private void PlaceColumn(List<LabelElement> labels, Rectangle plotArea, int edge, bool rightSide)
         {
-            int y = plotArea.Y;
-            if (labels.Count == 0)
-            {
-                return;
-            }
+            List<Size> sizes = new List<Size>();
             int total = 0;
-            foreach (LabelElement label in labels)
-            {
-                total += Size.Ceiling(RadGdiGraphicsMeasure.MeasureString(label.Text, label.Font)).Height + this.DistanceToLabel;
-            }
-            y = plotArea.Y + Math.Max(0, (plotArea.Height - total) / 2);
             foreach (LabelElement label in labels)
             {
                 Size size = Size.Ceiling(RadGdiGraphicsMeasure.MeasureString(label.Text, label.Font));
                 size.Width += label.Padding.Horizontal;
                 size.Height += label.Padding.Vertical;
-                int x = rightSide ? plotArea.Right - size.Width : plotArea.X;
-                label.SmartRectangle = new Rectangle(x, y, size.Width, size.Height);
-                y += size.Height + this.DistanceToLabel;
+                sizes.Add(size);
+                total += size.Height + this.DistanceToLabel;
+            }
+            int y = plotArea.Y + Math.Max(0, (plotArea.Height - total) / 2);
+            for (int i = 0; i < labels.Count; i++)
+            {
+                int x = rightSide ? edge : edge - sizes[i].Width;
+                labels[i].SmartRectangle = new Rectangle(x, y, sizes[i].Width, sizes[i].Height);
+                y += sizes[i].Height + this.DistanceToLabel;
             }
         }
     }
