@@ -25,8 +25,10 @@ namespace Examples
                     return DiagramExample.Run(rest);
                 case "pdf":
                     return PdfExample.Run(rest);
+                case "chart":
+                    return ChartExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode, diagram, pdf");
+                    Console.Error.WriteLine("usage: Examples.exe <part> [arguments]; parts: dock, datafilter, barcode, diagram, pdf, chart");
                     return 2;
             }
         }

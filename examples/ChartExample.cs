@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Telerik.Charting;
+using Telerik.WinControls.UI;
+
+namespace Examples
+{
+    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel and a donut; "png FILE" saves them instead of showing them.</summary>
+    internal static class ChartExample
+    {
+        private static readonly string[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun" };
+
+        public static int Run(string[] args)
+        {
+            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut() };
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2 };
+            foreach (var chart in charts)
+            {
+                chart.Dock = DockStyle.Fill;
+                table.Controls.Add(chart);
+            }
+            var form = new Form { Text = "Charts", Width = 1200, Height = 700 };
+            form.Controls.Add(table);
+            if (args.Length > 1 && args[0] == "png")
+            {
+                form.Show();
+                Application.DoEvents();
+                using (var bitmap = new Bitmap(1200, 660))
+                using (var g = Graphics.FromImage(bitmap))
+                {
+                    for (int i = 0; i < charts.Length; i++)
+                    {
+                        using (var one = new Bitmap(400, 330))
+                        {
+                            charts[i].DrawToBitmap(one, new Rectangle(0, 0, 400, 330));
+                            g.DrawImage(one, (i % 3) * 400, (i / 3) * 330);
+                        }
+                    }
+                    bitmap.Save(args[1], ImageFormat.Png);
+                }
+                Console.WriteLine(args[1]);
+                return 0;
+            }
+            Application.Run(form);
+            return 0;
+        }
+
+        private static RadChartView Chart(string title, ChartAreaType area)
+        {
+            return new RadChartView { Size = new Size(400, 330), AreaType = area, ShowTitle = true, Title = title, ShowLegend = true };
+        }
+
+        private static RadChartView Lines()
+        {
+            var chart = Chart("Sales and returns", ChartAreaType.Cartesian);
+            var sales = new AreaSeries { LegendTitle = "Sales" };
+            var returns = new LineSeries { LegendTitle = "Returns", ShowLabels = true };
+            double[] s = { 12, 18, 15, 22, 27, 24 }, r = { 2, 3, 5, 4, 6, 3 };
+            for (int i = 0; i < Months.Length; i++)
+            {
+                sales.DataPoints.Add(new CategoricalDataPoint(s[i], Months[i]));
+                returns.DataPoints.Add(new CategoricalDataPoint(r[i], Months[i]));
+            }
+            chart.Series.AddRange(sales, returns);
+            chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Scatter()
+        {
+            var chart = Chart("Size against time", ChartAreaType.Cartesian);
+            var series = new ScatterLineSeries { LegendTitle = "Runs", Spline = true };
+            foreach (var (x, y) in new[] { (1.0, 2.0), (2.5, 3.1), (4.0, 5.5), (6.0, 4.2), (8.5, 7.0) })
+                series.DataPoints.Add(new ScatterDataPoint(x, y));
+            chart.Series.Add(series);
+            return chart;
+        }
+
+        private static RadChartView Polar()
+        {
+            var chart = Chart("Wind", ChartAreaType.Polar);
+            var series = new PolarAreaSeries { LegendTitle = "Speed" };
+            for (int angle = 0; angle < 360; angle += 45)
+                series.DataPoints.Add(new PolarDataPoint(3 + Math.Abs(Math.Sin(angle * Math.PI / 180)) * 4, angle));
+            chart.Series.Add(series);
+            chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Radar()
+        {
+            var chart = Chart("Skills", ChartAreaType.Polar);
+            var series = new RadarAreaSeries { LegendTitle = "Team" };
+            double[] values = { 4, 3, 5, 2, 4 };
+            string[] names = { "Design", "Build", "Test", "Docs", "Support" };
+            for (int i = 0; i < values.Length; i++)
+                series.DataPoints.Add(new CategoricalDataPoint(values[i], names[i]));
+            chart.Series.Add(series);
+            chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Funnel()
+        {
+            var chart = Chart("Orders", ChartAreaType.Funnel);
+            var series = new FunnelSeries { ShowLabels = true };
+            series.DataPoints.Add(new FunnelDataPoint(120, "Visits"));
+            series.DataPoints.Add(new FunnelDataPoint(60, "Carts"));
+            series.DataPoints.Add(new FunnelDataPoint(25, "Orders"));
+            chart.Series.Add(series);
+            return chart;
+        }
+
+        private static RadChartView Donut()
+        {
+            var chart = Chart("Shares", ChartAreaType.Pie);
+            var series = new DonutSeries { ShowLabels = true, LabelFormat = "{0:P0}" };
+            series.DataPoints.Add(new PieDataPoint(5, "North"));
+            series.DataPoints.Add(new PieDataPoint(3, "South"));
+            series.DataPoints.Add(new PieDataPoint(2, "West"));
+            chart.Series.Add(series);
+            return chart;
+        }
+    }
+}
