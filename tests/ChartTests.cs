@@ -102,6 +102,30 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(ChartSeriesCombineMode.Stack, 8)]
+        [InlineData(ChartSeriesCombineMode.Stack100, 100)]
+        public void StackedBarsStartWhereTheOneBelowEnds(ChartSeriesCombineMode mode, double top)
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var lower = new BarSeries { CombineMode = mode };
+                var upper = new BarSeries { CombineMode = mode };
+                lower.DataPoints.Add(new CategoricalDataPoint(2, "a"));
+                upper.DataPoints.Add(new CategoricalDataPoint(6, "a"));
+                chart.Series.AddRange(lower, upper);
+                using (Draw(chart))
+                {
+                    RadRect low = lower.DataPoints[0].LayoutSlot, high = upper.DataPoints[0].LayoutSlot;
+                    Assert.Equal(top, ((LinearAxis)chart.Axes[1]).ActualRange.Maximum);
+                    Assert.Equal(low.Y, high.Bottom, 3);
+                    Assert.Equal(low.X, high.X, 3);
+                    Assert.Equal(3, high.Height / low.Height, 3);
+                    Assert.Equal(chart.Area.AreaModel.PlotArea.LayoutSlot.Y, high.Y, 3);
+                }
+            }
+        }
+
         [Fact]
         public void PieSlicesTakeAnglesFromTheirValuesAndLabelsTheirShare()
         {
