@@ -93,6 +93,13 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Locations", "SharePoint Search...", () => new FrmSharePointSearch().ShowDialog(this));
             AddMenu("Replace", "Search and Replace...", () => new FrmSearchMore().ShowDialog(this));
             AddMenu("Results", "Match View...", () => new FrmMatchView().ShowDialog(this));
+            AddMenu("Reports", "Export All Results...", () => new frmReportViewSelector().ShowDialog(this));
+            AddMenu("Reports", "Hyperlinks...", () => new frmHyperlinksReportChooser().ShowDialog(this));
+            AddMenu("Reports", "OLE Objects...", () => new frmOLEReportChooser().ShowDialog(this));
+            AddMenu("Reports", "Link Sources...", () => new frmLinkSourcesReportChooser().ShowDialog(this));
+            AddMenu("Reports", "Pivot Tables...", () => new frmTablesReportChooser().ShowDialog(this));
+            AddMenu("Reports", "Replacements...", () => new frmSearchReplaceReportChooser().ShowDialog(this));
+            AddMenu("Reports", "Additional Info...", () => new frmAdditionalInfoReportChooser().ShowDialog(this));
             AddMenu("Tools", "Job Wizard...", () => new FrmJobWizard().ShowDialog(this));
             AddMenu("Tools", "Language...", () => new FrmLocalization().ShowDialog(this));
             AddMenu("Tools", "Office Restart...", () => new FrmOfficeReboot().ShowDialog(this));

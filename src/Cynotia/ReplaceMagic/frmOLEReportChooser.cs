@@ -8,6 +8,7 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Export;
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI.Export.HTML;
 using Ookii.Dialogs;
 using Aspose.Cells;

@@ -14,6 +14,7 @@ using Telerik.WinControls.UI;
 
 
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using System.Text;
 using Aspose.Cells;
 
