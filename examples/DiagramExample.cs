@@ -9,6 +9,9 @@ using DPoint = Telerik.Windows.Diagrams.Core.Point;
 
 namespace Examples
 {
+    // The toolbox's own namespace is also called RadDiagram; inside this namespace the name means the control.
+    using RadDiagram = Telerik.WinControls.UI.RadDiagram;
+
     /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
     /// undone; the diagram is saved as XML and loaded back. With "snapshot FILE" the window is drawn into FILE (PNG) and closed.</summary>
     internal static class DiagramExample

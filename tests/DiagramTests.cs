@@ -9,6 +9,9 @@ using DPoint = Telerik.Windows.Diagrams.Core.Point;
 
 namespace Tests
 {
+    // The toolbox's own namespace is also called RadDiagram; inside this namespace the name means the control.
+    using RadDiagram = Telerik.WinControls.UI.RadDiagram;
+
     /// <summary>The diagram: the rules its layout, connections, undo, saving and selection rest on.</summary>
     public class DiagramTests
     {
@@ -193,6 +196,32 @@ namespace Tests
                 {
                     pane.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void ToolboxListsShapesAndShowsTheChosenOneInItsPropertyGrid()
+        {
+            using (var toolbox = new global::RadDiagram.Diagrams.Toolbox.RadDiagramToolboxControl())
+            {
+                var list = toolbox.Controls.OfType<RadDiagramToolbox>().Single();
+                var grid = toolbox.Controls.OfType<RadPropertyGrid>().Single();
+                Assert.True(list.Items.Count >= 5);
+
+                list.SelectedIndex = 2;
+                var chosen = Assert.IsType<DiagramListViewDataItem>(grid.SelectedObject);
+                Assert.Equal("Ellipse", chosen.Key);
+
+                list.SelectedIndex = -1;
+                Assert.Null(grid.SelectedObject);
+
+                // The entry's element draws the outline stretched to the entry's width less its margins.
+                chosen.ActualSize = new System.Drawing.Size(100, 100);
+                var visual = new DiagramListViewVisualItem();
+                visual.Attach(chosen, null);
+                Assert.Equal("Ellipse", visual.TextElement.Text);
+                var outline = Assert.IsType<Telerik.WinControls.Shapes.PathElementShape>(visual.ShapeElement.Shape);
+                Assert.Equal(90, outline.Bounds.Width);
             }
         }
     }

@@ -14,6 +14,7 @@ using PathGeometry = Telerik.WinControls.UI.Diagrams.MissingTypes.PathGeometry;
 using System.Drawing.Drawing2D;
 using Telerik.WinControls.UI.Diagrams;
 using System.ComponentModel;
+using Telerik.WinControls.Shapes;
 using System.Windows.Forms;
 using Point = Telerik.Windows.Diagrams.Core.Point;
 

@@ -2,7 +2,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace Telerik.WinControls
+namespace Telerik.WinControls.Shapes
 {
     public class PathElementShape : ElementShape
     {
@@ -15,6 +15,9 @@ namespace Telerik.WinControls
         public GraphicsPath Path { get; private set; }
 
         public RadElement Owner { get; private set; }
+
+        /// <summary>The area the path was made for.</summary>
+        public RectangleF Bounds { get; set; }
 
         public override GraphicsPath CreatePath(RectangleF bounds)
         {
