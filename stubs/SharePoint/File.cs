@@ -57,7 +57,7 @@ namespace Microsoft.SharePoint.Client
 
         public ListItem ListItemAllFields => m_item ?? (m_item = new ListItem(this));
 
-        internal string Library => LocalSites.LibraryOf(Context.WebFolder, Disk);
+        internal string Library => LocalSites.LibraryOf(LocalSites.HostFolder(Context.SiteUri), Context.WebFolder, Disk);
 
         private string Key => LocalSites.RelativeTo(Library, Disk);
 

@@ -42,23 +42,20 @@ namespace Microsoft.SharePoint.Client
 
         internal static bool IsWeb(string folder) => System.IO.File.Exists(Path.Combine(folder, ".web"));
 
-        /// <summary>The folder of the library holding the item at path (the nearest folder below a web;
-        /// the web's own folder for a file lying directly in it), searched below the context's web.</summary>
-        internal static string LibraryOf(string webFolder, string path)
+        /// <summary>The folder of the library holding the item at path: the folder below the nearest web
+        /// above it (the web's own folder for a file lying directly in it). The context's web and the host
+        /// folder count as webs, and so do the folders above the context's web.</summary>
+        internal static string LibraryOf(string hostFolder, string webFolder, string path)
         {
-            string full = Path.GetFullPath(path);
-            string lib = Path.GetFullPath(webFolder);
-            string rest = full.Length > lib.Length ? full.Substring(lib.Length).TrimStart(Path.DirectorySeparatorChar) : "";
-            foreach (string part in rest.Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string next = Path.Combine(lib, part);
-                if (!Directory.Exists(next))
-                    break;
-                if (!IsWeb(next))
-                    return next;
-                lib = next;
-            }
-            return lib;
+            string host = Path.GetFullPath(hostFolder).TrimEnd(Path.DirectorySeparatorChar);
+            string web = Path.GetFullPath(webFolder).TrimEnd(Path.DirectorySeparatorChar);
+            bool Web(string folder) => folder == null || folder == host || folder == web || web.StartsWith(folder + Path.DirectorySeparatorChar) || IsWeb(folder);
+            string library = Path.GetDirectoryName(Path.GetFullPath(path));
+            if (Web(library))
+                return library;
+            while (!Web(Path.GetDirectoryName(library)))
+                library = Path.GetDirectoryName(library);
+            return library;
         }
 
         internal static string RelativeTo(string folder, string path) =>
