@@ -145,6 +145,10 @@ namespace Tests
             {
                 again.Show();
                 Assert.Equal(Site, Assert.Single(again.ddConnectionHistory.Items).Text);
+                again.ddConnectionHistory.SelectedIndex = 0;
+                Assert.Equal(Site + "|bob|0", again.txtURL.Text + "|" + again.txtUsername.Text + "|" + again.drpAuthenticationMode.SelectedIndex);
+                again.btnTestConnection.PerformClick();
+                Assert.Equal("SharePoint connection works...", again.lblLastConnection.Text);
             }
         }
 
