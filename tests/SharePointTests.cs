@@ -273,5 +273,40 @@ namespace Tests
             Assert.Contains("old-server", DocumentXml(path));
             Assert.Equal("carol", ((FieldUserValue)Item()["CheckoutUser"]).LookupValue);
         }
+
+        [Fact]
+        public void Replace_InAnApprovalLibraryChecksInAMinorVersionAndKeepsItApproved()
+        {
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "*\tEnableMinorVersions\ttrue\n*\tEnableModeration\ttrue\n");
+            MMain.C.Add("old-server");
+            MMain.C.Add("new-server");
+            MMain.SPReplaceMagicCheckOut = true;
+            MMain.SPRequireVersioning = true;
+            MMain.SPVersioningType = 1;
+            MMain.SPKeepContentApproval = true;
+
+            Assert.True(Replace(new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx", EnableMinorVersions = true, EnableModeration = true }));
+
+            Assert.Empty(MMain.myTSCAdditionalInfo);
+            var item = Item();
+            Assert.Equal("1.1|0", item["_UIVersionString"] + "|" + item["_ModerationStatus"]);
+            Assert.Equal("ReplaceMagic replacement process - ContentApproval set", item["_ModerationComments"]);
+            Assert.Contains("new-server", DocumentXml(path));
+        }
+
+        [Fact]
+        public void Replace_WithoutCheckOutInALibraryThatRequiresItIsReported()
+        {
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "*\tForceCheckout\ttrue\n");
+            MMain.C.Add("old-server");
+            MMain.C.Add("new-server");
+
+            Replace(new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx" });
+
+            Assert.StartsWith("Most likely Document Library requires check-out", Assert.Single(MMain.myTSCAdditionalInfo).AdditionalInfo);
+            Assert.Contains("old-server", DocumentXml(path));
+        }
     }
 }

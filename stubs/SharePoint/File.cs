@@ -208,7 +208,8 @@ namespace Microsoft.SharePoint.Client
         }
 
         /// <summary>Writes the file; fails with (409) Conflict when it is checked out by another user, when it
-        /// exists and overwrite is off, or when its folder is missing.</summary>
+        /// exists and overwrite is off, or when its folder is missing, and with (500) when the library
+        /// requires check-out (ForceCheckout) and the file is not checked out.</summary>
         public static void SaveBinaryDirect(ClientContext context, string serverRelativeUrl, Stream stream, bool overwriteIfExists)
         {
             var file = new File(context, Uri.UnescapeDataString(serverRelativeUrl));
@@ -223,6 +224,8 @@ namespace Microsoft.SharePoint.Client
                 string holder = LocalSites.Get(fields, "CheckedOutBy", "");
                 if (holder != "" && holder != context.UserName)
                     throw conflict;
+                if (holder == "" && Setting(library, "ForceCheckout") && System.IO.File.Exists(file.Disk))
+                    throw new WebException("The remote server returned an error: (500) Internal Server Error.", WebExceptionStatus.ProtocolError);
                 System.IO.File.WriteAllBytes(file.Disk, content.ToArray());
                 fields["Editor"] = context.UserName;
             });
