@@ -59,6 +59,7 @@ namespace Cynotia.ReplaceMagic
             lblFileFilter = new RadLabel { Name = "lblFileFilter", Text = "File types: all", Location = new System.Drawing.Point(6, 6), AutoSize = true };
             lblModificationDate = new RadLabel { Name = "lblModificationDate", Text = "", Location = new System.Drawing.Point(400, 6), AutoSize = true };
             btnFDActiveDocuments = new RadButton { Name = "btnFDActiveDocuments", Text = "Active Documents", Location = new System.Drawing.Point(640, 3), Size = new System.Drawing.Size(150, 24) };
+            btnFDActiveDocuments.Click += (s, e) => ShowActiveDocuments();
             status.Controls.AddRange(new Control[] { lblFileFilter, lblModificationDate, btnFDActiveDocuments });
             mnuMain = new MenuStrip { Dock = DockStyle.Top, Name = "mnuMain" };
             Controls.Add(pvResults);
@@ -86,12 +87,18 @@ namespace Cynotia.ReplaceMagic
         /// <summary>The screens that nothing else opens.</summary>
         private void AddMenus()
         {
-            AddMenu("Locations", "File Search...", () => new FrmFileSearch().ShowDialog(this));
-            AddMenu("Locations", "Import Found Files...", () => new FrmImportFoundFiles().ShowDialog(this));
-            AddMenu("Locations", "File Types...", () => new FrmFileFilter().ShowDialog(this));
+            AddMenu("Locations", "Folders...", ChooseFolders);
+            AddMenu("Locations", "Documents...", ChooseDocuments);
+            AddMenu("Locations", "File Search...", ChooseFolder);
+            AddMenu("Locations", "Import Found Files...", ImportFoundFiles);
+            AddMenu("Locations", "File Types...", ChooseFileTypes);
+            AddMenu("Locations", "Modified Since...", () => new frmCalendar().ShowDialog(this));
             AddMenu("Locations", "SharePoint...", () => (spBrowser ?? (spBrowser = new FrmSharePointBrowser())).ShowDialog(this));
             AddMenu("Locations", "SharePoint Search...", () => new FrmSharePointSearch().ShowDialog(this));
-            AddMenu("Replace", "Search and Replace...", () => new FrmSearchMore().ShowDialog(this));
+            AddMenu("Actions", "Scan", ScanDocuments);
+            AddMenu("Actions", "Search and Replace...", SearchAndReplace);
+            AddMenu("Results", "Scanning Summary...", () => new FrmResultSummary().ShowDialog(this));
+            AddMenu("Results", "Replacement Summary...", () => new FrmResultSummaryReplacement().ShowDialog(this));
             AddMenu("Results", "Match View...", () => new FrmMatchView().ShowDialog(this));
             AddMenu("Reports", "Export All Results...", () => new frmReportViewSelector().ShowDialog(this));
             AddMenu("Reports", "Hyperlinks...", () => new frmHyperlinksReportChooser().ShowDialog(this));
@@ -100,11 +107,86 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Reports", "Pivot Tables...", () => new frmTablesReportChooser().ShowDialog(this));
             AddMenu("Reports", "Replacements...", () => new frmSearchReplaceReportChooser().ShowDialog(this));
             AddMenu("Reports", "Additional Info...", () => new frmAdditionalInfoReportChooser().ShowDialog(this));
+            AddMenu("Tools", "Configuration...", () => My.MyProject.Forms.FrmConfigurationTabbed.ShowDialog(this));
             AddMenu("Tools", "Job Wizard...", () => new FrmJobWizard().ShowDialog(this));
             AddMenu("Tools", "Language...", () => new FrmLocalization().ShowDialog(this));
             AddMenu("Tools", "Office Restart...", () => new FrmOfficeReboot().ShowDialog(this));
             AddMenu("Help", "License...", () => new FrmLicense().ShowDialog(this));
             AddMenu("Help", "About...", () => new frmAbout().ShowDialog(this));
+        }
+
+        private void ChooseFolders()
+        {
+            var folders = new FrmScanFolders();
+            folders.ShowDialog(this);
+            if (!folders.Canceled())
+            {
+                ScanLocations.Clear();
+                ScanLocations.AddRange(folders.getSelectedFolders().Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
+                ScanSubfolders = MMain.frmScanFoldersSubfolders;
+            }
+        }
+
+        private void ChooseDocuments()
+        {
+            var documents = new FrmScanFiles();
+            documents.ShowDialog(this);
+            if (!documents.Canceled())
+            {
+                ScanLocations.Clear();
+                ScanLocations.AddRange(documents.getSelectedFiles().Replace("FILE(S): ", "").Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
+            }
+        }
+
+        private void ShowActiveDocuments()
+        {
+            btnFDActiveDocuments.Enabled = false;
+            new FrmActiveDocuments().Show(this);
+        }
+
+        private void ChooseFolder()
+        {
+            var search = new FrmFileSearch();
+            search.setPath(ScanLocations.FirstOrDefault() ?? "");
+            // The location screens clear SearchDone when a new choice is confirmed.
+            MMain.SearchDone = true;
+            search.ShowDialog(this);
+            if (!MMain.SearchDone)
+            {
+                ScanLocations.Clear();
+                ScanLocations.Add(search.getPath());
+            }
+        }
+
+        private void ImportFoundFiles()
+        {
+            new FrmImportFoundFiles().ShowDialog(this);
+            if (MMain.frmFoundFilesOK)
+            {
+                ScanLocations.Clear();
+                ScanLocations.AddRange(MMain.FF.Cast<object>().Skip(MMain.SkipFirstRow ? 1 : 0).Select(line => line.ToString().Trim('"')));
+            }
+        }
+
+        private void ChooseFileTypes()
+        {
+            var filter = new FrmFileFilter();
+            filter.ShowDialog(this);
+            if (!filter.Canceled())
+            {
+                FileTypes = filter.getFileFilter();
+                lblFileFilter.Text = "File types: " + (FileTypes.Length == 0 ? "all" : FileTypes);
+            }
+        }
+
+        private void SearchAndReplace()
+        {
+            var options = new FrmSearchMore();
+            options.ShowDialog(this);
+            if (!options.Canceled())
+            {
+                ReplaceDocuments(options);
+            }
         }
 
         /// <summary>Adds an entry to a menu of the main menu, made on first use.</summary>

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cynotia.ReplaceMagic;
+using Cynotia.ReplaceMagic.My;
+using Microsoft.VisualBasic;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Scans and replacements started from the main window over a folder the test makes.</summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "main-" + Guid.NewGuid().ToString("N"));
+        private readonly frmMain main;
+
+        public MainWindowTests()
+        {
+            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                saved[f] = f.GetValue(null);
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            Directory.CreateDirectory(Path.Combine(dir, "old"));
+            MMain.LocalFolderOverride = dir;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            File.WriteAllText(Path.Combine(dir, "a.html"), "<html><body><a href=\"http://intranet/old/a.htm\">A</a></body></html>");
+            File.WriteAllText(Path.Combine(dir, "sub", "b.txt"), "see <a href=\"http://intranet/old/b.htm\">B</a>");
+            File.WriteAllText(Path.Combine(dir, "old", "c.txt"), "see http://intranet/old/c.htm");
+            File.WriteAllText(Path.Combine(dir, "d.xyz"), "http://intranet/old/d.htm");
+            main = new frmMain();
+            main.ScanLocations.Add(dir);
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            foreach (var kv in saved)
+                kv.Key.SetValue(null, kv.Value);
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void ScanWalksTheFolderSkipsExcludedFoldersAndFillsTheGrids()
+        {
+            MMain.EF = new Collection { "OLD" };
+            MMain.ExcludeFilesFolders = 1;
+            MMain.NumberOfThreads = 2;
+            MMain.ShowScanningSummary = true;
+            bool dashboard = false;
+            EventHandler close = (s, e) =>
+            {
+                foreach (var summary in Application.OpenForms.OfType<FrmResultSummary>().ToList())
+                {
+                    dashboard = true;
+                    summary.Close();
+                }
+            };
+            Application.Idle += close;
+            main.ScanDocuments();
+            Application.Idle -= close;
+            Assert.True(dashboard);
+            var docs = main.gridFindDocuments.Rows.Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n);
+            Assert.Equal(new[] { "a.html", "b.txt" }, docs);
+            Assert.Equal(2, main.gridHyperlinks.Rows.Count);
+            Assert.Equal(2, MMain.TotalDocumentsFound);
+        }
+
+        [Fact]
+        public void ReplaceRunsThePairsOfTheSearchScreenOverTheDocuments()
+        {
+            main.FileTypes = "*.txt";
+            MMain.ShowReplacementSummary = false;
+            var options = new FrmSearchMore();
+            var list = (ListView)typeof(FrmSearchMore).GetField("_lstSearchMore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options);
+            list.Items.Add(new ListViewItem(new[] { "intranet/old", "intranet/new" }));
+            foreach (var box in new[] { "_chkText", "_chkCustom" })
+                ((Telerik.WinControls.UI.RadCheckBox)typeof(FrmSearchMore).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options)).Checked = true;
+            typeof(FrmSearchMore).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(options, new object[] { null, EventArgs.Empty });
+            Assert.False(options.Canceled());
+            main.ReplaceDocuments(options);
+            Assert.Equal("see <a href=\"http://intranet/new/b.htm\">B</a>", File.ReadAllText(Path.Combine(dir, "sub", "b.txt")));
+            Assert.Contains("intranet/old", File.ReadAllText(Path.Combine(dir, "a.html")));
+            Assert.Equal(2, main.gridSearchReplace.Rows.Count);
+        }
+    }
+}
