@@ -60,6 +60,7 @@ namespace Cynotia.ReplaceMagic
             lblModificationDate = new RadLabel { Name = "lblModificationDate", Text = "", Location = new System.Drawing.Point(400, 6), AutoSize = true };
             btnFDActiveDocuments = new RadButton { Name = "btnFDActiveDocuments", Text = "Active Documents", Location = new System.Drawing.Point(640, 3), Size = new System.Drawing.Size(150, 24) };
             btnFDActiveDocuments.Click += (s, e) => ShowActiveDocuments();
+            gridFindDocuments.CellDoubleClick += (s, e) => ShowMatchView();
             status.Controls.AddRange(new Control[] { lblFileFilter, lblModificationDate, btnFDActiveDocuments });
             mnuMain = new MenuStrip { Dock = DockStyle.Top, Name = "mnuMain" };
             Controls.Add(pvResults);
@@ -99,7 +100,7 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Actions", "Search and Replace...", SearchAndReplace);
             AddMenu("Results", "Scanning Summary...", () => new FrmResultSummary().ShowDialog(this));
             AddMenu("Results", "Replacement Summary...", () => new FrmResultSummaryReplacement().ShowDialog(this));
-            AddMenu("Results", "Match View...", () => new FrmMatchView().ShowDialog(this));
+            AddMenu("Results", "Match View...", ShowMatchView);
             AddMenu("Reports", "Export All Results...", () => new frmReportViewSelector().ShowDialog(this));
             AddMenu("Reports", "Hyperlinks...", () => new frmHyperlinksReportChooser().ShowDialog(this));
             AddMenu("Reports", "OLE Objects...", () => new frmOLEReportChooser().ShowDialog(this));
@@ -136,6 +137,23 @@ namespace Cynotia.ReplaceMagic
                 ScanLocations.Clear();
                 ScanLocations.AddRange(documents.getSelectedFiles().Replace("FILE(S): ", "").Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
             }
+        }
+
+        /// <summary>Shows the findings of the current Find Documents row (MMain.mv*) in the match view.</summary>
+        private void ShowMatchView()
+        {
+            var row = gridFindDocuments.CurrentRow;
+            if (row == null)
+                return;
+            string folder = Convert.ToString(row.Cells[0].Value), name = Convert.ToString(row.Cells[1].Value);
+            bool Same(string f, string n) => f == folder && n == name;
+            MMain.mvHyperlinks = MMain.myTSCHyperlinks.Where(h => Same(h.Folder, h.Filename)).Select(h => h.Hyperlink).ToList();
+            MMain.mvOLE = MMain.myTSCOLE.Where(o => Same(o.Folder, o.Filename)).Select(o => o.OLEObject).ToList();
+            MMain.mvPivot = MMain.myTSCPivotTables.Where(p => Same(p.Folder, p.Filename)).Select(p => p.Name + " - " + p.SourceFile).ToList();
+            MMain.mvConnections = MMain.myTSCLinkSources.Where(l => Same(l.Folder, l.Filename)).Select(l => l.SourceFile).ToList();
+            var view = new FrmMatchView();
+            view.setMatch(System.IO.Path.Combine(folder, name));
+            view.ShowDialog(this);
         }
 
         private void ShowActiveDocuments()
