@@ -88,6 +88,16 @@ namespace Tests
             return path;
         }
 
+        /// <summary>The document, more lines of the library's state, and the pair old-server/new-server.</summary>
+        private string Prepare(string libraryLines)
+        {
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            System.IO.File.AppendAllText(Path.Combine(library, ".library"), libraryLines);
+            MMain.C.Add("old-server");
+            MMain.C.Add("new-server");
+            return path;
+        }
+
         private static string DocumentXml(string path)
         {
             using (var zip = ZipFile.OpenRead(path))
@@ -235,9 +245,7 @@ namespace Tests
         [Fact]
         public void Replace_ChecksOutUploadsAndChecksInAMajorVersionKeepingTheEditor()
         {
-            string path = MakeDocument("http://old-server/budget.xlsx");
-            MMain.C.Add("old-server");
-            MMain.C.Add("new-server");
+            string path = Prepare("");
             MMain.SPReplaceMagicCheckOut = true;
             MMain.SPRequireVersioning = true;
             MMain.SPVersioningType = 0;
@@ -261,10 +269,7 @@ namespace Tests
         [Fact]
         public void Replace_LeavesADocumentCheckedOutByAnotherUser()
         {
-            string path = MakeDocument("http://old-server/budget.xlsx");
-            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "Plans/Plan #2.docx\tCheckedOutBy\tcarol\n");
-            MMain.C.Add("old-server");
-            MMain.C.Add("new-server");
+            string path = Prepare("Plans/Plan #2.docx\tCheckedOutBy\tcarol\n");
             MMain.SPReplaceMagicCheckOut = true;
 
             Assert.False(Replace(new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx", CheckedOutUserID = "carol" }));
@@ -277,10 +282,7 @@ namespace Tests
         [Fact]
         public void Replace_InAnApprovalLibraryChecksInAMinorVersionAndKeepsItApproved()
         {
-            string path = MakeDocument("http://old-server/budget.xlsx");
-            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "*\tEnableMinorVersions\ttrue\n*\tEnableModeration\ttrue\n");
-            MMain.C.Add("old-server");
-            MMain.C.Add("new-server");
+            string path = Prepare("*\tEnableMinorVersions\ttrue\n*\tEnableModeration\ttrue\n");
             MMain.SPReplaceMagicCheckOut = true;
             MMain.SPRequireVersioning = true;
             MMain.SPVersioningType = 1;
@@ -298,10 +300,7 @@ namespace Tests
         [Fact]
         public void Replace_WithoutCheckOutInALibraryThatRequiresItIsReported()
         {
-            string path = MakeDocument("http://old-server/budget.xlsx");
-            System.IO.File.AppendAllText(Path.Combine(library, ".library"), "*\tForceCheckout\ttrue\n");
-            MMain.C.Add("old-server");
-            MMain.C.Add("new-server");
+            string path = Prepare("*\tForceCheckout\ttrue\n");
 
             Replace(new Row { fileref = "/sites/team/Shared Documents/Plans/Plan #2.docx" });
 
