@@ -307,5 +307,33 @@ namespace Tests
             Assert.StartsWith("Most likely Document Library requires check-out", Assert.Single(MMain.myTSCAdditionalInfo).AdditionalInfo);
             Assert.Contains("old-server", DocumentXml(path));
         }
+
+        [Fact]
+        public void MainWindow_ScansAndReplacesInAChosenLibrary()
+        {
+            Directory.CreateDirectory(data);
+            MMain.LocalFolderOverride = data;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            MMain.ShowScanningSummary = MMain.ShowReplacementSummary = false;
+            MMain.mainCtx = new ClientContext(Site) { Credentials = new NetworkCredential("bob", "pw") };
+            MMain.sSelectedSharePointNodes = new Collection { new SelectedSharePointNodes(Site + "/Shared Documents", Site, Site, "Shared Documents", "", "/sites/team", false, false, true, false) };
+            string path = MakeDocument("http://old-server/budget.xlsx");
+            using (var main = new frmMain())
+            {
+                main.ScanDocuments();
+                Assert.Equal(Site + "/Shared Documents/Plans/Plan #2.docx", Assert.Single(MMain.myTSCFindDocuments).SharePointURL);
+                Assert.Equal("http://old-server/budget.xlsx", Assert.Single(MMain.myTSCHyperlinks).Hyperlink);
+
+                var options = new FrmSearchMore();
+                var list = (ListView)typeof(FrmSearchMore).GetField("_lstSearchMore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options);
+                list.Items.Add(new ListViewItem(new[] { "old-server", "new-server" }));
+                ((RadCheckBox)typeof(FrmSearchMore).GetField("_chkHyperlinks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options)).Checked = true;
+                typeof(FrmSearchMore).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(options, new object[] { null, EventArgs.Empty });
+                main.ReplaceDocuments(options);
+            }
+            Assert.Single(MMain.myTSCSearchReplace);
+            Assert.Contains("new-server", DocumentXml(path));
+        }
     }
 }

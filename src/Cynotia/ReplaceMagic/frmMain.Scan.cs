@@ -179,6 +179,7 @@ namespace Cynotia.ReplaceMagic
                     default: new cTextTotal().OpenDocumentScan(path, name, folder, file.Length, file.IsReadOnly, modified, accessed, owner, ext); break;
                 }
             });
+            RunSharePoint(null);
             FinishRun();
             if (MMain.ShowScanningSummary)
                 new FrmResultSummary().ShowDialog(this);
@@ -222,6 +223,7 @@ namespace Cynotia.ReplaceMagic
                         break;
                 }
             });
+            RunSharePoint(o);
             FinishRun();
             pvResults.SelectedPage = (Telerik.WinControls.UI.RadPageViewPage)gridSearchReplace.Parent;
             if (MMain.ShowReplacementSummary)

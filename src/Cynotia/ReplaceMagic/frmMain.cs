@@ -94,7 +94,7 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Locations", "Import Found Files...", ImportFoundFiles);
             AddMenu("Locations", "File Types...", ChooseFileTypes);
             AddMenu("Locations", "Modified Since...", () => new frmCalendar().ShowDialog(this));
-            AddMenu("Locations", "SharePoint...", () => (spBrowser ?? (spBrowser = new FrmSharePointBrowser())).ShowDialog(this));
+            AddMenu("Locations", "SharePoint...", ChooseSharePoint);
             AddMenu("Locations", "SharePoint Search...", () => new FrmSharePointSearch().ShowDialog(this));
             AddMenu("Actions", "Scan", ScanDocuments);
             AddMenu("Actions", "Search and Replace...", SearchAndReplace);
