@@ -26,22 +26,16 @@ namespace Tests
         private readonly string data = Path.Combine(Path.GetTempPath(), "spdata-" + Guid.NewGuid().ToString("N"));
         private const string Site = "http://intranet/sites/team";
 
-        /// <summary>The scan row the engines read late-bound (library settings and the item's fields).</summary>
-        public class Row
+        /// <summary>The row the main window makes for a document, here with versioning on.</summary>
+        public class Row : frmMain.SharePointDocument
         {
-            public bool EnableVersioning { get; set; } = true;
-            public bool EnableModeration { get; set; }
-            public bool EnableMinorVersions { get; set; }
-            public bool EnableAttachments { get; set; }
-            public DateTime created { get; set; }
-            public DateTime Last_X0020_Modified { get; set; }
-            public DateTime SMLastModifiedDate { get; set; }
-            public FieldUserValue Author { get; set; }
-            public FieldUserValue Editor { get; set; }
-            public int Level { get; set; } = 1;
-            public string SiteURL { get; set; } = Site;
-            public string fileref { get; set; }
-            public string CheckedOutUserID { get; set; } = "";
+            public Row()
+            {
+                EnableVersioning = true;
+                Level = 1;
+                SiteURL = Site;
+                CheckedOutUserID = "";
+            }
         }
 
         public SharePointTests()
