@@ -34,6 +34,7 @@ namespace Cynotia.ReplaceMagic
         {
             this.Load += FrmOfficeReboot_Load;
             this.InitializeComponent();
+            this.Timer1.Tick += (sender, e) => Timer1_Timer();
         }
 
         //Required by the Windows Form Designer

@@ -19,6 +19,7 @@ namespace Cynotia.ReplaceMagic
             this.lblSummary.Text = "";
             // Interval is in milliseconds, so 50 means a tick every 50 ms once the timer runs.
             this.Timer1.Interval = 50;
+            this.Timer1.Enabled = true;
         }
 
         public void setWarning(string str)
