@@ -13,7 +13,8 @@ namespace Examples
     using RadDiagram = Telerik.WinControls.UI.RadDiagram;
 
     /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
-    /// undone; the diagram is saved as XML and loaded back. With "snapshot FILE" the window is drawn into FILE (PNG) and closed.</summary>
+    /// undone; the diagram is saved as XML and loaded back, and the settings pane is opened for the first shape. With "snapshot FILE"
+    /// the diagram is drawn into FILE (PNG) and the window closed.</summary>
     internal static class DiagramExample
     {
         public static int Run(string[] args)
@@ -51,6 +52,11 @@ namespace Examples
                 diagram.Load(File.ReadAllText(file));
                 Console.WriteLine("loaded {0} shapes and {1} connections from {2}", diagram.Shapes.Count, diagram.Connections.Count, file);
                 diagram.DiagramElement.Invalidate();
+
+                // The settings pane: select the first shape and open the pane beside it (the "..." button does the same).
+                diagram.IsSettingsPaneEnabled = true;
+                diagram.Shapes.OfType<RadDiagramShape>().First().IsSelected = true;
+                diagram.DiagramElement.ShowSettingsPane();
 
                 int index = Array.IndexOf(args, "snapshot");
                 if (index >= 0 && index + 1 < args.Length)

@@ -155,6 +155,9 @@ namespace Telerik.WinControls.UI
                 this.settingsPane = new RadDiagramSettingsPane();
             }
 
+            // Lay the "..." button out beside the current selection first.
+            this.UpdateAdorners();
+            this.UpdateLayout();
             var bounds = this.additionalContent.ControlBoundingRectangle;
             this.settingsPane.Show(new System.Drawing.Point(bounds.Right + 5, bounds.Top + bounds.Height / 2), this);
         }
@@ -702,7 +705,8 @@ namespace Telerik.WinControls.UI
             this.UpdateManipulationAdorner();
             this.connectionManipulationAdorner.Update(this.SelectionService.SelectedItems, true);
             this.UpdateGroupsAdorner();
-            this.additionalContent.Visibility = this.IsSettingsPaneEnabled && this.SelectionService.SelectedItems.Any() ? ElementVisibility.Visible : ElementVisibility.Collapsed;
+            this.UpdateItemInformationAdornerPosition();
+            this.UpdateItemInformationAdornerAdditionalContentVisiblity(this.IsSettingsPaneEnabled && this.SelectionService.SelectedItems.Any());
             this.Invalidate();
         }
 
@@ -905,7 +909,7 @@ namespace Telerik.WinControls.UI
             this.GradientStyle = GradientStyles.Solid;
 
             this.scrollPanel = new Telerik.WinControls.UI.Diagrams.Panel { ClipDrawing = true };
-            this.mainPanel = new Telerik.WinControls.UI.Diagrams.Panel();
+            this.mainPanel = new Canvas();
             this.backgroundGrid = new BackgroundGrid { Diagram = this };
             this.backgroundPageGrid = new BackgroundPageGrid { Diagram = this, Visibility = ElementVisibility.Collapsed };
             this.itemsHost = new DiagramSurface();

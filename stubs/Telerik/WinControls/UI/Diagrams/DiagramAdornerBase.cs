@@ -4,7 +4,7 @@ using Telerik.Windows.Diagrams.Core;
 
 namespace Telerik.WinControls.UI.Diagrams
 {
-    public class DiagramAdornerBase : Canvas
+    public class DiagramAdornerBase : FrameworkElement
     {
         private readonly RotateTransform rotation = new RotateTransform();
 
