@@ -70,6 +70,13 @@ namespace Telerik.Windows.Documents.Core.Data
             return this.Value.Transform(point);
         }
 
+        // A length scaled by the transform's mean scale (the square root of its area scale).
+        public double Transform(double length)
+        {
+            var m = this.Value;
+            return length * System.Math.Sqrt(System.Math.Abs(m.Determinant));
+        }
+
         public Rect Transform(Rect rect)
         {
             rect.Transform(this.Value);
