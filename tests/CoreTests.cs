@@ -179,7 +179,7 @@ namespace Tests
                 MMain.myTSCActiveDocuments.Add(new ArrayActiveDocuments { Filename = "c:\\my\u00A0doc.xlsx" });
                 started.Set();
                 Thread.Sleep(Timeout.Infinite);
-            });
+            }) { IsBackground = true };
             worker.Start();
             Assert.True(started.Wait(5000));
             MMain.KillSingleRunningThreads("c:\\my doc.xlsx");
@@ -228,7 +228,7 @@ namespace Tests
                     ctx.Response.StatusCode = ctx.Request.Url.AbsolutePath == "/ok" ? 200 : 404;
                     ctx.Response.Close();
                 }
-            });
+            }) { IsBackground = true };
             server.Start();
             try
             {
