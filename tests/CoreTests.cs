@@ -62,7 +62,7 @@ namespace Tests
         [Fact]
         public void StartUp_ReadsTheConfigurationAndRefusesTheKey()
         {
-            // Lines as FrmConfigurationTabbed WriteData writes them (that window is not in the build yet).
+            // Lines in the format FrmConfigurationTabbed WriteData writes (ConfigurationScreenTests saves through the screen itself).
             File.WriteAllLines(Path.Combine(dir, "ReplaceMagicConfiguration.dat"), new[]
             {
                 "PasswordUnprotect=secret", "ChangeReadOnlyDocuments=True", "SkipFilelinkChangeLonger255=True", "ContinueReplacements=False",
