@@ -191,12 +191,6 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public static void WriteToLog(string message, string a2, string a3, string source)
         {
-            if (EventLog)
-            {
-                // 1 is an error entry. There is no event log where advapi32 is missing: the call fails and the file log goes on.
-                try { new EventLogWritter().LogNTEvent(source + ": " + message, 1, 0); }
-                catch (Exception) { }
-            }
             if (!CreateLogFile)
                 return;
             try
