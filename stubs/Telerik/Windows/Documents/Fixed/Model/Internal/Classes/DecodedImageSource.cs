@@ -9,6 +9,12 @@ namespace Telerik.Windows.Documents.Fixed.Model.Internal.Classes
             this.Data = data;
         }
 
+        // An image with no pixels yet.
+        public DecodedImageSource(int width, int height)
+            : this(width, height, new PixelContainer())
+        {
+        }
+
         public PixelContainer Data { get; private set; }
 
         public override ImageDataType ImageDataType
