@@ -15,6 +15,14 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.PdfReader
             this.indirectObjects[indirectObject.Reference] = indirectObject;
         }
 
+        // The decoded bytes of the stream a reference points to, or null.
+        public byte[] ReadData(IndirectReferenceOld reference)
+        {
+            IndirectObjectOld indirectObject;
+            var stream = this.TryGetIndirectObject(reference, out indirectObject) ? indirectObject.Value as PdfDataStream : null;
+            return stream == null ? null : stream.ReadData(this);
+        }
+
         public bool TryGetIndirectObject(IndirectReferenceOld reference, out IndirectObjectOld indirectObject)
         {
             return this.indirectObjects.TryGetValue(reference, out indirectObject);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Core;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Core.XObjects;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Functions;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.PdfConverters;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.PdfReader;
@@ -33,10 +34,25 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.
             this.IsLoaded = true;
         }
 
-        // Without a converter an array property goes through the array converter; others take the value as it is.
-        protected InstantLoadProperty<T> CreateInstantLoadProperty<T>(PdfPropertyDescriptor descriptor, T defaultValue = null, ConverterBase converter = null) where T : class
+        // Without a converter an array property goes through the array converter, an XObject through the XObject converter; others take the value as it is.
+        protected InstantLoadProperty<T> CreateInstantLoadProperty<T>(PdfPropertyDescriptor descriptor, T defaultValue = null, ConverterBase converter = null) where T : PdfObjectOld
         {
-            var property = new InstantLoadProperty<T>(this.ContentManager, descriptor, defaultValue, converter ?? (typeof(T) == typeof(PdfArrayOld) ? Converters.PdfArrayConverter : null));
+            return this.AddProperty(descriptor, defaultValue, converter ?? (typeof(T) == typeof(PdfArrayOld) ? Converters.PdfArrayConverter : typeof(XObject).IsAssignableFrom(typeof(T)) ? Converters.XObjectConverter : null));
+        }
+
+        protected InstantLoadProperty<T> CreateInstantLoadProperty<T>(PdfPropertyDescriptor descriptor, ConverterOf<T> converter) where T : class
+        {
+            return this.AddProperty<T>(descriptor, null, converter);
+        }
+
+        protected InstantLoadProperty<T> CreateInstantLoadProperty<T>(PdfPropertyDescriptor descriptor, ConverterBase converter) where T : class
+        {
+            return this.AddProperty<T>(descriptor, null, converter);
+        }
+
+        private InstantLoadProperty<T> AddProperty<T>(PdfPropertyDescriptor descriptor, T defaultValue, ConverterBase converter) where T : class
+        {
+            var property = new InstantLoadProperty<T>(this.ContentManager, descriptor, defaultValue, converter);
             this.loaders.Add(property.Load);
             return property;
         }

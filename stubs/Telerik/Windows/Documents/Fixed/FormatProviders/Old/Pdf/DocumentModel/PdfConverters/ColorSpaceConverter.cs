@@ -5,7 +5,7 @@ using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.PdfReader;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.PdfConverters
 {
-    internal class ColorSpaceConverter : IndirectReferenceConverterBase
+    internal class ColorSpaceConverter : ConverterOf<ColorSpaceOld>
     {
         public override object Convert(Type type, PdfContentManager contentManager, object value)
         {

@@ -8,5 +8,13 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.
         public static readonly FunctionConverter FunctionConverter = new FunctionConverter();
 
         public static readonly ColorSpaceConverter ColorSpaceConverter = new ColorSpaceConverter();
+
+        public static readonly MaskConverter MaskConverter = new MaskConverter();
+
+        public static readonly PdfIntConverter PdfIntConverter = new PdfIntConverter();
+
+        public static readonly PdfBoolConverter PdfBoolConverter = new PdfBoolConverter();
+
+        public static readonly XObjectConverter XObjectConverter = new XObjectConverter();
     }
 }

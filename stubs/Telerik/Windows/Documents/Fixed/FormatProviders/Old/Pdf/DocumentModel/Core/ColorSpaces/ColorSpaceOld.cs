@@ -2,6 +2,10 @@
 using System;
 using System.Linq;
 using Telerik.Windows.Documents.Core.Imaging;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Core.Compression;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Core.XObjects;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Data.Filters;
+using Telerik.Windows.Documents.Fixed.Model.Internal.Classes;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Core.ColorSpaces
 {
@@ -31,6 +35,39 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.
                 default:
                     return new Color(255, ToByte((1 - c[0]) * (1 - c[3])), ToByte((1 - c[1]) * (1 - c[3])), ToByte((1 - c[2]) * (1 - c[3])));
             }
+        }
+
+        // The image's samples through its Decode ranges; with applyMask a colour key or explicit mask makes pixels transparent.
+        public PixelContainer GetPixels(XImage image, byte[] data, bool applyMask)
+        {
+            int count = this.Name == "DeviceGray" ? 1 : this.Name == "DeviceRGB" ? 3 : 4;
+            int width = image.Width.Value;
+            double max = (1 << image.BitsPerComponent.Value) - 1;
+            var reader = new ImageBitReader(data, image.BitsPerComponent.Value, width * count);
+            var keys = applyMask ? image.Mask as ColorKeyMask : null;
+            var mask = applyMask ? image.Mask as ImageMask : null;
+            var maskReader = mask == null ? null : new ImageBitReader(mask.Data, 1, width);
+            var pixels = new PixelContainer();
+            for (int i = 0; i < width * image.Height.Value; i++)
+            {
+                int[] samples = Enumerable.Range(0, count).Select(c => reader.Read()).ToArray();
+                var components = samples.Select((sample, c) =>
+                {
+                    double low = 0, high = 1;
+                    if (image.Decode != null)
+                    {
+                        image.Decode.TryGetReal(2 * c, out low);
+                        image.Decode.TryGetReal(2 * c + 1, out high);
+                    }
+
+                    return (object)(low + sample * (high - low) / max);
+                }).ToArray();
+                bool keyed = keys != null && samples.Select((sample, c) => sample >= System.Convert.ToInt32(keys.Ranges[2 * c]) && sample <= System.Convert.ToInt32(keys.Ranges[2 * c + 1])).All(inRange => inRange);
+                bool masked = maskReader != null && maskReader.Read() == 1;
+                pixels.Add(keyed || masked ? Color.Transparent : this.GetColor(components));
+            }
+
+            return pixels;
         }
 
         private static byte ToByte(double value)

@@ -18,7 +18,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.
         protected ShadingOld(PdfContentManager contentManager)
             : base(contentManager)
         {
-            this.colorSpace = this.CreateInstantLoadProperty<ColorSpaceOld>(new PdfPropertyDescriptor("ColorSpace", true), null, Converters.ColorSpaceConverter);
+            this.colorSpace = this.CreateInstantLoadProperty(new PdfPropertyDescriptor("ColorSpace", true), Converters.ColorSpaceConverter);
             this.background = this.CreateInstantLoadProperty<PdfArrayOld>(new PdfPropertyDescriptor("Background"));
             this.boundingBox = this.CreateInstantLoadProperty<PdfArrayOld>(new PdfPropertyDescriptor("BBox"));
         }
