@@ -9,6 +9,8 @@ using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.Data
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.DocumentModel.PdfConverters;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Old.Pdf.PdfReader;
 using Telerik.Windows.Documents.Fixed.Model.Internal;
+using Telerik.Windows.Documents.Fixed.Model.Internal.Classes;
+using Color = Telerik.Windows.Documents.Core.Imaging.Color;
 using Xunit;
 using Matrix = Telerik.Windows.Documents.Core.Data.Matrix;
 
@@ -115,6 +117,69 @@ namespace Tests
         public void AxialShadingWithCoincidentPointsHasNoStops()
         {
             Assert.Empty(Shading(new PdfContentManager(), 0).CreateBrush(Matrix.Identity, null).GradientStops);
+        }
+    
+        private static XImage Image(PdfContentManager manager, int width, int height, string colorSpace, params object[] entries)
+        {
+            var dictionary = new PdfDictionaryOld(manager);
+            dictionary.Add("Width", width);
+            dictionary.Add("Height", height);
+            dictionary.Add("BitsPerComponent", 8);
+            dictionary.Add("ColorSpace", colorSpace);
+            for (int i = 0; i < entries.Length; i += 2)
+            {
+                dictionary.Add((string)entries[i], entries[i + 1]);
+            }
+
+            var image = new XImage(manager);
+            image.Load(new PdfDataStream(dictionary, new byte[0]));
+            return image;
+        }
+
+        private static string Pixels(DecodedImageSource source)
+        {
+            return string.Join(" ", Enumerable.Range(0, source.Data.PixelCount).Select(i => source.Data.GetColorFromIndex(i)).Select(c => c.A + ":" + c.R + "," + c.G + "," + c.B));
+        }
+
+        [Fact]
+        public void ImageColorKeyMaskHidesSamplesInItsRanges()
+        {
+            var manager = new PdfContentManager();
+            var image = Image(manager, 2, 1, "DeviceRGB", "Mask", Array(manager, 0, 10, 0, 10, 250, 255));
+
+            var source = image.CreateImageSource(new byte[] { 255, 0, 0, 5, 5, 255 });
+
+            Assert.Equal("255:255,0,0 0:255,255,255", Pixels(source));
+        }
+
+        [Fact]
+        public void ImageSoftMaskOfAnotherSizeGivesAlphaScaledToTheLarger()
+        {
+            var manager = new PdfContentManager();
+            var maskDictionary = new PdfDictionaryOld(manager);
+            maskDictionary.Add("Width", 2);
+            maskDictionary.Add("Height", 1);
+            maskDictionary.Add("BitsPerComponent", 8);
+            maskDictionary.Add("ColorSpace", "DeviceGray");
+            manager.AddIndirectObject(new IndirectObjectOld(new IndirectReferenceOld(9, 0), new PdfDataStream(maskDictionary, new byte[] { 0, 255 })));
+            var image = Image(manager, 1, 1, "DeviceRGB", "SMask", new IndirectReferenceOld(9, 0));
+
+            var source = image.CreateImageSource(new byte[] { 255, 0, 0 });
+
+            Assert.Equal(new[] { 2, 1 }, new[] { source.Width, source.Height });
+            Assert.Equal("0:255,0,0 255:255,0,0", Pixels(source));
+        }
+
+        [Fact]
+        public void StencilImagePaintsItsColorWhereTheDecodedSampleIsUnmasked()
+        {
+            var manager = new PdfContentManager();
+            var image = Image(manager, 4, 1, "DeviceGray", "ImageMask", true, "Decode", Array(manager, 1, 0));
+            var blue = new Color(255, 0, 0, 255);
+
+            var source = image.CreateImageSourceWithStencilColor(new byte[] { 0xA0 }, blue);
+
+            Assert.Equal("255:0,0,255 0:255,255,255 255:0,0,255 0:255,255,255", Pixels(source));
         }
     }
 }
