@@ -43,7 +43,22 @@ namespace Cynotia.ReplaceMagic
                 spBrowser = new FrmSharePointBrowser();
             // The browser's OK clears SearchDone.
             MMain.SearchDone = true;
-            spBrowser.ShowDialog(this);
+            // Mono leaves a dialog disabled when a dialog over it is hidden instead of closed (the site
+            // screen hides on Connect): the browser is enabled again once nothing is shown over it.
+            EventHandler enable = (s, e) =>
+            {
+                if (spBrowser.Visible && !spBrowser.Enabled && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.Modal && f != spBrowser))
+                    spBrowser.Enabled = true;
+            };
+            System.Windows.Forms.Application.Idle += enable;
+            try
+            {
+                spBrowser.ShowDialog(this);
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= enable;
+            }
             if (!MMain.SearchDone)
             {
                 ScanLocations.Clear();
