@@ -13,7 +13,7 @@ namespace Examples
     using RadDiagram = Telerik.WinControls.UI.RadDiagram;
 
     /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
-    /// undone; the diagram is saved as XML and loaded back, and the settings pane is opened for the first shape. With "snapshot FILE"
+    /// undone; the diagram is saved as XML and loaded back, and the settings pane is opened for the first shape; a ribbon bar sits above. With "snapshot FILE"
     /// the diagram is drawn into FILE (PNG) and the window closed.</summary>
     internal static class DiagramExample
     {
@@ -22,6 +22,7 @@ namespace Examples
             var form = new Form { Text = "Diagram", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(20, 20, 800, 560) };
             var diagram = new RadDiagram { Dock = DockStyle.Fill };
             form.Controls.Add(diagram);
+            form.Controls.Add(new RadDiagramRibbonBar { Dock = DockStyle.Top, Height = 150, AssociatedDiagram = diagram });
             form.Shown += (s, e) =>
             {
                 RadDiagramShape boss = AddShape(diagram, "Boss"), left = AddShape(diagram, "Left"), right = AddShape(diagram, "Right"), leaf = AddShape(diagram, "Leaf");

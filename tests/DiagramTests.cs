@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.Windows.Diagrams.Core;
 using Xunit;
@@ -222,6 +223,59 @@ namespace Tests
                 Assert.Equal("Ellipse", visual.TextElement.Text);
                 var outline = Assert.IsType<Telerik.WinControls.Shapes.PathElementShape>(visual.ShapeElement.Shape);
                 Assert.Equal(90, outline.Bounds.Width);
+            }
+        }
+
+        private static RadElement FindInRibbon(RadDiagramRibbonBar ribbon, string name)
+        {
+            var pending = new System.Collections.Generic.Stack<RadElement>(ribbon.CommandTabs.Cast<RadElement>());
+            while (pending.Count > 0)
+            {
+                RadElement element = pending.Pop();
+                if (element.Name == name)
+                {
+                    return element;
+                }
+
+                foreach (RadElement child in element.Children)
+                {
+                    pending.Push(child);
+                }
+
+                if (element is RibbonTab tab)
+                {
+                    foreach (RadElement group in tab.Items)
+                    {
+                        pending.Push(group);
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        [Fact]
+        public void RibbonBarButtonsActOnItsDiagram()
+        {
+            using (var diagram = NewDiagram())
+            using (var ribbon = new RadDiagramRibbonBar { AssociatedDiagram = diagram })
+            {
+                Assert.True(ribbon.CommandTabs.Count >= 2);
+                diagram.AddShape(new RadDiagramShape { Text = "a", Width = 100, Height = 60 }, null, true);
+                Assert.Single(diagram.Shapes);
+
+                // Undo and redo go through the diagram's key commands.
+                ((RadItem)FindInRibbon(ribbon, "buttonUndo")).PerformClick();
+                Assert.Empty(diagram.Shapes);
+                ((RadItem)FindInRibbon(ribbon, "buttonRedo")).PerformClick();
+                Assert.Single(diagram.Shapes);
+
+                // The grid button shows and hides the background grid.
+                var grid = (RadToggleButtonElement)FindInRibbon(ribbon, "showGridButton");
+                grid.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
+                Assert.False(diagram.IsBackgroundSurfaceVisible);
+                grid.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                Assert.True(diagram.IsBackgroundSurfaceVisible);
             }
         }
     }

@@ -12,6 +12,11 @@ using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Diagrams;
 using Telerik.WinControls.UI.Properties;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
+using Image = System.Drawing.Image;
+using Path = System.IO.Path;
+using SelectionMode = Telerik.Windows.Diagrams.Core.SelectionMode;
 
 namespace Telerik.WinControls.UI
 {
@@ -251,18 +256,18 @@ namespace Telerik.WinControls.UI
 
             this.iconsVersion = "Modern";
 
-            this.buttonNew.Image = Resources._new;
-            this.buttonPrint.Image = Resources.print;
-            this.buttonExportToImage.Image = Resources.export;
-            this.buttonOpen.Image = Resources.open;
-            this.buttonSave.Image = Resources.save;
-            this.buttonConnectorTool.Image = Resources.Connection;
-            this.buttonPaste.Image = Resources.pasteRibbon;
-            this.buttonCut.Image = Resources.cutRibbon;
-            this.buttonCopy.Image = Resources.copyRibbon;
-            this.showGridButton.Image = Resources.showGrid;
-            this.snapToItemsButton.Image = Resources.Snap_to_items_big;
-            this.snapToGridButton.Image = Resources.Snap_to_grid_big;
+            this.buttonNew.Image = Properties.Resources._new;
+            this.buttonPrint.Image = Properties.Resources.print;
+            this.buttonExportToImage.Image = Properties.Resources.export;
+            this.buttonOpen.Image = Properties.Resources.open;
+            this.buttonSave.Image = Properties.Resources.save;
+            this.buttonConnectorTool.Image = Properties.Resources.Connection;
+            this.buttonPaste.Image = Properties.Resources.pasteRibbon;
+            this.buttonCut.Image = Properties.Resources.cutRibbon;
+            this.buttonCopy.Image = Properties.Resources.copyRibbon;
+            this.showGridButton.Image = Properties.Resources.showGrid;
+            this.snapToItemsButton.Image = Properties.Resources.Snap_to_items_big;
+            this.snapToGridButton.Image = Properties.Resources.Snap_to_grid_big;
         }
 
         public virtual void SetDarkIcons()
@@ -275,18 +280,18 @@ namespace Telerik.WinControls.UI
 
             this.iconsVersion = "Dark";
 
-            this.buttonNew.Image = Resources.new_dark;
-            this.buttonPrint.Image = Resources.print_Dark;
-            this.buttonExportToImage.Image = Resources.export_dark;
-            this.buttonOpen.Image = Resources.open_dark;
-            this.buttonSave.Image = Resources.save_dark;
-            this.buttonConnectorTool.Image = Resources.Connection_dark;
-            this.buttonPaste.Image = Resources.pasteRibbon_dark;
-            this.buttonCut.Image = Resources.cutDark16;
-            this.buttonCopy.Image = Resources.copyDark16;
-            this.showGridButton.Image = Resources.showGrid_Dark;
-            this.snapToItemsButton.Image = Resources.Snap_to_items_big_dark;
-            this.snapToGridButton.Image = Resources.Snap_to_grid_big_dark;
+            this.buttonNew.Image = Properties.Resources.new_dark;
+            this.buttonPrint.Image = Properties.Resources.print_Dark;
+            this.buttonExportToImage.Image = Properties.Resources.export_dark;
+            this.buttonOpen.Image = Properties.Resources.open_dark;
+            this.buttonSave.Image = Properties.Resources.save_dark;
+            this.buttonConnectorTool.Image = Properties.Resources.Connection_dark;
+            this.buttonPaste.Image = Properties.Resources.pasteRibbon_dark;
+            this.buttonCut.Image = Properties.Resources.cutDark16;
+            this.buttonCopy.Image = Properties.Resources.copyDark16;
+            this.showGridButton.Image = Properties.Resources.showGrid_Dark;
+            this.snapToItemsButton.Image = Properties.Resources.Snap_to_items_big_dark;
+            this.snapToGridButton.Image = Properties.Resources.Snap_to_grid_big_dark;
         }
 
         [Editor("Telerik.WinControls.UI.Design.RadDiagramAssociatedEditor, Telerik.WinControls.UI.Design, Version=2018.3.1016.40, Culture=neutral, PublicKeyToken=5bb2a467cbec794e", typeof(UITypeEditor))]
@@ -922,7 +927,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonNew.AccessibleDescription = "New";
             this.buttonNew.AccessibleName = "New";
-            this.buttonNew.Image = Resources._new;
+            this.buttonNew.Image = Properties.Resources._new;
             this.buttonNew.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonNew.Name = "buttonNew";
             this.buttonNew.Text = "New";
@@ -933,7 +938,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonPrint.AccessibleDescription = "Print";
             this.buttonPrint.AccessibleName = "Print";
-            this.buttonPrint.Image = Resources.print;
+            this.buttonPrint.Image = Properties.Resources.print;
             this.buttonPrint.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonPrint.Name = "buttonPrint";
             this.buttonPrint.Text = "Print";
@@ -944,7 +949,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonExportToImage.AccessibleDescription = "Export";
             this.buttonExportToImage.AccessibleName = "Export";
-            this.buttonExportToImage.Image = Resources.export;
+            this.buttonExportToImage.Image = Properties.Resources.export;
             this.buttonExportToImage.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             this.buttonExportToImage.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonExportToImage.Name = "buttonExport";
@@ -958,7 +963,7 @@ namespace Telerik.WinControls.UI
             this.buttonOpen.AccessibleDescription = "Open";
             this.buttonOpen.AccessibleName = "Open";
             this.buttonOpen.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
-            this.buttonOpen.Image = Resources.open;
+            this.buttonOpen.Image = Properties.Resources.open;
             this.buttonOpen.Name = "buttonOpen";
             this.buttonOpen.Text = "Open";
             this.buttonOpen.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -968,7 +973,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonSave.AccessibleDescription = "Save";
             this.buttonSave.AccessibleName = "Save";
-            this.buttonSave.Image = Resources.save;
+            this.buttonSave.Image = Properties.Resources.save;
             this.buttonSave.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Text = "Save";
@@ -995,7 +1000,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonUndo.AccessibleDescription = "radButtonElement1";
             this.buttonUndo.AccessibleName = "radButtonElement1";
-            this.buttonUndo.Image = Resources.Undo;
+            this.buttonUndo.Image = Properties.Resources.Undo;
             this.buttonUndo.Name = "buttonUndo";
             this.buttonUndo.ShowBorder = false;
             this.buttonUndo.Text = "Undo";
@@ -1007,7 +1012,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonRedo.AccessibleDescription = "Redo";
             this.buttonRedo.AccessibleName = "Redo";
-            this.buttonRedo.Image = Resources.Redo;
+            this.buttonRedo.Image = Properties.Resources.Redo;
             this.buttonRedo.Margin = new Padding(0, 5, 0, 0);
             this.buttonRedo.Name = "buttonRedo";
             this.buttonRedo.ShowBorder = false;
@@ -1043,7 +1048,7 @@ namespace Telerik.WinControls.UI
             // buttonTextTool
             // 
             this.buttonTextTool.Margin = new Padding(5, 5, 0, 0);
-            this.buttonTextTool.Image = Resources.Text;
+            this.buttonTextTool.Image = Properties.Resources.Text;
             this.buttonTextTool.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonTextTool.Name = "buttonTextTool";
             this.buttonTextTool.Text = "Text";
@@ -1054,7 +1059,7 @@ namespace Telerik.WinControls.UI
             // buttonConnectorTool
             // 
             this.buttonConnectorTool.Margin = new Padding(5, 5, 0, 0);
-            this.buttonConnectorTool.Image = Resources.Connection;
+            this.buttonConnectorTool.Image = Properties.Resources.Connection;
             this.buttonConnectorTool.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonConnectorTool.Name = "buttonTextTool";
             this.buttonConnectorTool.Text = "Connector";
@@ -1065,7 +1070,7 @@ namespace Telerik.WinControls.UI
             // buttonPointerTool
             // 
             this.buttonPointerTool.Margin = new Padding(5, 5, 0, 0);
-            this.buttonPointerTool.Image = Resources.Pointer;
+            this.buttonPointerTool.Image = Properties.Resources.Pointer;
             this.buttonPointerTool.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonPointerTool.Name = "buttonTextTool";
             this.buttonPointerTool.Text = "Pointer";
@@ -1078,7 +1083,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonPaste.AccessibleDescription = "Paste";
             this.buttonPaste.AccessibleName = "Paste";
-            this.buttonPaste.Image = Resources.pasteRibbon;
+            this.buttonPaste.Image = Properties.Resources.pasteRibbon;
             this.buttonPaste.TextAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonPaste.Name = "buttonPaste";
             this.buttonPaste.Text = "Paste";
@@ -1105,7 +1110,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonCut.AccessibleDescription = "Cut";
             this.buttonCut.AccessibleName = "Cut";
-            this.buttonCut.Image = Resources.cutRibbon;
+            this.buttonCut.Image = Properties.Resources.cutRibbon;
             this.buttonCut.Name = "buttonCut";
             this.buttonCut.ShowBorder = false;
             this.buttonCut.Text = "Cut";
@@ -1117,7 +1122,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonCopy.AccessibleDescription = "Copy";
             this.buttonCopy.AccessibleName = "Copy";
-            this.buttonCopy.Image = Resources.copyRibbon;
+            this.buttonCopy.Image = Properties.Resources.copyRibbon;
             this.buttonCopy.Margin = new Padding(0, 2, 0, 0);
             this.buttonCopy.Name = "buttonCopy";
             this.buttonCopy.ShowBorder = false;
@@ -1130,7 +1135,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonDelete.AccessibleDescription = "radButtonElement1";
             this.buttonDelete.AccessibleName = "radButtonElement1";
-            this.buttonDelete.Image = Resources.delete_disable;
+            this.buttonDelete.Image = Properties.Resources.delete_disable;
             this.buttonDelete.Margin = new Padding(0, 2, 0, 0);
             this.buttonDelete.Name = "buttonDelete";
             this.buttonDelete.ShowBorder = false;
@@ -1156,7 +1161,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonSendBackward.AccessibleDescription = "SendnBackward";
             this.buttonSendBackward.AccessibleName = "Send Backward";
-            this.buttonSendBackward.Image = Resources.bring_backward;
+            this.buttonSendBackward.Image = Properties.Resources.bring_backward;
             this.buttonSendBackward.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonSendBackward.Name = "buttonSendBackward";
             this.buttonSendBackward.Text = "Send\nBackward";
@@ -1169,7 +1174,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonBringForward.AccessibleDescription = "Bring Forward";
             this.buttonBringForward.AccessibleName = "Bring Forward";
-            this.buttonBringForward.Image = Resources.bring_Forward;
+            this.buttonBringForward.Image = Properties.Resources.bring_Forward;
             this.buttonBringForward.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonBringForward.Name = "buttonBringForward";
             this.buttonBringForward.Text = " Bring\nForward";
@@ -1181,7 +1186,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonBringToTop.AccessibleDescription = "Bring to Top";
             this.buttonBringToTop.AccessibleName = "Bring to Top";
-            this.buttonBringToTop.Image = Resources.bring_top;
+            this.buttonBringToTop.Image = Properties.Resources.bring_top;
             this.buttonBringToTop.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonBringToTop.Name = "buttonBringToTop";
             this.buttonBringToTop.Text = "  Bring\nto Top";
@@ -1193,7 +1198,7 @@ namespace Telerik.WinControls.UI
             // 
             this.buttonSendToBack.AccessibleDescription = "Send to Back";
             this.buttonSendToBack.AccessibleName = "Send to Back";
-            this.buttonSendToBack.Image = Resources.send_back;
+            this.buttonSendToBack.Image = Properties.Resources.send_back;
             this.buttonSendToBack.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.buttonSendToBack.Name = "buttonSendToBack";
             this.buttonSendToBack.Text = "Send\nto Back";
@@ -1220,7 +1225,7 @@ namespace Telerik.WinControls.UI
             this.layoutDropDownButton.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             this.layoutDropDownButton.DropDownDirection = RadDirection.Down;
             this.layoutDropDownButton.ExpandArrowButton = false;
-            this.layoutDropDownButton.Image = Resources.layout;
+            this.layoutDropDownButton.Image = Properties.Resources.layout;
             this.layoutDropDownButton.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.sugiyamaMenuItem,
             this.treeMenuItem});
@@ -1277,7 +1282,7 @@ namespace Telerik.WinControls.UI
             this.buttonRotation.AccessibleDescription = "radToggleButtonElement1";
             this.buttonRotation.AccessibleName = "radToggleButtonElement1";
             this.buttonRotation.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.buttonRotation.Image = Resources.Rotate_Enabled;
+            this.buttonRotation.Image = Properties.Resources.Rotate_Enabled;
             this.buttonRotation.Name = "buttonRotation";
             this.buttonRotation.ReadOnly = false;
             this.buttonRotation.Text = "Rotation";
@@ -1290,7 +1295,7 @@ namespace Telerik.WinControls.UI
             this.buttonResing.AccessibleDescription = "Resizing";
             this.buttonResing.AccessibleName = "Resizing";
             this.buttonResing.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.buttonResing.Image = Resources.Transform_Enabled;
+            this.buttonResing.Image = Properties.Resources.Transform_Enabled;
             this.buttonResing.Name = "buttonResing";
             this.buttonResing.ReadOnly = false;
             this.buttonResing.Text = "Resizing";
@@ -1303,7 +1308,7 @@ namespace Telerik.WinControls.UI
             this.buttonDragging.AccessibleDescription = "Dragging";
             this.buttonDragging.AccessibleName = "Dragging";
             this.buttonDragging.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.buttonDragging.Image = Resources.cursor;
+            this.buttonDragging.Image = Properties.Resources.cursor;
             this.buttonDragging.Name = "buttonDragging";
             this.buttonDragging.ReadOnly = false;
             this.buttonDragging.Text = "Dragging";
@@ -1520,7 +1525,7 @@ namespace Telerik.WinControls.UI
             this.showGridButton.AccessibleDescription = "Show Grid";
             this.showGridButton.AccessibleName = "Show Grid";
             this.showGridButton.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.showGridButton.Image = Resources.showGrid;
+            this.showGridButton.Image = Properties.Resources.showGrid;
             this.showGridButton.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.showGridButton.Name = "showGridButton";
             this.showGridButton.ReadOnly = false;
@@ -1650,7 +1655,7 @@ namespace Telerik.WinControls.UI
             this.snapToItemsButton.AccessibleDescription = "Snap to Items";
             this.snapToItemsButton.AccessibleName = "Snap to Items";
             this.snapToItemsButton.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.snapToItemsButton.Image = Resources.Snap_to_items_big;
+            this.snapToItemsButton.Image = Properties.Resources.Snap_to_items_big;
             this.snapToItemsButton.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.snapToItemsButton.Margin = new Padding(5, 0, 0, 0);
             this.snapToItemsButton.Name = "snapToItemsButton";
@@ -1666,7 +1671,7 @@ namespace Telerik.WinControls.UI
             this.snapToGridButton.AccessibleDescription = "Snap\nto Grid";
             this.snapToGridButton.AccessibleName = "Snap\nto Grid";
             this.snapToGridButton.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.snapToGridButton.Image = Resources.Snap_to_grid_big;
+            this.snapToGridButton.Image = Properties.Resources.Snap_to_grid_big;
             this.snapToGridButton.ImageAlignment = System.Drawing.ContentAlignment.TopCenter;
             this.snapToGridButton.Margin = new Padding(5, 0, 0, 0);
             this.snapToGridButton.MinSize = new System.Drawing.Size(47, 0);

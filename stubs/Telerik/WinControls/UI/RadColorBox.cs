@@ -8,42 +8,33 @@ namespace Telerik.WinControls.UI
 {
     public class RadColorBox : Control, ISupportInitialize
     {
-        private Color value = Color.White;
-
         public RadColorBox()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             Size = new Size(100, 20);
+            ColorBoxElement = new RadColorBoxElement();
+            ColorBoxElement.ValueChanged += (s, e) =>
+            {
+                Invalidate();
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            };
         }
 
         public event EventHandler ValueChanged;
 
+        /// <summary>The element holding the colour.</summary>
+        public RadColorBoxElement ColorBoxElement { get; }
+
         public Color Value
         {
-            get { return this.value; }
-            set
-            {
-                if (this.value == value)
-                {
-                    return;
-                }
-
-                this.value = value;
-                Invalidate();
-                ValueChanged?.Invoke(this, EventArgs.Empty);
-            }
+            get { return ColorBoxElement.Value; }
+            set { ColorBoxElement.Value = value; }
         }
 
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            using (var dialog = new ColorDialog { Color = Value })
-            {
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                {
-                    Value = dialog.Color;
-                }
-            }
+            ColorBoxElement.PickColor();
         }
 
         protected override void OnPaint(PaintEventArgs e)

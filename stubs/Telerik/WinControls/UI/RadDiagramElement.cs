@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.Diagram.Bridge;
+using Telerik.WinControls.Diagram.Input;
 
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI.Diagrams;
@@ -75,6 +76,57 @@ namespace Telerik.WinControls.UI
             ShapeClickedEvent = new Telerik.WinControls.RoutedEvent("ShapeClicked");
             ShapeDoubleClickedEvent = new Telerik.WinControls.RoutedEvent("ShapeDoubleClicked");
             ConnectionClickedEvent = new Telerik.WinControls.RoutedEvent("ConnectionClicked");
+            registeredCommands = CreateCommandBindings();
+        }
+
+        /// <summary>
+        /// The commands the keys (and the ribbon bar) run: editing through the files' own handlers,
+        /// the others through the element's operations on its selection.
+        /// </summary>
+        private static System.Collections.Generic.List<CommandBinding> CreateCommandBindings()
+        {
+            Func<object, RadDiagramElement> of = sender => sender as RadDiagramElement;
+            CommandBinding Bind(Telerik.WinControls.Diagram.Input.ICommand command, Action<RadDiagramElement, object> run, Func<RadDiagramElement, bool> can)
+            {
+                return new CommandBinding(
+                    command,
+                    (sender, e) => { if (of(sender) != null) run(of(sender), e.Parameter); },
+                    (sender, e) => e.CanExecute = of(sender) != null && can(of(sender)));
+            }
+
+            Func<RadDiagramElement, bool> anySelected = d => d.SelectionService.SelectedItemsCount > 0;
+            return new System.Collections.Generic.List<CommandBinding>
+            {
+                new CommandBinding(DiagramCommands.BeginEdit, OnBeginEditExecuted, OnBeginEditCanExecute),
+                new CommandBinding(DiagramCommands.CancelEdit, OnCancelEditExecuted, OnCancelEditCanExecute),
+                Bind(DiagramCommands.CommitEdit, (d, p) => ((RadDiagramItem)d.SelectionService.SelectedItems.First()).IsInEditMode = false, d => true),
+                new CommandBinding(DiagramCommands.Delete, (s, e) => of(s)?.OnDeleteCommandExecutedOverride(s, e), (s, e) => of(s)?.OnCanExecuteDeleteCommandOverride(s, e)),
+                Bind(DiagramCommands.Undo, (d, p) => d.Undo(), d => d.UndoRedoService.CanUndo()),
+                Bind(DiagramCommands.Redo, (d, p) => d.Redo(), d => d.UndoRedoService.CanRedo()),
+                Bind(DiagramCommands.Copy, (d, p) => d.Copy(), anySelected),
+                Bind(DiagramCommands.Cut, (d, p) => d.Cut(), anySelected),
+                Bind(DiagramCommands.Paste, (d, p) => d.Paste(), d => true),
+                Bind(DiagramCommands.SelectAll, (d, p) => d.SelectAll(), d => d.Items.Count > 0),
+                Bind(DiagramCommands.Group, (d, p) => d.Group(null, true, d.SelectionService.SelectedItems.OfType<IGroupable>().ToArray()), d => d.SelectionService.SelectedItemsCount > 1),
+                Bind(DiagramCommands.Ungroup, (d, p) => d.Ungroup(true, d.SelectionService.SelectedItems.OfType<IGroup>().ToArray()), d => d.SelectionService.SelectedItems.OfType<IGroup>().Any()),
+                Bind(DiagramCommands.Duplicate, (d, p) => { d.Copy(); d.Paste(); }, anySelected),
+                Bind(DiagramCommands.Nudge, (d, p) => d.controller.Nudge(NudgeAmount(p as string)), anySelected),
+            };
+        }
+
+        /// <summary>"Left", "Up;Large" and so on: 1 pixel, or 10 with ";Large".</summary>
+        private static Point NudgeAmount(string parameter)
+        {
+            string[] parts = (parameter ?? string.Empty).Split(';');
+            double step = parts.Length > 1 && parts[1] == "Large" ? 10 : 1;
+            switch (parts[0])
+            {
+                case "Left": return new Point(-step, 0);
+                case "Right": return new Point(step, 0);
+                case "Up": return new Point(0, -step);
+                case "Down": return new Point(0, step);
+                default: return new Point(0, 0);
+            }
         }
 
         public RadDiagramElement()

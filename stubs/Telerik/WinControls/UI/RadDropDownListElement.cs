@@ -45,7 +45,34 @@ namespace Telerik.WinControls.UI
 
         public RadDropDownStyle DropDownStyle { get; set; }
 
-        public RadListDataItem SelectedItem { get; set; }
+        private RadListDataItem selectedItem;
+
+        /// <summary>Raised after the selected entry changes.</summary>
+        public event Telerik.WinControls.UI.Data.PositionChangedEventHandler SelectedIndexChanged;
+
+        /// <summary>The selected entry; its text is shown.</summary>
+        public RadListDataItem SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                if (selectedItem == value)
+                {
+                    return;
+                }
+
+                selectedItem = value;
+                Text = value == null ? string.Empty : value.Text;
+                SelectedIndexChanged?.Invoke(this, new Telerik.WinControls.UI.Data.PositionChangedEventArgs(SelectedIndex));
+            }
+        }
+
+        /// <summary>The selected entry's position in Items, -1 for none.</summary>
+        public int SelectedIndex
+        {
+            get { return selectedItem == null ? -1 : Items.IndexOf(selectedItem); }
+            set { SelectedItem = value >= 0 && value < Items.Count ? Items[value] : null; }
+        }
 
         public object SelectedValue
         {

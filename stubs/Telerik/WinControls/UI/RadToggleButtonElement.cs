@@ -21,11 +21,31 @@ namespace Telerik.WinControls.UI
             {
                 if (this.toggleState != value)
                 {
+                    var changing = new StateChangingEventArgs(this.toggleState, value, false);
+                    this.ToggleStateChanging?.Invoke(this, changing);
+                    if (changing.Cancel)
+                    {
+                        return;
+                    }
+
                     this.toggleState = value;
                     this.OnToggleStateChanged(new StateChangedEventArgs(value));
                 }
             }
         }
+
+        /// <summary>Raised before the state changes; a handler may cancel the change.</summary>
+        public event StateChangingEventHandler ToggleStateChanging;
+
+        /// <summary>The state as a Windows Forms check state.</summary>
+        public System.Windows.Forms.CheckState CheckState
+        {
+            get { return ToggleStateConversion.ToCheckState(this.ToggleState); }
+            set { this.ToggleState = ToggleStateConversion.FromCheckState(value); }
+        }
+
+        /// <summary>A read-only button is not turned over by a click.</summary>
+        public bool ReadOnly { get; set; }
 
         public bool IsChecked
         {
@@ -43,7 +63,11 @@ namespace Telerik.WinControls.UI
 
         protected override void OnClick(EventArgs e)
         {
-            this.IsChecked = !this.IsChecked;
+            if (!this.ReadOnly)
+            {
+                this.IsChecked = !this.IsChecked;
+            }
+
             base.OnClick(e);
         }
     }

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library's diagram: the icons of the diagram's settings pane; blank placeholders, as the icons are not in the files.
+// Part of the stand-in for the UI library's diagram: the icons of the diagram's settings pane and ribbon bar; blank placeholders, as the icons are not in the files.
 using System.Globalization;
 using System.Drawing;
 using System.Resources;
@@ -131,6 +131,44 @@ namespace Telerik.WinControls.UI.Properties
         {
             get { return Blank(); }
         }
+
+        // The diagram ribbon bar's icons.
+        public static Bitmap _new => Blank();
+        public static Bitmap bring_backward => Blank();
+        public static Bitmap bring_Forward => Blank();
+        public static Bitmap bring_top => Blank();
+        public static Bitmap Connection => Blank();
+        public static Bitmap Connection_dark => Blank();
+        public static Bitmap copyDark16 => Blank();
+        public static Bitmap copyRibbon => Blank();
+        public static Bitmap cursor => Blank();
+        public static Bitmap cutRibbon => Blank();
+        public static Bitmap delete_disable => Blank();
+        public static Bitmap export => Blank();
+        public static Bitmap export_dark => Blank();
+        public static Bitmap layout => Blank();
+        public static Bitmap new_dark => Blank();
+        public static Bitmap open => Blank();
+        public static Bitmap open_dark => Blank();
+        public static Bitmap pasteRibbon => Blank();
+        public static Bitmap pasteRibbon_dark => Blank();
+        public static Bitmap Pointer => Blank();
+        public static Bitmap print => Blank();
+        public static Bitmap print_Dark => Blank();
+        public static Bitmap Redo => Blank();
+        public static Bitmap Rotate_Enabled => Blank();
+        public static Bitmap save => Blank();
+        public static Bitmap save_dark => Blank();
+        public static Bitmap send_back => Blank();
+        public static Bitmap showGrid => Blank();
+        public static Bitmap showGrid_Dark => Blank();
+        public static Bitmap Snap_to_grid_big => Blank();
+        public static Bitmap Snap_to_grid_big_dark => Blank();
+        public static Bitmap Snap_to_items_big => Blank();
+        public static Bitmap Snap_to_items_big_dark => Blank();
+        public static Bitmap Text => Blank();
+        public static Bitmap Transform_Enabled => Blank();
+        public static Bitmap Undo => Blank();
 
         /// <summary>Gives a blank icon for every name (the border style list asks for "Line1" to "Line8").</summary>
         public static ResourceManager ResourceManager { get; } = new BlankResourceManager();

@@ -1,0 +1,36 @@
+// Part of the stand-in for the UI library (used by the diagram's ribbon bar): a captioned group of a ribbon tab; its items in a row over the caption.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadRibbonBarGroup : StackLayoutElement
+    {
+        private readonly StackLayoutElement itemsHost = new StackLayoutElement { ElementSpacing = 4 };
+        private readonly LightVisualElement caption = new LightVisualElement { TextAlignment = ContentAlignment.MiddleCenter };
+
+        public RadRibbonBarGroup()
+        {
+            Orientation = Orientation.Vertical;
+            Items = new RadItemOwnerCollection();
+            RibbonItemsMirror.Mirror(Items, itemsHost);
+            GroupFill = new Telerik.WinControls.Primitives.FillPrimitive();
+            Children.Add(GroupFill);
+            Children.Add(itemsHost);
+            Children.Add(caption);
+            Margin = new Padding(2, 2, 6, 2);
+        }
+
+        public RadItemOwnerCollection Items { get; }
+
+        /// <summary>The group's background.</summary>
+        public Telerik.WinControls.Primitives.FillPrimitive GroupFill { get; }
+
+        /// <summary>The group's caption, shown under its items.</summary>
+        public override string Text
+        {
+            get { return caption.Text; }
+            set { caption.Text = value; }
+        }
+    }
+}
