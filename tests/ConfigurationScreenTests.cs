@@ -14,17 +14,14 @@ namespace Tests
     /// <summary>The configuration screen (under Xvfb): settings changed through its handlers are
     /// saved to the configuration file and read back at start-up. MMain's fields are put back
     /// afterwards.</summary>
-    public class ConfigurationScreenTests : IDisposable
+    public class ConfigurationScreenTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "config-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> messages = new List<string>();
         private readonly Timer dismiss = new Timer { Interval = 50 };
 
         public ConfigurationScreenTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.LocalFolderOverride = dir;
             // The screen's notices are modal message boxes: note their captions and close them.
@@ -42,8 +39,7 @@ namespace Tests
         public void Dispose()
         {
             dismiss.Dispose();
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
@@ -88,8 +84,7 @@ namespace Tests
             Assert.Contains("ExtraLogInfo=True", lines);
             Assert.Contains("SPRequireVersioning=True", lines);
 
-            foreach (var kv in saved.Where(kv => kv.Key.Name != "LocalFolderOverride"))
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain("LocalFolderOverride");
             MMain.Initialize();
             Assert.Equal("RTF", MMain.ExtraLogType);
             Assert.Equal("Unicode", MMain.FileExportType);

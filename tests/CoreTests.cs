@@ -14,23 +14,19 @@ namespace Tests
 {
     /// <summary>MMain's start-up, helpers and databases, and the replace rules. Every test keeps
     /// the program's data in a temp folder and puts MMain's fields back afterwards.</summary>
-    public class CoreTests : IDisposable
+    public class CoreTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid().ToString("N"));
 
         public CoreTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.LocalFolderOverride = dir;
         }
 
         public void Dispose()
         {
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }

@@ -15,17 +15,14 @@ namespace Tests
 {
     /// <summary>The Excel engine (CExcelTotal) through its scan and replace entry points, on workbooks
     /// made here. MMain's fields are put back after every test.</summary>
-    public class ExcelEngineTests : IDisposable
+    public class ExcelEngineTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "excel-" + Guid.NewGuid().ToString("N"));
         private const string Ns = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"";
         private const string Rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
 
         public ExcelEngineTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.myTSCFindDocuments = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayFindDocuments>();
             MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
@@ -40,8 +37,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 

@@ -12,16 +12,13 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Scans and replacements started from the main window over a folder the test makes.</summary>
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "main-" + Guid.NewGuid().ToString("N"));
         private readonly frmMain main;
 
         public MainWindowTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             Directory.CreateDirectory(Path.Combine(dir, "old"));
             MMain.LocalFolderOverride = dir;
@@ -38,8 +35,7 @@ namespace Tests
         public void Dispose()
         {
             main.Dispose();
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 

@@ -15,15 +15,12 @@ namespace Tests
     /// <summary>The job wizard, licence, about, database wizard, office restart and language screens
     /// (under Xvfb), driven through their own handlers. The program's data stays in a temp folder and
     /// MMain's fields are put back afterwards.</summary>
-    public class RemainingScreensTests : IDisposable
+    public class RemainingScreensTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
 
         public RemainingScreensTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.LocalFolderOverride = dir;
         }
@@ -32,8 +29,7 @@ namespace Tests
         {
             foreach (var f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }

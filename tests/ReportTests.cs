@@ -21,19 +21,16 @@ namespace Tests
     /// <summary>The report screens export the main window's grids, filled by a scan of documents made
     /// here. The save dialog is answered with a path in a temp folder and the message boxes are closed;
     /// the files are read back and compared with the grids. MMain's fields are put back afterwards.</summary>
-    public class ReportTests : IDisposable
+    public class ReportTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
         private readonly frmMain main;
         private static readonly string[] Formats = { "CSV", "Excel", "HTML", "PDF" };
 
         public ReportTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
-            foreach (var f in saved.Keys.Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(System.Collections.Concurrent.ConcurrentQueue<>)))
+            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(System.Collections.Concurrent.ConcurrentQueue<>)))
                 f.SetValue(null, Activator.CreateInstance(f.FieldType));
             MMain.C = new Collection { "old", "new" };
             MMain.ContinueReplacements = true;
@@ -57,8 +54,7 @@ namespace Tests
             foreach (var f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             MyProject.Forms.frmMain = null;
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 

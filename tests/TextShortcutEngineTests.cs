@@ -14,15 +14,12 @@ namespace Tests
 {
     /// <summary>The text file and shortcut engines, through their scan and replace entry points.
     /// Files live in a temp folder; MMain's fields are put back afterwards.</summary>
-    public class TextShortcutEngineTests : IDisposable
+    public class TextShortcutEngineTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "textlnk-" + Guid.NewGuid().ToString("N"));
 
         public TextShortcutEngineTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.myTSCFindDocuments = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayFindDocuments>();
             MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
@@ -34,8 +31,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 

@@ -12,17 +12,14 @@ namespace Tests
 {
     /// <summary>The diagram and OneNote engines, through their scan and replace entry points, on files
     /// made here. MMain's fields are put back afterwards.</summary>
-    public class VisioOneNoteEngineTests : IDisposable
+    public class VisioOneNoteEngineTests : MMainState, IDisposable
     {
         private const string V = "http://schemas.microsoft.com/office/visio/2012/main";
         private const string Rel = "http://schemas.microsoft.com/visio/2010/relationships/";
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "visio-" + Guid.NewGuid().ToString("N"));
 
         public VisioOneNoteEngineTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.myTSCFindDocuments = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayFindDocuments>();
             MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
@@ -35,8 +32,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 

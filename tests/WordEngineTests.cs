@@ -15,17 +15,14 @@ namespace Tests
 {
     /// <summary>The Word engine (cWordTotal) through its scan and replace entry points, on documents
     /// made here with OpenXml. MMain's fields are put back after every test.</summary>
-    public class WordEngineTests : IDisposable
+    public class WordEngineTests : MMainState, IDisposable
     {
-        private readonly Dictionary<FieldInfo, object> saved = new Dictionary<FieldInfo, object>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "word-" + Guid.NewGuid().ToString("N"));
         private readonly string spFolder = Environment.GetEnvironmentVariable("SHAREPOINT_FOLDER");
         private const string Site = "http://intranet/sites/team";
 
         public WordEngineTests()
         {
-            foreach (var f in typeof(MMain).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                saved[f] = f.GetValue(null);
             Directory.CreateDirectory(dir);
             MMain.myTSCFindDocuments = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayFindDocuments>();
             MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
@@ -39,8 +36,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var kv in saved)
-                kv.Key.SetValue(null, kv.Value);
+            RestoreMMain();
             Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", spFolder);
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
