@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,38 @@ namespace Tests
             Assert.Equal(new[] { 16, 11, 11, 12, 10, 6, 4 }, grids.Select(g => g.Columns.Count));
             Assert.All(grids, g => Assert.True(g.Visible || f.pvResults.Controls.Contains(g.Parent)));
             Assert.Equal("Document", f.gridFindDocuments.Columns[1].Name);
+        }
+
+        [Fact]
+        public void EveryEntryOfTheMainMenuOpensItsScreen()
+        {
+            var main = (frmMain)MyApplication.Start();
+            main.Show();
+            var opened = new List<string>();
+            EventHandler close = (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(x => x != main && x.Visible && x.Modal).ToList())
+                {
+                    opened.Add(form.GetType().Name);
+                    form.Close();
+                }
+            };
+            Application.Idle += close;
+            try
+            {
+                foreach (var item in main.mnuMain.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>()).Where(i => i.Text != "Scan" && i.Text != "Match View..."))
+                {
+                    int before = opened.Count;
+                    item.PerformClick();
+                    Assert.True(opened.Count > before, item.Text + " opened nothing");
+                }
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
+            Assert.Contains("FrmConfigurationTabbed", opened);
+            Assert.Contains("frmReportViewSelector", opened);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace Cynotia.ReplaceMagic
         private void ChooseFolder()
         {
             var search = new FrmFileSearch();
-            search.setPath(ScanLocations.FirstOrDefault() ?? "");
+            search.setPath(ScanLocations.FirstOrDefault() ?? @"c:\");
             // The location screens clear SearchDone when a new choice is confirmed.
             MMain.SearchDone = true;
             search.ShowDialog(this);
