@@ -13,6 +13,8 @@ namespace Telerik.WinControls.UI
 
         public RadMenu()
         {
+            // A menu bar sits at the top of its form unless told otherwise.
+            Dock = DockStyle.Top;
             Controls.Add(strip);
             Items.ItemsChanged += (s, e) => Fill(strip.Items, Items);
         }
