@@ -52,12 +52,12 @@ namespace Tests
         {
             var main = (frmMain)MyApplication.Start();
             main.Show();
-            var opened = new List<string>();
+            var opened = new List<Form>();
             EventHandler close = (s, e) =>
             {
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(x => x != main && x.Visible && x.Modal).ToList())
                 {
-                    opened.Add(form.GetType().Name);
+                    opened.Add(form);
                     form.Close();
                 }
             };
@@ -74,9 +74,11 @@ namespace Tests
             finally
             {
                 Application.Idle -= close;
+                // A closed modal screen is only hidden: disposed here, before the main window, or its finalizer fails.
+                opened.ForEach(form => form.Dispose());
             }
-            Assert.Contains("FrmConfigurationTabbed", opened);
-            Assert.Contains("frmReportViewSelector", opened);
+            Assert.Contains(opened, form => form is FrmConfigurationTabbed);
+            Assert.Contains(opened, form => form is frmReportViewSelector);
         }
     }
 }
