@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Management;
 using System.Windows;
-using CSharpTest.Net.Collections;
 using IWshRuntimeLibrary;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using Ookii.Dialogs;

@@ -1,4 +1,3 @@
-using CSharpTest.Net.Collections;
 using Cynotia.ReplaceMagic.My.Resources;
 
 namespace Cynotia.ReplaceMagic.GridArrays
