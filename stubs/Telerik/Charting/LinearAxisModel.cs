@@ -1,7 +1,7 @@
+// Part of the stand-in for the UI library's chart engine.
 using System;
 using System.Collections.Generic;
 
-// Part of the stand-in for the UI library's chart engine.
 namespace Telerik.Charting
 {
     /// <summary>A numerical axis with evenly spaced values.</summary>
