@@ -119,6 +119,24 @@ namespace Tests
         }
 
         [Fact]
+        public void KeysOnTheDiagramRunItsKeyCommands()
+        {
+            using (var diagram = NewDiagram())
+            {
+                Shape(diagram, "a", 0, 0);
+                Shape(diagram, "b", 200, 0);
+                var input = diagram.DiagramElement.InputBehavior;
+
+                input.HandleKeyDown(new KeyEventArgs(Keys.Control | Keys.A));
+                Assert.Equal(2, diagram.SelectedItems.Count());
+                input.HandleKeyDown(new KeyEventArgs(Keys.Delete));
+                Assert.Empty(diagram.Shapes);
+                input.HandleKeyDown(new KeyEventArgs(Keys.Control | Keys.Z));
+                Assert.Equal(2, diagram.Shapes.Count);
+            }
+        }
+
+        [Fact]
         public void SavedDiagramLoadsBackWithItsShapesAndConnections()
         {
             string xml;

@@ -68,6 +68,12 @@ namespace Telerik.WinControls.Diagram.Bridge
         public bool HandleKeyDown(KeyEventArgs e)
         {
             this.diagram.OnKeyDownHandledInternal(e);
+            if (!e.Handled)
+            {
+                // A key the tools leave runs the element's key command for it (undo, redo, clipboard, delete, select all, ...).
+                this.diagram.TryExecuteCommand(e.KeyCode, e.Modifiers);
+            }
+
             return e.Handled;
         }
 
