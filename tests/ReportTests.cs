@@ -123,7 +123,7 @@ namespace Tests
             return captions;
         }
 
-        /// <summary>The file's rows, cells joined by '|' (all sheets); a PDF gives one text per page.</summary>
+        /// <summary>The file's rows, cells joined by '|' (all sheets); a PDF gives the letters within each page.</summary>
         private static List<string> Read(string path)
         {
             switch (Path.GetExtension(path))
@@ -148,7 +148,8 @@ namespace Tests
                         }).ToList();
                 default:
                     using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path))
-                        return pdf.GetPages().Select(p => string.Concat(p.Letters.Select(l => l.Value))).ToList();
+                        return pdf.GetPages().Select(p => string.Concat(p.Letters.Where(l => l.GlyphRectangle.Left >= 0 && l.GlyphRectangle.Right <= p.Width
+                            && l.GlyphRectangle.Bottom >= 0 && l.GlyphRectangle.Top <= p.Height).Select(l => l.Value))).ToList();
             }
         }
 
@@ -160,7 +161,7 @@ namespace Tests
             return rows;
         }
 
-        /// <summary>Each expected row is in the file, in order; in a PDF each cell shows its first 40 characters.</summary>
+        /// <summary>Each expected row is in the file, in order; in a PDF the letters on its pages, white space aside.</summary>
         private static void AssertHolds(string path, IEnumerable<string> expected)
         {
             var got = Read(path);
@@ -170,7 +171,7 @@ namespace Tests
                 int at = 0;
                 foreach (string row in expected)
                 {
-                    string cells = Regex.Replace(string.Concat(row.Split('|').Select(c => c.Length > 40 ? c.Substring(0, 40) : c)), @"\s", "");
+                    string cells = Regex.Replace(row.Replace("|", ""), @"\s", "");
                     at = text.IndexOf(cells, at, StringComparison.Ordinal);
                     Assert.True(at >= 0, row);
                 }

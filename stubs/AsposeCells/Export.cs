@@ -1,5 +1,5 @@
 // Stands in for Aspose.Cells (paid, not used): saving a workbook as CSV (first sheet), HTML (all
-// sheets as tables) or PDF (all sheets as plain text grids, drawn with PDFsharp).
+// sheets as tables) or PDF (all sheets as tables of wrapped cells, drawn with PDFsharp).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,39 +52,85 @@ namespace Aspose.Cells
             stream.Write(bytes, 0, bytes.Length);
         }
 
+        /// <summary>Each sheet as a table: every column as wide as its widest value, on portrait pages when
+        /// they fit and on landscape pages when not; where even those are too narrow, the widest columns
+        /// share what is left and their values wrap within the cell over several lines.</summary>
         internal static void Pdf(Workbook wb, Stream stream)
         {
             if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new FileFontResolver();
             var doc = new PdfDocument();
             var font = new XFont("Sans", 7);
+            var measure = XGraphics.CreateMeasureContext(new XSize(1, 1), XGraphicsUnit.Point, XPageDirection.Downwards);
+            const double margin = 36, pad = 3, line = 9;
+            var a4 = PdfSharp.PageSizeConverter.ToSize(PdfSharp.PageSize.A4);
             foreach (var ws in wb.Worksheets)
             {
                 var grid = Grid(ws);
                 int cols = grid.Count == 0 ? 0 : grid[0].Length;
-                var widths = Enumerable.Range(0, cols).Select(c => Math.Min(40, grid.Max(r => r[c]?.Length ?? 0)) * 4.0 + 6).ToArray();
+                var widths = Enumerable.Range(0, cols).Select(c => grid.Max(r => r[c] == null ? 0 :
+                    r[c].Split('\n').Max(l => measure.MeasureString(l, font).Width)) + 2 * pad).ToArray();
+                bool landscape = widths.Sum() > a4.Width - 2 * margin;
+                double left = (landscape ? a4.Height : a4.Width) - 2 * margin;
+                int wide = cols;
+                foreach (double w in widths.OrderBy(w => w))
+                {
+                    if (w * wide > left) break;
+                    left -= w;
+                    wide--;
+                }
+                if (wide > 0) widths = widths.Select(w => Math.Min(w, left / wide)).ToArray();
                 XGraphics g = null;
                 double y = 0, bottom = 0;
                 foreach (var row in grid)
                 {
-                    if (g == null || y > bottom)
+                    var cells = Enumerable.Range(0, cols).Select(c => row[c] == null ? new List<string>() : Wrap(measure, row[c], font, widths[c] - pad)).ToArray();
+                    int lines = Math.Max(1, cells.Max(l => l.Count));
+                    for (int first = 0; first < lines; )
                     {
-                        g?.Dispose();
-                        var page = doc.AddPage();
-                        page.Orientation = PdfSharp.PageOrientation.Landscape;
-                        g = XGraphics.FromPdfPage(page);
-                        y = 36;
-                        bottom = page.Height.Point - 36;
+                        if (g == null || y > margin && y + (lines - first) * line > bottom)
+                        {
+                            g?.Dispose();
+                            var page = doc.AddPage();
+                            if (landscape) page.Orientation = PdfSharp.PageOrientation.Landscape;
+                            g = XGraphics.FromPdfPage(page);
+                            y = margin;
+                            bottom = page.Height.Point - margin;
+                        }
+                        int count = Math.Min(lines - first, Math.Max(1, (int)((bottom - y) / line)));
+                        double x = margin;
+                        for (int c = 0; c < cols; x += widths[c], c++)
+                            for (int i = first; i < Math.Min(first + count, cells[c].Count); i++)
+                                g.DrawString(cells[c][i], font, XBrushes.Black, new XRect(x + pad, y + (i - first) * line, widths[c] - pad, line), XStringFormats.TopLeft);
+                        first += count;
+                        y += count * line;
                     }
-                    double x = 36;
-                    for (int c = 0; c < cols; x += widths[c], c++)
-                        if (row[c] != null) g.DrawString(row[c].Length > 40 ? row[c].Substring(0, 40) : row[c], font, XBrushes.Black, x, y);
-                    y += 10;
+                    g.DrawLine(XPens.LightGray, margin, y, margin + widths.Sum(), y);
                 }
                 g?.Dispose();
                 if (g == null) doc.AddPage();
             }
             if (doc.PageCount == 0) doc.AddPage();
             doc.Save(stream, false);
+        }
+
+        /// <summary>The value's lines as wide as width at most, broken after a space where there is one.</summary>
+        static List<string> Wrap(XGraphics g, string value, XFont font, double width)
+        {
+            var lines = new List<string>();
+            foreach (string part in value.Replace("\r\n", "\n").Split('\n'))
+            {
+                string rest = part;
+                do
+                {
+                    int n = 1;
+                    while (n < rest.Length && g.MeasureString(rest.Substring(0, n + 1), font).Width <= width) n++;
+                    int space = n < rest.Length ? rest.LastIndexOf(' ', n) : -1;
+                    if (space > 0) n = space + 1;
+                    lines.Add(rest.Substring(0, Math.Min(n, rest.Length)).TrimEnd());
+                    rest = rest.Substring(Math.Min(n, rest.Length));
+                } while (rest != "");
+            }
+            return lines;
         }
 
         /// <summary>One TrueType face found on this machine serves every family the PDF asks for.</summary>
