@@ -36,8 +36,8 @@ namespace Tests
             return interpreter;
         }
 
-        // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle, then a smaller page.
-        private static byte[] MakePdf()
+        // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle (or the drawing given), then a smaller page.
+        private static byte[] MakePdf(string drawing = "0 0 1 RG 4 w 72 500 200 50 re S")
         {
             var objects = new List<string>
             {
@@ -46,7 +46,7 @@ namespace Tests
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 5 0 R >> >> /Contents 6 0 R >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /Font << /F1 5 0 R >> >> /Contents 7 0 R >>",
                 "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
-                Stream("BT /F1 24 Tf 72 700 Td (Hello PDF world) Tj ET 0 0 1 RG 4 w 72 500 200 50 re S"),
+                Stream("BT /F1 24 Tf 72 700 Td (Hello PDF world) Tj ET " + drawing),
                 Stream("BT /F1 12 Tf 50 300 Td (Second page text) Tj ET"),
             };
             var pdf = new StringBuilder("%PDF-1.4\n");
@@ -133,6 +133,22 @@ namespace Tests
                 Assert.Equal(0, count(72, 100, 260, 280, dark));
                 Assert.True(count(70, 240, 275, 296, c => c.B > 200 && c.R < 80) > 100, "the blue rectangle's edges");
                 Assert.Equal(Color.White.ToArgb(), page.GetPixel(170, 267).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ViewerDrawsAnUnfilledPathAsItsOutlineAndAnUnstrokedOneAsItsFill()
+        {
+            // No colour is set, so both take the initial black.
+            var viewer = new RadPdfViewerElement();
+            viewer.Document = (RadFixedDocument)new PdfFormatProvider(new MemoryStream(MakePdf("4 w 72 500 200 50 re S 72 300 200 50 re f")), new FormatProviderSettings(Telerik.Windows.Documents.Fixed.FormatProviders.ReadingMode.OnDemand)).Import();
+            using (Bitmap page = viewer.ExportPage(1, 1.0, true, ImageFormat.Png))
+            {
+                Func<int, int, bool> dark = (x, y) => page.GetPixel(x, y).GetBrightness() < 0.3;
+                Assert.True(dark(172, 242) && dark(72, 267), "the outline of the stroked rectangle");
+                Assert.False(dark(172, 267), "inside the stroked rectangle");
+                Assert.True(dark(172, 467), "inside the filled rectangle");
+                Assert.False(dark(172, 440), "no outline round the filled rectangle");
             }
         }
 

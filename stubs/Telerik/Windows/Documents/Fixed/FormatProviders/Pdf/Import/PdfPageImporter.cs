@@ -272,7 +272,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import
                 Text = letter.Value,
                 Outlines = GetOutline(key, family, style, letter.Value),
                 TransformMatrix = new Matrix(size * ux, size * uy, size * uy, -size * ux, letter.StartBaseLine.X, letter.StartBaseLine.Y),
-                Fill = color == null ? new Color(255, 0, 0, 0) : ToColor(color),
+                Fill = ToColor(color),
                 IsFilled = true,
             };
         }
@@ -352,8 +352,14 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import
             }
         }
 
+        // PdfPig gives no colour where the page never set one: the initial colour, black.
         private static Color ToColor(IColor color)
         {
+            if (color == null)
+            {
+                return new Color(255, 0, 0, 0);
+            }
+
             var rgb = color.ToRGBValues();
             return new Color(255, (byte)(rgb.r * 255), (byte)(rgb.g * 255), (byte)(rgb.b * 255));
         }
