@@ -40,6 +40,27 @@ namespace Tests
         }
 
         [Fact]
+        public void OkOnTheFolderScreenOfTheMenuLeavesTheMainWindowUsable()
+        {
+            main.Show();
+            FrmScanFolders screen = null;
+            EventHandler ok = (s, e) =>
+            {
+                if (screen != null || (screen = Application.OpenForms.OfType<FrmScanFolders>().FirstOrDefault(f => f.Visible)) == null)
+                    return;
+                screen.Controls.Find("txtSelectedFolder", true)[0].Text = dir;
+                screen.AddFolderTextbox();
+                ((Button)screen.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            Application.Idle += ok;
+            main.mnuMain.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>()).Single(i => i.Text == "Folders...").PerformClick();
+            Application.Idle -= ok;
+            Assert.True(main.Enabled);
+            Assert.True(screen.IsDisposed);
+            Assert.Equal(new[] { dir }, main.ScanLocations);
+        }
+
+        [Fact]
         public void ScanWalksTheFolderSkipsExcludedFoldersAndFillsTheGrids()
         {
             MMain.EF = new Collection { "OLD" };

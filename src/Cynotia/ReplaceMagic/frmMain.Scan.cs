@@ -182,7 +182,7 @@ namespace Cynotia.ReplaceMagic
             RunSharePoint(null);
             FinishRun();
             if (MMain.ShowScanningSummary)
-                new FrmResultSummary().ShowDialog(this);
+                ShowScreen(new FrmResultSummary());
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Cynotia.ReplaceMagic
             FinishRun();
             pvResults.SelectedPage = (Telerik.WinControls.UI.RadPageViewPage)gridSearchReplace.Parent;
             if (MMain.ShowReplacementSummary)
-                new FrmResultSummaryReplacement().ShowDialog(this);
+                ShowScreen(new FrmResultSummaryReplacement());
         }
 
         private void FinishRun()

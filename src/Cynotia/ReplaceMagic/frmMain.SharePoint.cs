@@ -43,22 +43,7 @@ namespace Cynotia.ReplaceMagic
                 spBrowser = new FrmSharePointBrowser();
             // The browser's OK clears SearchDone.
             MMain.SearchDone = true;
-            // Mono leaves a dialog disabled when a dialog over it is hidden instead of closed (the site
-            // screen hides on Connect): the browser is enabled again once nothing is shown over it.
-            EventHandler enable = (s, e) =>
-            {
-                if (spBrowser.Visible && !spBrowser.Enabled && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.Modal && f != spBrowser))
-                    spBrowser.Enabled = true;
-            };
-            System.Windows.Forms.Application.Idle += enable;
-            try
-            {
-                spBrowser.ShowDialog(this);
-            }
-            finally
-            {
-                System.Windows.Forms.Application.Idle -= enable;
-            }
+            spBrowser.ShowDialog(this);
             if (!MMain.SearchDone)
             {
                 ScanLocations.Clear();

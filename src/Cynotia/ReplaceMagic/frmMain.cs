@@ -93,49 +93,53 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Locations", "File Search...", ChooseFolder);
             AddMenu("Locations", "Import Found Files...", ImportFoundFiles);
             AddMenu("Locations", "File Types...", ChooseFileTypes);
-            AddMenu("Locations", "Modified Since...", () => new frmCalendar().ShowDialog(this));
+            AddMenu("Locations", "Modified Since...", () => ShowScreen(new frmCalendar()));
             AddMenu("Locations", "SharePoint...", ChooseSharePoint);
-            AddMenu("Locations", "SharePoint Search...", () => new FrmSharePointSearch().ShowDialog(this));
+            AddMenu("Locations", "SharePoint Search...", () => ShowScreen(new FrmSharePointSearch()));
             AddMenu("Actions", "Scan", ScanDocuments);
             AddMenu("Actions", "Search and Replace...", SearchAndReplace);
-            AddMenu("Results", "Scanning Summary...", () => new FrmResultSummary().ShowDialog(this));
-            AddMenu("Results", "Replacement Summary...", () => new FrmResultSummaryReplacement().ShowDialog(this));
+            AddMenu("Results", "Scanning Summary...", () => ShowScreen(new FrmResultSummary()));
+            AddMenu("Results", "Replacement Summary...", () => ShowScreen(new FrmResultSummaryReplacement()));
             AddMenu("Results", "Match View...", ShowMatchView);
-            AddMenu("Reports", "Export All Results...", () => new frmReportViewSelector().ShowDialog(this));
-            AddMenu("Reports", "Hyperlinks...", () => new frmHyperlinksReportChooser().ShowDialog(this));
-            AddMenu("Reports", "OLE Objects...", () => new frmOLEReportChooser().ShowDialog(this));
-            AddMenu("Reports", "Link Sources...", () => new frmLinkSourcesReportChooser().ShowDialog(this));
-            AddMenu("Reports", "Pivot Tables...", () => new frmTablesReportChooser().ShowDialog(this));
-            AddMenu("Reports", "Replacements...", () => new frmSearchReplaceReportChooser().ShowDialog(this));
-            AddMenu("Reports", "Additional Info...", () => new frmAdditionalInfoReportChooser().ShowDialog(this));
+            AddMenu("Reports", "Export All Results...", () => ShowScreen(new frmReportViewSelector()));
+            AddMenu("Reports", "Hyperlinks...", () => ShowScreen(new frmHyperlinksReportChooser()));
+            AddMenu("Reports", "OLE Objects...", () => ShowScreen(new frmOLEReportChooser()));
+            AddMenu("Reports", "Link Sources...", () => ShowScreen(new frmLinkSourcesReportChooser()));
+            AddMenu("Reports", "Pivot Tables...", () => ShowScreen(new frmTablesReportChooser()));
+            AddMenu("Reports", "Replacements...", () => ShowScreen(new frmSearchReplaceReportChooser()));
+            AddMenu("Reports", "Additional Info...", () => ShowScreen(new frmAdditionalInfoReportChooser()));
             AddMenu("Tools", "Configuration...", () => My.MyProject.Forms.FrmConfigurationTabbed.ShowDialog(this));
-            AddMenu("Tools", "Job Wizard...", () => new FrmJobWizard().ShowDialog(this));
-            AddMenu("Tools", "Language...", () => new FrmLocalization().ShowDialog(this));
-            AddMenu("Tools", "Office Restart...", () => new FrmOfficeReboot().ShowDialog(this));
-            AddMenu("Help", "License...", () => new FrmLicense().ShowDialog(this));
-            AddMenu("Help", "About...", () => new frmAbout().ShowDialog(this));
+            AddMenu("Tools", "Job Wizard...", () => ShowScreen(new FrmJobWizard()));
+            AddMenu("Tools", "Language...", () => ShowScreen(new FrmLocalization()));
+            AddMenu("Tools", "Office Restart...", () => ShowScreen(new FrmOfficeReboot()));
+            AddMenu("Help", "License...", () => ShowScreen(new FrmLicense()));
+            AddMenu("Help", "About...", () => ShowScreen(new frmAbout()));
         }
 
         private void ChooseFolders()
         {
-            var folders = new FrmScanFolders();
-            folders.ShowDialog(this);
-            if (!folders.Canceled())
+            using (var folders = new FrmScanFolders())
             {
-                ScanLocations.Clear();
-                ScanLocations.AddRange(folders.getSelectedFolders().Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
-                ScanSubfolders = MMain.frmScanFoldersSubfolders;
+                folders.ShowDialog(this);
+                if (!folders.Canceled())
+                {
+                    ScanLocations.Clear();
+                    ScanLocations.AddRange(folders.getSelectedFolders().Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
+                    ScanSubfolders = MMain.frmScanFoldersSubfolders;
+                }
             }
         }
 
         private void ChooseDocuments()
         {
-            var documents = new FrmScanFiles();
-            documents.ShowDialog(this);
-            if (!documents.Canceled())
+            using (var documents = new FrmScanFiles())
             {
-                ScanLocations.Clear();
-                ScanLocations.AddRange(documents.getSelectedFiles().Replace("FILE(S): ", "").Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
+                documents.ShowDialog(this);
+                if (!documents.Canceled())
+                {
+                    ScanLocations.Clear();
+                    ScanLocations.AddRange(documents.getSelectedFiles().Replace("FILE(S): ", "").Split(new[] { " | " }, StringSplitOptions.RemoveEmptyEntries));
+                }
             }
         }
 
@@ -153,7 +157,7 @@ namespace Cynotia.ReplaceMagic
             MMain.mvConnections = MMain.myTSCLinkSources.Where(l => Same(l.Folder, l.Filename)).Select(l => l.SourceFile).ToList();
             var view = new FrmMatchView();
             view.setMatch(System.IO.Path.Combine(folder, name));
-            view.ShowDialog(this);
+            ShowScreen(view);
         }
 
         private void ShowActiveDocuments()
@@ -164,21 +168,23 @@ namespace Cynotia.ReplaceMagic
 
         private void ChooseFolder()
         {
-            var search = new FrmFileSearch();
-            search.setPath(ScanLocations.FirstOrDefault() ?? @"c:\");
-            // The location screens clear SearchDone when a new choice is confirmed.
-            MMain.SearchDone = true;
-            search.ShowDialog(this);
-            if (!MMain.SearchDone)
+            using (var search = new FrmFileSearch())
             {
-                ScanLocations.Clear();
-                ScanLocations.Add(search.getPath());
+                search.setPath(ScanLocations.FirstOrDefault() ?? @"c:\");
+                // The location screens clear SearchDone when a new choice is confirmed.
+                MMain.SearchDone = true;
+                search.ShowDialog(this);
+                if (!MMain.SearchDone)
+                {
+                    ScanLocations.Clear();
+                    ScanLocations.Add(search.getPath());
+                }
             }
         }
 
         private void ImportFoundFiles()
         {
-            new FrmImportFoundFiles().ShowDialog(this);
+            ShowScreen(new FrmImportFoundFiles());
             if (MMain.frmFoundFilesOK)
             {
                 ScanLocations.Clear();
@@ -188,23 +194,34 @@ namespace Cynotia.ReplaceMagic
 
         private void ChooseFileTypes()
         {
-            var filter = new FrmFileFilter();
-            filter.ShowDialog(this);
-            if (!filter.Canceled())
+            using (var filter = new FrmFileFilter())
             {
-                FileTypes = filter.getFileFilter();
-                lblFileFilter.Text = "File types: " + (FileTypes.Length == 0 ? "all" : FileTypes);
+                filter.ShowDialog(this);
+                if (!filter.Canceled())
+                {
+                    FileTypes = filter.getFileFilter();
+                    lblFileFilter.Text = "File types: " + (FileTypes.Length == 0 ? "all" : FileTypes);
+                }
             }
         }
 
         private void SearchAndReplace()
         {
-            var options = new FrmSearchMore();
-            options.ShowDialog(this);
-            if (!options.Canceled())
+            using (var options = new FrmSearchMore())
             {
-                ReplaceDocuments(options);
+                options.ShowDialog(this);
+                if (!options.Canceled())
+                {
+                    ReplaceDocuments(options);
+                }
             }
+        }
+
+        /// <summary>Shows a screen that is shown once over the main window, and disposes it when its dialog returns.</summary>
+        private void ShowScreen(Form screen)
+        {
+            using (screen)
+                screen.ShowDialog(this);
         }
 
         /// <summary>Adds an entry to a menu of the main menu, made on first use.</summary>
