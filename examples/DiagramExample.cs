@@ -14,7 +14,7 @@ namespace Examples
 
     /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
     /// undone; the diagram is saved as XML and loaded back, and the settings pane is opened for the first shape; a ribbon bar sits above. With "snapshot FILE"
-    /// the diagram is drawn into FILE (PNG) and the window closed.</summary>
+    /// the diagram is drawn into FILE (PNG) and the window closed; with "containers" two shapes are put in a container and the tree laid out again.</summary>
     internal static class DiagramExample
     {
         public static int Run(string[] args)
@@ -52,6 +52,19 @@ namespace Examples
                 diagram.Clear();
                 diagram.Load(File.ReadAllText(file));
                 Console.WriteLine("loaded {0} shapes and {1} connections from {2}", diagram.Shapes.Count, diagram.Connections.Count, file);
+                if (args.Contains("containers"))
+                {
+                    // "Right" and "Leaf" go into a container: laid out again, they stay inside it and it takes their place in the tree.
+                    var container = new RadDiagramContainerShape { Text = "Container", Width = 200, Height = 200 };
+                    diagram.AddShape(container);
+                    foreach (var shape in diagram.Shapes.OfType<RadDiagramShape>().Where(s => s.Text == "Right" || s.Text == "Leaf").ToList())
+                    {
+                        container.Items.Add(shape);
+                    }
+
+                    diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown, IgnoreContainers = false, LayoutContainerChildren = true });
+                }
+
                 diagram.DiagramElement.Invalidate();
 
                 // The settings pane: select the first shape and open the pane beside it (the "..." button does the same).

@@ -76,6 +76,35 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeLayoutOverAContainerLaysOutItsChildrenInsideItAndTheContainerInTheTree()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var root = Shape(diagram, "Root", 500, 400);
+                var x = Shape(diagram, "X", 20, 20);
+                var container = new RadDiagramContainerShape { Width = 300, Height = 300, Position = new DPoint(300, 20) };
+                diagram.AddShape(container);
+                var in1 = Shape(diagram, "In1", 320, 60);
+                var in2 = Shape(diagram, "In2", 450, 200);
+                container.Items.Add(in1);
+                container.Items.Add(in2);
+                diagram.AddConnection(in1, in2);
+                diagram.AddConnection(root, container);
+                diagram.AddConnection(root, x);
+
+                diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown, IgnoreContainers = false, LayoutContainerChildren = true });
+
+                Assert.True(container.Position.Y >= root.Position.Y + root.Height, "the container stands below the root");
+                Assert.Equal(container.Position.Y, x.Position.Y);
+                Assert.True(in2.Position.Y >= in1.Position.Y + in1.Height, "In2 stands below In1");
+                foreach (var child in new[] { in1, in2 })
+                {
+                    Assert.True(container.Bounds.Contains(child.Bounds.X, child.Bounds.Y) && container.Bounds.Contains(child.Bounds.Right, child.Bounds.Bottom), child.Text + " lies inside the container");
+                }
+            }
+        }
+
+        [Fact]
         public void ConnectionEndsSitOnTheFacingConnectorsAndFollowAMovedShape()
         {
             using (var diagram = NewDiagram())

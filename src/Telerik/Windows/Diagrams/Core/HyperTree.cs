@@ -9,6 +9,16 @@ namespace Telerik.Windows.Diagrams.Core
         where TNodeData : new()
         where TLinkData : new()
     {
-   
+        /// <summary>
+        /// Adds the hypernode; the first one added is the root, the diagram's top level.
+        /// </summary>
+        public new void AddNode(Node<ContainerGraph<TNodeData, TLinkData>, object> node)
+        {
+            base.AddNode(node);
+            if (this.Root == null)
+            {
+                this.Root = node;
+            }
+        }
     }
 }
