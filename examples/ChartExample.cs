@@ -15,13 +15,15 @@ namespace Examples
         public static int Run(string[] args)
         {
             RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut() };
+            // The window's inside holds the cells whole: each chart with its margin.
+            Size cell = charts[0].Size + charts[0].Margin.Size;
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2 };
             foreach (var chart in charts)
             {
                 chart.Dock = DockStyle.Fill;
                 table.Controls.Add(chart);
             }
-            var form = new Form { Text = "Charts", Width = 1200, Height = 700 };
+            var form = new Form { Text = "Charts", ClientSize = new Size(cell.Width * table.ColumnCount, cell.Height * table.RowCount) };
             form.Controls.Add(table);
             if (args.Length > 1 && args[0] == "png")
             {
