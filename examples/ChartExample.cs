@@ -7,17 +7,17 @@ using Telerik.WinControls.UI;
 
 namespace Examples
 {
-    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel and a donut; "png FILE" saves them instead of showing them.</summary>
+    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut and bubbles; "png FILE" saves them instead of showing them.</summary>
     internal static class ChartExample
     {
         private static readonly string[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun" };
 
         public static int Run(string[] args)
         {
-            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut() };
+            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut(), Bubbles() };
             // The window's inside holds the cells whole: each chart with its margin.
-            Size cell = charts[0].Size + charts[0].Margin.Size;
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2 };
+            Size size = charts[0].Size, cell = size + charts[0].Margin.Size;
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = (charts.Length + 2) / 3 };
             foreach (var chart in charts)
             {
                 chart.Dock = DockStyle.Fill;
@@ -29,15 +29,15 @@ namespace Examples
             {
                 form.Show();
                 Application.DoEvents();
-                using (var bitmap = new Bitmap(1200, 660))
+                using (var bitmap = new Bitmap(size.Width * table.ColumnCount, size.Height * table.RowCount))
                 using (var g = Graphics.FromImage(bitmap))
                 {
                     for (int i = 0; i < charts.Length; i++)
                     {
-                        using (var one = new Bitmap(400, 330))
+                        using (var one = new Bitmap(size.Width, size.Height))
                         {
-                            charts[i].DrawToBitmap(one, new Rectangle(0, 0, 400, 330));
-                            g.DrawImage(one, (i % 3) * 400, (i / 3) * 330);
+                            charts[i].DrawToBitmap(one, new Rectangle(Point.Empty, size));
+                            g.DrawImage(one, (i % 3) * size.Width, (i / 3) * size.Height);
                         }
                     }
                     bitmap.Save(args[1], ImageFormat.Png);
@@ -51,7 +51,7 @@ namespace Examples
 
         private static RadChartView Chart(string title, ChartAreaType area)
         {
-            return new RadChartView { Size = new Size(400, 330), AreaType = area, ShowTitle = true, Title = title, ShowLegend = true };
+            return new RadChartView { Size = new Size(400, 300), AreaType = area, ShowTitle = true, Title = title, ShowLegend = true };
         }
 
         private static RadChartView Lines()
@@ -99,6 +99,17 @@ namespace Examples
             string[] names = { "Design", "Build", "Test", "Docs", "Support" };
             for (int i = 0; i < values.Length; i++)
                 series.DataPoints.Add(new CategoricalDataPoint(values[i], names[i]));
+            chart.Series.Add(series);
+            chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Bubbles()
+        {
+            var chart = Chart("Projects", ChartAreaType.Cartesian);
+            var series = new BubbleSeries { LegendTitle = "Team size" };
+            foreach (var (cost, gain, team) in new[] { (1.5, 1.5, 3.0), (3.5, 3.0, 9.0), (5.0, 4.5, 4.0), (5.5, 1.0, 2.0) })
+                series.DataPoints.Add(new BubbleDataPoint(cost, gain, team));
             chart.Series.Add(series);
             chart.ShowGrid = true;
             return chart;

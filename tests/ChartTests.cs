@@ -210,6 +210,32 @@ namespace Tests
         }
 
         [Fact]
+        public void BubblesAreDrawnAtTheirPointsSizedByTheirValues()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var bubbles = new BubbleSeries();
+                bubbles.DataPoints.Add(new BubbleDataPoint(1, 1, 1));
+                bubbles.DataPoints.Add(new BubbleDataPoint(2, 2, 4));
+                bubbles.DataPoints.Add(new BubbleDataPoint(3, 3, 9));
+                chart.Series.Add(bubbles);
+                using (var bitmap = Draw(chart))
+                {
+                    var slots = bubbles.DataPoints.Select(p => p.LayoutSlot).ToArray();
+                    Assert.Equal(4, slots[1].Width / slots[0].Width, 3);
+                    Assert.Equal(9, slots[2].Height / slots[0].Height, 3);
+                    // The middle bubble is centred on (2, 2) of the 0..3 axes and painted in the series' colour.
+                    RadRect plot = chart.Area.AreaModel.PlotArea.LayoutSlot;
+                    Assert.Equal(3, ((LinearAxis)chart.Axes[0]).ActualRange.Maximum);
+                    Assert.Equal(plot.X + plot.Width * 2 / 3, slots[1].Center.X, 3);
+                    Assert.Equal(plot.Bottom - plot.Height * 2 / 3, slots[1].Center.Y, 3);
+                    var element = (DataPointElement)bubbles.Children[1];
+                    Assert.Equal(element.BackColor.ToArgb(), bitmap.GetPixel((int)slots[1].Center.X, (int)slots[1].Center.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void EveryKindOfSeriesIsLaidOutInItsArea()
         {
             var kinds = new (ChartAreaType, ChartSeries, DataPoint[])[]

@@ -10,9 +10,9 @@ namespace Telerik.WinControls.UI
         {
         }
 
-        internal override ScatterSeriesModel CreateScatterModel()
+        internal override ChartSeriesModel CreateScatterModel()
         {
-            return new ScatterSeriesModel();
+            return new BubbleSeriesModel();
         }
 
         protected override DataPoint CreateDefaultDataPoint()

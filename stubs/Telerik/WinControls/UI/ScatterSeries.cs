@@ -6,7 +6,7 @@ namespace Telerik.WinControls.UI
     /// <summary>Points placed by an x and a y value on two numerical axes.</summary>
     public class ScatterSeries : CartesianPointSeries
     {
-        private ScatterSeriesModel model;
+        private ChartSeriesModel model;
         private string xValueMember;
         private string yValueMember;
 
@@ -56,7 +56,7 @@ namespace Telerik.WinControls.UI
             return new ChartDataPointCollection(this);
         }
 
-        internal virtual ScatterSeriesModel CreateScatterModel()
+        internal virtual ChartSeriesModel CreateScatterModel()
         {
             return new ScatterSeriesModel();
         }
