@@ -166,6 +166,22 @@ namespace Tests
         }
 
         [Fact]
+        public void SelectionFrameFollowsAnUndoneAndRedoneDrag()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var shape = Shape(diagram, "s", 60, 40);
+                Drag(diagram, new DPoint(100, 80), new DPoint(300, 280));
+                Assert.Equal(shape.Bounds, diagram.SelectionBounds);
+
+                diagram.Undo();
+                Assert.Equal(shape.Bounds, diagram.SelectionBounds);
+                diagram.Redo();
+                Assert.Equal(shape.Bounds, diagram.SelectionBounds);
+            }
+        }
+
+        [Fact]
         public void SavedDiagramLoadsBackWithItsShapesAndConnections()
         {
             string xml;

@@ -168,13 +168,18 @@ namespace Telerik.WinControls.UI
         protected override void OnPositionChanged(Point oldPosition, Point newPosition)
         {
             base.OnPositionChanged(oldPosition, newPosition);
-            this.UpdateConnections();
+            // The diagram's controller answers a Bounds change (a move here, a new size below): the connections, the selection frame, the scroll range.
+            this.OnPropertyChanged("Bounds");
         }
 
         protected override void OnBoundsChanged(RadPropertyChangedEventArgs e)
         {
             base.OnBoundsChanged(e);
             this.UpdateConnections();
+            if (((System.Drawing.Rectangle)e.OldValue).Size != ((System.Drawing.Rectangle)e.NewValue).Size)
+            {
+                this.OnPropertyChanged("Bounds");
+            }
         }
 
         protected override void PostPaintChildren(IGraphics graphics, System.Drawing.Rectangle clipRectange, float angle, SizeF scale)
