@@ -14,7 +14,7 @@ namespace Examples
 
     /// <summary>A diagram: four shapes joined as a tree, laid out from the top; one shape is selected, dragged and the drag
     /// undone; the diagram is saved as XML and loaded back, and the settings pane is opened for the first shape; a ribbon bar sits above. With "snapshot FILE"
-    /// the diagram is drawn into FILE (PNG) and the window closed; with "containers" two shapes are put in a container and the tree laid out again.</summary>
+    /// the diagram is drawn into FILE (PNG) and the window closed; with "containers" two shapes are put in a container and the tree laid out again; with "layered" the layered layout lays it out again.</summary>
     internal static class DiagramExample
     {
         public static int Run(string[] args)
@@ -63,6 +63,12 @@ namespace Examples
                     }
 
                     diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown, IgnoreContainers = false, LayoutContainerChildren = true });
+                }
+
+                if (args.Contains("layered"))
+                {
+                    // The layered layout's defaults: the root's layer on top, each layer below the one before.
+                    diagram.DiagramElement.Layout(LayoutType.Sugiyama, new SugiyamaSettings());
                 }
 
                 diagram.DiagramElement.Invalidate();

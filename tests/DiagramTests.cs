@@ -105,6 +105,27 @@ namespace Tests
         }
 
         [Fact]
+        public void LayeredLayoutPutsTheRootsOnTopAndEachLayerBelowTheOneBefore()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var shapes = "ABCDEF".ToDictionary(c => c, c => Shape(diagram, c.ToString(), 600, 500));
+                foreach (string link in new[] { "AB", "AC", "BD", "CD", "DE", "AE", "FD" })
+                {
+                    diagram.AddConnection(shapes[link[0]], shapes[link[1]]);
+                }
+
+                diagram.DiagramElement.Layout(LayoutType.Sugiyama, new SugiyamaSettings());
+
+                Func<char, double> y = c => shapes[c].Position.Y;
+                Assert.True(y('A') < y('B') && y('B') < y('D') && y('D') < y('E'), "A, B, D, E from the top down");
+                // C and F, off the longest path, join B's layer: C below its source, F above its sink.
+                Assert.Equal(y('B'), y('C'));
+                Assert.Equal(y('B'), y('F'));
+            }
+        }
+
+        [Fact]
         public void ConnectionEndsSitOnTheFacingConnectorsAndFollowAMovedShape()
         {
             using (var diagram = NewDiagram())

@@ -269,12 +269,6 @@ namespace Telerik.Windows.Diagrams.Core
 				columns = GetColumns(out gridWidths);
 			}
 
-			if (settings.Orientation == Orientation.Horizontal)
-			{
-				// This reorders the field itself, and it comes after every step that reads layers
-				// by index.
-				layers.Reverse();
-			}
 			foreach (List<Node<SugiyamaData, object>> layer in layers)
 			{
 				// The extra double.MinValue keeps Max from throwing on an empty layer.

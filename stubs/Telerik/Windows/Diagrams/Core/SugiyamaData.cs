@@ -3,6 +3,12 @@ namespace Telerik.Windows.Diagrams.Core
 {
     public class SugiyamaData
     {
+        // -1: in no layer yet; the layered processor places such nodes beside their placed neighbours.
+        public SugiyamaData()
+        {
+            this.LayerId = -1;
+        }
+
         public int LayerId { get; set; }
 
         public double Position { get; set; }
