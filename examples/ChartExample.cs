@@ -7,14 +7,14 @@ using Telerik.WinControls.UI;
 
 namespace Examples
 {
-    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut and bubbles; "png FILE" saves them instead of showing them.</summary>
+    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut, bubbles and candlesticks; "png FILE" saves them instead of showing them.</summary>
     internal static class ChartExample
     {
         private static readonly string[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun" };
 
         public static int Run(string[] args)
         {
-            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut(), Bubbles() };
+            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut(), Bubbles(), Prices() };
             // The window's inside holds the cells whole: each chart with its margin.
             Size size = charts[0].Size, cell = size + charts[0].Margin.Size;
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = (charts.Length + 2) / 3 };
@@ -110,6 +110,19 @@ namespace Examples
             var series = new BubbleSeries { LegendTitle = "Team size" };
             foreach (var (cost, gain, team) in new[] { (1.5, 1.5, 3.0), (3.5, 3.0, 9.0), (5.0, 4.5, 4.0), (5.5, 1.0, 2.0) })
                 series.DataPoints.Add(new BubbleDataPoint(cost, gain, team));
+            chart.Series.Add(series);
+            chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Prices()
+        {
+            var chart = Chart("Prices", ChartAreaType.Cartesian);
+            var series = new CandlestickSeries { LegendTitle = "Share" };
+            string[] days = { "Mon", "Tue", "Wed", "Thu", "Fri" };
+            double[,] prices = { { 10, 14, 8, 12 }, { 12, 15, 11, 11 }, { 11, 13, 9, 13 }, { 13, 17, 12, 16 }, { 16, 16, 12, 13 } };
+            for (int i = 0; i < days.Length; i++)
+                series.DataPoints.Add(new OhlcDataPoint(prices[i, 0], prices[i, 1], prices[i, 2], prices[i, 3], days[i]));
             chart.Series.Add(series);
             chart.ShowGrid = true;
             return chart;

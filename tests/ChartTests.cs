@@ -236,6 +236,30 @@ namespace Tests
         }
 
         [Fact]
+        public void FinancialBarsStandOverTheirCategoriesOnAHorizontalCategoryAxis()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var prices = new OhlcSeries();
+                prices.DataPoints.Add(new OhlcDataPoint(10, 14, 8, 12, "D1"));
+                prices.DataPoints.Add(new OhlcDataPoint(12, 15, 11, 11, "D2"));
+                prices.DataPoints.Add(new OhlcDataPoint(11, 13, 9, 13, "D3"));
+                chart.Series.Add(prices);
+                using (Draw(chart))
+                {
+                    Assert.Equal(2, chart.Axes.Count);
+                    Assert.IsAssignableFrom<CategoricalAxis>(chart.Axes[0]);
+                    Assert.Equal(AxisType.First, chart.Axes[0].AxisType);
+                    Assert.IsType<LinearAxis>(chart.Axes[1]);
+                    var labels = chart.Axes[0].Model.Labels;
+                    Assert.Equal(new[] { "D1", "D2", "D3" }, labels.Select(l => l.Content.ToString()).ToArray());
+                    for (int i = 0; i < 3; i++)
+                        Assert.Equal(labels[i].LayoutSlot.Center.X, prices.DataPoints[i].LayoutSlot.Center.X, 3);
+                }
+            }
+        }
+
+        [Fact]
         public void EveryKindOfSeriesIsLaidOutInItsArea()
         {
             var kinds = new (ChartAreaType, ChartSeries, DataPoint[])[]

@@ -58,6 +58,7 @@ namespace Telerik.WinControls.UI
                 if (value != null)
                 {
                     value.AxisType = AxisType.First;
+                    this.AddToView(value);
                 }
                 this.AttachAxisModel(value, AxisType.First);
             }
@@ -72,6 +73,7 @@ namespace Telerik.WinControls.UI
                 if (value != null)
                 {
                     value.AxisType = AxisType.Second;
+                    this.AddToView(value);
                 }
                 this.AttachAxisModel(value, AxisType.Second);
             }
@@ -101,6 +103,16 @@ namespace Telerik.WinControls.UI
         {
             get { return this.Model.GetValue(ChartSeriesModel.StackGroupKeyPropertyKey); }
             set { this.Model.SetValue(ChartSeriesModel.StackGroupKeyPropertyKey, value); }
+        }
+
+        /// <summary>An axis given to a series that is in a chart becomes one of the chart's axes.</summary>
+        private void AddToView(CartesianAxis axis)
+        {
+            ChartView view = this.area != null ? this.area.Owner : null;
+            if (view != null && !view.Axes.Contains(axis))
+            {
+                view.Axes.Add(axis);
+            }
         }
 
         private void AttachAxisModel(CartesianAxis axis, AxisType type)
