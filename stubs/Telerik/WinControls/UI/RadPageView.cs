@@ -20,6 +20,12 @@ namespace Telerik.WinControls.UI
 
         public event EventHandler SelectedPageChanged;
 
+        public RadPageView()
+        {
+            // The tabs show their text as it is given ("Search&Replace"): the tab control's own drawing takes "&" as a mnemonic.
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+        }
+
         public RootRadElement RootElement => root ?? (root = new ControlRootElement(this, stripElement));
 
         public RadPageViewElement ViewElement => viewMode == PageViewMode.Backstage ? (RadPageViewElement)backstageElement : stripElement;
@@ -105,6 +111,22 @@ namespace Telerik.WinControls.UI
         {
             base.OnSelectedIndexChanged(e);
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            var bounds = e.Bounds;
+            var state = e.Graphics.Save();
+            if (Alignment == TabAlignment.Left)
+            {
+                e.Graphics.TranslateTransform(bounds.Left, bounds.Bottom);
+                e.Graphics.RotateTransform(-90);
+                bounds = new Rectangle(0, 0, bounds.Height, bounds.Width);
+            }
+            using (var format = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center })
+                e.Graphics.DrawString(TabPages[e.Index].Text, e.Font, SystemBrushes.ControlText, new Rectangle(bounds.X + base.Padding.X - 1, bounds.Y, bounds.Width, bounds.Height), format);
+            e.Graphics.Restore(state);
         }
 
         public virtual void BeginInit() { }
