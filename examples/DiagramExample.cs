@@ -19,7 +19,7 @@ namespace Examples
     {
         public static int Run(string[] args)
         {
-            var form = new Form { Text = "Diagram", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(20, 20, 800, 560) };
+            var form = new Form { Text = "Diagram", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(20, 20, 1000, 560) };
             var diagram = new RadDiagram { Dock = DockStyle.Fill };
             form.Controls.Add(diagram);
             form.Controls.Add(new RadDiagramRibbonBar { Dock = DockStyle.Top, Height = 150, AssociatedDiagram = diagram });

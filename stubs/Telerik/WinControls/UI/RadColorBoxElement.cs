@@ -41,6 +41,13 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>At least a line of text high, as a colour box with its text field is.</summary>
+        protected override SizeF MeasureOverride(SizeF availableSize)
+        {
+            SizeF size = base.MeasureOverride(availableSize);
+            return new SizeF(size.Width, Math.Max(size.Height, Font.Height + 4));
+        }
+
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);

@@ -1,4 +1,4 @@
-// Part of the stand-in for the UI library (used by the diagram's ribbon bar): a captioned group of a ribbon tab; its items in a row over the caption.
+// Part of the stand-in for the UI library (used by the diagram's ribbon bar): a captioned group of a ribbon tab; its items in a row (or a column) over the caption.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,7 +11,8 @@ namespace Telerik.WinControls.UI
 
         public RadRibbonBarGroup()
         {
-            Orientation = Orientation.Vertical;
+            base.Orientation = Orientation.Vertical;
+            DrawText = false;
             Items = new RadItemOwnerCollection();
             RibbonItemsMirror.Mirror(Items, itemsHost);
             GroupFill = new Telerik.WinControls.Primitives.FillPrimitive();
@@ -23,8 +24,24 @@ namespace Telerik.WinControls.UI
 
         public RadItemOwnerCollection Items { get; }
 
+        /// <summary>How the items line up: in a row (the default) or a column; the caption stays under them.</summary>
+        public new Orientation Orientation
+        {
+            get { return itemsHost.Orientation; }
+            set { itemsHost.Orientation = value; }
+        }
+
         /// <summary>The group's background.</summary>
         public Telerik.WinControls.Primitives.FillPrimitive GroupFill { get; }
+
+        /// <summary>The caption sits at the bottom, so the captions of a tab's groups stand in one line.</summary>
+        protected override SizeF ArrangeOverride(SizeF finalSize)
+        {
+            SizeF result = base.ArrangeOverride(finalSize);
+            RectangleF client = GetClientRectangle(finalSize);
+            caption.Arrange(new RectangleF(client.X, client.Bottom - caption.DesiredSize.Height, client.Width, caption.DesiredSize.Height));
+            return result;
+        }
 
         /// <summary>The group's caption, shown under its items.</summary>
         public override string Text
