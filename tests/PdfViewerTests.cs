@@ -153,6 +153,23 @@ namespace Tests
         }
 
         [Fact]
+        public void SignatureDialogsOpenAndShowTheirFields()
+        {
+            var viewer = new RadPdfViewerElement { Document = Import() };
+            var field = new Telerik.Windows.Documents.Fixed.Model.InteractiveForms.SignatureField("Sig1");
+            using (var validation = new SignatureValidationDialog(viewer, field))
+            using (var sign = new SignSignatureDialog(viewer, field))
+            {
+                validation.Show();
+                sign.Show();
+                // The field has no signature, so its validity is unknown.
+                Assert.StartsWith("Signature validity is Unknown.", validation.Controls.OfType<RadLabel>().Single().Text);
+                Assert.Equal(new[] { "Enter a password", "Select a PFX certificate" }, sign.Controls.OfType<RadTextBox>().Select(t => t.NullText));
+                Assert.Equal(new[] { "Select", "Sign", "Close" }, sign.Controls.OfType<RadButton>().Select(b => b.Text));
+            }
+        }
+
+        [Fact]
         public void ViewerLoadsAFileGoesToAPageAndFindsText()
         {
             // Lower than the second page, so that page can come to the top.
