@@ -7,14 +7,14 @@ using Telerik.WinControls.UI;
 
 namespace Examples
 {
-    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut, bubbles and candlesticks; "png FILE" saves them instead of showing them.</summary>
+    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut, bubbles, candlesticks and a waterfall; "png FILE" saves them instead of showing them.</summary>
     internal static class ChartExample
     {
         private static readonly string[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun" };
 
         public static int Run(string[] args)
         {
-            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut(), Bubbles(), Prices() };
+            RadChartView[] charts = { Lines(), Scatter(), Polar(), Radar(), Funnel(), Donut(), Bubbles(), Prices(), Cash() };
             // The window's inside holds the cells whole: each chart with its margin.
             Size size = charts[0].Size, cell = size + charts[0].Margin.Size;
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = (charts.Length + 2) / 3 };
@@ -125,6 +125,20 @@ namespace Examples
                 series.DataPoints.Add(new OhlcDataPoint(prices[i, 0], prices[i, 1], prices[i, 2], prices[i, 3], days[i]));
             chart.Series.Add(series);
             chart.ShowGrid = true;
+            return chart;
+        }
+
+        private static RadChartView Cash()
+        {
+            var chart = Chart("Cash", ChartAreaType.Cartesian);
+            var series = new WaterfallSeries { LegendTitle = "Balance", ShowLabels = true };
+            series.DataPoints.Add(new WaterfallDataPoint(10, false, false, "Jan"));
+            series.DataPoints.Add(new WaterfallDataPoint(5, false, false, "Feb"));
+            series.DataPoints.Add(new WaterfallDataPoint(-3, false, false, "Mar"));
+            series.DataPoints.Add(new WaterfallDataPoint(0, true, false, "Q1"));
+            series.DataPoints.Add(new WaterfallDataPoint(4, false, false, "Apr"));
+            series.DataPoints.Add(new WaterfallDataPoint(0, false, true, "Total"));
+            chart.Series.Add(series);
             return chart;
         }
 

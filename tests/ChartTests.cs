@@ -260,6 +260,34 @@ namespace Tests
         }
 
         [Fact]
+        public void WaterfallBarsAreJoinedAtTheRunningTotalsWhichItsSumsShow()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var steps = new WaterfallSeries { ShowLabels = true };
+                steps.DataPoints.Add(new WaterfallDataPoint(10, false, false, "a"));
+                steps.DataPoints.Add(new WaterfallDataPoint(5, false, false, "b"));
+                steps.DataPoints.Add(new WaterfallDataPoint(-3, false, false, "c"));
+                steps.DataPoints.Add(new WaterfallDataPoint(0, true, false, "sum"));
+                steps.DataPoints.Add(new WaterfallDataPoint(4, false, false, "d"));
+                steps.DataPoints.Add(new WaterfallDataPoint(0, false, true, "total"));
+                chart.Series.Add(steps);
+                var labels = new Dictionary<object, string>();
+                chart.LabelFormatting += (sender, e) => labels[((CategoricalDataPoint)e.LabelElement.DataPoint).Category] = e.LabelElement.Text;
+                using (var bitmap = Draw(chart))
+                {
+                    Assert.Equal(new[] { "10", "5", "-3", "12", "4", "16" }, new[] { "a", "b", "c", "sum", "d", "total" }.Select(c => labels[c]).ToArray());
+                    // In the gap between two bars a line runs at the running total: 15 after b, 12 after c (into the sum's top).
+                    var slots = steps.DataPoints.Select(p => p.LayoutSlot).ToArray();
+                    Func<int, double, Color> between = (i, y) => bitmap.GetPixel((int)((slots[i].Right + slots[i + 1].X) / 2), (int)Math.Round(y) + 1);
+                    Assert.Equal(steps.ConnectionColor.ToArgb(), between(1, slots[1].Y).ToArgb());
+                    Assert.Equal(steps.ConnectionColor.ToArgb(), between(2, slots[2].Bottom).ToArgb());
+                    Assert.Equal(slots[2].Bottom, slots[3].Y, 3);
+                }
+            }
+        }
+
+        [Fact]
         public void EveryKindOfSeriesIsLaidOutInItsArea()
         {
             var kinds = new (ChartAreaType, ChartSeries, DataPoint[])[]

@@ -34,8 +34,16 @@ namespace Telerik.Charting
             get { return this.isInNumericalRange && this.isInCategoricalRange; }
         }
 
+        /// <summary>The value; a waterfall sum or total shows the sum its bar stands for (a sum's bar runs back from the running total).</summary>
         internal override object GetDefaultLabel()
         {
+            WaterfallDataPoint step = this as WaterfallDataPoint;
+            if (step != null && (step.IsSummary || step.IsTotal))
+            {
+                double from, to;
+                NumericalAxisModel.GetWaterfallRange(step, out from, out to);
+                return step.IsSummary ? from - to : to - from;
+            }
             return this.Value;
         }
 

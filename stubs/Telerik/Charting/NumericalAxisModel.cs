@@ -231,7 +231,7 @@ namespace Telerik.Charting
             return values;
         }
 
-        /// <summary>Where a waterfall step starts and ends: a step from the running total by its value; a total from 0 to the running total; a summary over the steps since the last summary.</summary>
+        /// <summary>Where a waterfall step starts and ends: a step from the running total by its value; a total from 0 to the running total; a summary from the running total back over the steps since the last summary.</summary>
         internal static void GetWaterfallRange(WaterfallDataPoint point, out double from, out double to)
         {
             double running = 0;
@@ -253,8 +253,8 @@ namespace Telerik.Charting
                 }
                 else if (step.IsSummary)
                 {
-                    from = summaryStart;
-                    to = running;
+                    from = running;
+                    to = summaryStart;
                     summaryStart = running;
                 }
                 else

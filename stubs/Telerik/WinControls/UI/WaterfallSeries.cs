@@ -5,9 +5,11 @@ using Telerik.Charting;
 
 namespace Telerik.WinControls.UI
 {
-    /// <summary>Bars that each start where the running total stood; summary and total bars show the total itself.</summary>
-    public class WaterfallSeries : BarSeries
+    /// <summary>Bars that each start where the running total stood; summary and total bars show the total itself. Its own draw part joins the bars.</summary>
+    public class WaterfallSeries : CartesianSeries
     {
+        private BarSeriesModel model;
+
         public WaterfallSeries()
         {
         }
@@ -27,6 +29,17 @@ namespace Telerik.WinControls.UI
 
         public float[] ConnectionDashPattern { get; set; }
 
+        public override ChartSeriesModel Model
+        {
+            get { return this.model; }
+        }
+
+        protected override ChartDataPointCollection CreateModel()
+        {
+            this.model = new BarSeriesModel();
+            return new ChartDataPointCollection(this);
+        }
+
         protected override DataPoint CreateDefaultDataPoint()
         {
             return new WaterfallDataPoint();
@@ -35,6 +48,21 @@ namespace Telerik.WinControls.UI
         protected override DataPointElement CreatePointElement(DataPoint point)
         {
             return new WaterfallPointElement(point);
+        }
+
+        protected override void OnApplyPalette()
+        {
+            base.OnApplyPalette();
+            PaletteEntry entry = this.Palette;
+            if (entry == null)
+            {
+                return;
+            }
+            foreach (DataPointElement point in this.Children)
+            {
+                point.SetValue(BackColorProperty, entry.Fill);
+                point.SetValue(BorderColorProperty, entry.Stroke);
+            }
         }
     }
 }
