@@ -36,12 +36,13 @@ namespace Tests
             return interpreter;
         }
 
-        // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle (or the drawing given), then a smaller page.
-        private static byte[] MakePdf(string drawing = "0 0 1 RG 4 w 72 500 200 50 re S")
+        // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle (or the drawing given), then a smaller page;
+        // with bookmarks, an outline of two entries, "One" and "Two", going to the pages.
+        private static byte[] MakePdf(string drawing = "0 0 1 RG 4 w 72 500 200 50 re S", bool bookmarks = false)
         {
             var objects = new List<string>
             {
-                "<< /Type /Catalog /Pages 2 0 R >>",
+                bookmarks ? "<< /Type /Catalog /Pages 2 0 R /Outlines 8 0 R >>" : "<< /Type /Catalog /Pages 2 0 R >>",
                 "<< /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 5 0 R >> >> /Contents 6 0 R >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /Font << /F1 5 0 R >> >> /Contents 7 0 R >>",
@@ -49,6 +50,13 @@ namespace Tests
                 Stream("BT /F1 24 Tf 72 700 Td (Hello PDF world) Tj ET " + drawing),
                 Stream("BT /F1 12 Tf 50 300 Td (Second page text) Tj ET"),
             };
+            if (bookmarks)
+            {
+                objects.Add("<< /Type /Outlines /First 9 0 R /Last 10 0 R /Count 2 >>");
+                objects.Add("<< /Title (One) /Parent 8 0 R /Next 10 0 R /Dest [3 0 R /Fit] >>");
+                objects.Add("<< /Title (Two) /Parent 8 0 R /Prev 9 0 R /Dest [4 0 R /Fit] >>");
+            }
+
             var pdf = new StringBuilder("%PDF-1.4\n");
             var offsets = new List<int>();
             for (int i = 0; i < objects.Count; i++)
@@ -152,6 +160,23 @@ namespace Tests
             }
         }
 
+        /// <summary>Shows the viewer in the form and loads the file into it, waiting until it is loaded.</summary>
+        private static RadPdfViewer ShowAndLoad(System.Windows.Forms.Form form, byte[] pdf)
+        {
+            var viewer = new RadPdfViewer { Dock = System.Windows.Forms.DockStyle.Fill };
+            form.Controls.Add(viewer);
+            form.Show();
+            bool loaded = false;
+            viewer.DocumentLoaded += (sender, e) => loaded = true;
+            viewer.LoadDocument(new MemoryStream(pdf));
+            for (DateTime until = DateTime.Now.AddSeconds(30); !loaded && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+
+            return viewer;
+        }
+
         [Fact]
         public void SignatureDialogsOpenAndShowTheirFields()
         {
@@ -175,17 +200,7 @@ namespace Tests
             // Lower than the second page, so that page can come to the top.
             using (var form = new System.Windows.Forms.Form { Width = 700, Height = 380 })
             {
-                var viewer = new RadPdfViewer { Dock = System.Windows.Forms.DockStyle.Fill };
-                form.Controls.Add(viewer);
-                form.Show();
-                bool loaded = false;
-                viewer.DocumentLoaded += (sender, e) => loaded = true;
-                viewer.LoadDocument(new MemoryStream(MakePdf()));
-                for (DateTime until = DateTime.Now.AddSeconds(30); !loaded && DateTime.Now < until; System.Threading.Thread.Sleep(10))
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
-
+                RadPdfViewer viewer = ShowAndLoad(form, MakePdf());
                 RadPdfViewerElement element = viewer.PdfViewerElement;
                 Assert.Equal(2, viewer.Document.Pages.Count);
                 Assert.Equal(1, element.CurrentPage.PageNo);
@@ -209,6 +224,23 @@ namespace Tests
                 Assert.Equal(2, found.Range.StartPosition.Page.PageNo);
                 Assert.Equal("text", element.GetSelectedText());
                 Assert.Equal(2, element.CurrentPage.PageNo);
+            }
+        }
+
+        [Fact]
+        public void BookmarksPaneListsTheOutlineAndGoesToTheChosenPage()
+        {
+            using (var form = new System.Windows.Forms.Form { Width = 700, Height = 380 })
+            {
+                RadPdfViewer viewer = ShowAndLoad(form, MakePdf(bookmarks: true));
+                viewer.ShowBookmarks();
+                System.Windows.Forms.Application.DoEvents();
+
+                RadTreeView tree = viewer.ContainerElement.BookmarksTree;
+                Assert.Equal(new[] { "One", "Two" }, tree.Nodes.Select(n => n.Text).ToArray());
+                Assert.True(tree.Visible && tree.Height > 200, "the tree fills the pane under its header, not " + tree.Size);
+                tree.SelectedNode = tree.Nodes[1];
+                Assert.Equal(2, viewer.PdfViewerElement.CurrentPage.PageNo);
             }
         }
 

@@ -16,6 +16,15 @@ namespace Telerik.WinControls.UI
 
         public bool RouteMessages { get; set; }
 
+        /// <summary>The control takes the room it is given (its own size where the room has no bound).</summary>
+        protected override SizeF MeasureOverride(SizeF availableSize)
+        {
+            base.MeasureOverride(availableSize);
+            return new SizeF(
+                float.IsInfinity(availableSize.Width) ? this.HostedControl.Width : availableSize.Width,
+                float.IsInfinity(availableSize.Height) ? this.HostedControl.Height : availableSize.Height);
+        }
+
         protected override SizeF ArrangeOverride(SizeF finalSize)
         {
             SizeF size = base.ArrangeOverride(finalSize);
