@@ -7,7 +7,7 @@ using Telerik.WinControls.UI;
 
 namespace Examples
 {
-    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut, bubbles, candlesticks and a waterfall; "png FILE" saves them instead of showing them.</summary>
+    /// <summary>Chart kinds the program does not draw: lines and areas, a scatter line, a polar and a radar area, a funnel, a donut, bubbles, candlesticks and a waterfall (a drag over the lines zooms into the region it lassoes); "png FILE" saves them instead of showing them.</summary>
     internal static class ChartExample
     {
         private static readonly string[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun" };
@@ -67,6 +67,8 @@ namespace Examples
             }
             chart.Series.AddRange(sales, returns);
             chart.ShowGrid = true;
+            // A drag over the plot zooms into the region it lassoes.
+            chart.Controllers.Add(new LassoZoomController());
             return chart;
         }
 

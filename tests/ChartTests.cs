@@ -288,6 +288,47 @@ namespace Tests
         }
 
         [Fact]
+        public void LassoZoomShowsTheLassoedRegionOnTheAxesGridAndSeries()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300), ShowGrid = true })
+            {
+                var line = new LineSeries { ShowLabels = true };
+                for (int i = 0; i < 10; i++)
+                    line.DataPoints.Add(new CategoricalDataPoint(i * i, "c" + i));
+                chart.Series.Add(line);
+                chart.Controllers.Add(new LassoZoomController());
+                Draw(chart).Dispose();
+                // A drag from c2 at 65 to c5 at 15 (the values axis runs 0..100).
+                RadRect plot = chart.Area.AreaModel.PlotArea.LayoutSlot;
+                Point origin = chart.ChartElement.Wrapper.LocationToControl();
+                Func<int, double, MouseEventArgs> at = (i, value) => new MouseEventArgs(MouseButtons.Left, 1,
+                    origin.X + (int)line.DataPoints[i].LayoutSlot.X + (i < 5 ? -5 : 5), origin.Y + (int)(plot.Bottom - value / 100 * plot.Height), 0);
+                chart.ChartElement.Wrapper.RouteMouseDown(at(2, 65));
+                chart.ChartElement.Wrapper.RouteMouseMove(at(5, 15));
+                chart.ChartElement.Wrapper.RouteMouseUp(at(5, 15));
+                Assert.True(chart.View.ZoomWidth > 2 && chart.View.PlotOriginX < 0);
+                Draw(chart).Dispose();
+                Func<Axis, AxisLabelElement[]> shown = axis => axis.Children.OfType<AxisLabelElement>().Where(l => l.IsVisible).ToArray();
+                var categories = shown(chart.Axes[0]);
+                var values = shown(chart.Axes[1]);
+                Assert.Equal(new[] { "c2", "c3", "c4", "c5" }, categories.Select(l => l.Text).ToArray());
+                Assert.Equal(new[] { "20", "40", "60" }, values.Select(l => l.Text).ToArray());
+                // Only the points inside the region keep their labels.
+                var pointLabels = line.Children.Cast<DataPointElement>().SelectMany(p => p.Children.OfType<LabelElement>());
+                Assert.Equal(new[] { "16", "25" }, pointLabels.Where(l => l.IsVisible).Select(l => l.Text).ToArray());
+                // The points stand at their labels, zoomed alike (the pan is added to both when drawn): c5 (25) a quarter up from 20 to 40.
+                RadRect c5 = line.DataPoints[5].LayoutSlot;
+                Assert.Equal(categories[3].GetLayoutSlot().Center.X, c5.X, 3);
+                double y20 = values[0].GetLayoutSlot().Center.Y, y40 = values[1].GetLayoutSlot().Center.Y;
+                Assert.Equal(y20 + (y40 - y20) / 4, c5.Y, 3);
+                // The grid holds a line through each value label where it is drawn.
+                var grid = ((CartesianChartAreaModel)chart.Area.AreaModel).Grid;
+                foreach (var label in values)
+                    Assert.Contains(grid.yLines, l => Math.Abs(l.Point1.Y - (label.GetLayoutSlot().Center.Y + chart.View.PlotOriginY)) < 1);
+            }
+        }
+
+        [Fact]
         public void EveryKindOfSeriesIsLaidOutInItsArea()
         {
             var kinds = new (ChartAreaType, ChartSeries, DataPoint[])[]

@@ -102,8 +102,27 @@ namespace Telerik.Charting
             get { return false; }
         }
 
+        /// <summary>Runs before the axis is drawn: in a zoomed cartesian plot only the ticks and labels that the pan brings inside the axis show.</summary>
         public virtual void OnZoomChanged()
         {
+            IChartView view = this.chartArea is CartesianChartAreaModel ? this.chartArea.view : null;
+            if (view == null)
+            {
+                return;
+            }
+            double pan = this.IsVertical ? view.PlotOriginY : view.PlotOriginX;
+            double start = this.IsVertical ? this.layoutSlot.Y : this.layoutSlot.X;
+            double end = this.IsVertical ? this.layoutSlot.Bottom : this.layoutSlot.Right;
+            foreach (AxisTickModel tick in this.ticks)
+            {
+                double place = (this.IsVertical ? tick.layoutSlot.Y : tick.layoutSlot.X) + pan;
+                tick.isVisible = place > start - 0.5 && place < end + 0.5;
+            }
+            foreach (AxisLabelModel label in this.labels)
+            {
+                double place = (this.IsVertical ? label.layoutSlot.Center.Y : label.layoutSlot.Center.X) + pan;
+                label.isVisible = place > start - 0.5 && place < end + 0.5;
+            }
         }
 
         /// <summary>Collects the values of the series plotted against this axis and builds the ticks and labels.</summary>
@@ -200,21 +219,24 @@ namespace Telerik.Charting
             return this.majorTickLength + (labelThickness > 0 ? labelThickness + LabelMargin : 0) + titleThickness;
         }
 
-        /// <summary>Places the ticks, labels and title along the given slot; the slot touches the plot area on its inner side.</summary>
+        /// <summary>Places the ticks, labels and title along the given slot; the slot touches the plot area on its inner side. In a zoomed cartesian plot the ticks and labels spread over the zoomed length, as the series do (the pan is added when they are drawn).</summary>
         internal override RadRect ArrangeOverride(RadRect rect)
         {
+            IChartView view = this.chartArea is CartesianChartAreaModel ? this.chartArea.view : null;
+            double width = rect.Width * (view != null ? view.ZoomWidth : 1);
+            double height = rect.Height * (view != null ? view.ZoomHeight : 1);
             foreach (AxisTickModel tick in this.ticks)
             {
                 RadRect tickRect;
                 if (!this.IsVertical)
                 {
-                    double x = rect.X + tick.normalizedValue * rect.Width;
+                    double x = rect.X + tick.normalizedValue * width;
                     double y = this.verticalLocation == AxisVerticalLocation.Bottom ? rect.Y : rect.Bottom - this.majorTickLength;
                     tickRect = new RadRect(x, y, this.TickThickness, this.majorTickLength);
                 }
                 else
                 {
-                    double y = rect.Bottom - tick.normalizedValue * rect.Height;
+                    double y = rect.Y + (1 - tick.normalizedValue) * height;
                     double x = this.horizontalLocation == AxisHorizontalLocation.Left ? rect.Right - this.majorTickLength : rect.X;
                     tickRect = new RadRect(x, y, this.majorTickLength, this.TickThickness);
                 }
@@ -227,14 +249,14 @@ namespace Telerik.Charting
                 double x, y;
                 if (!this.IsVertical)
                 {
-                    x = rect.X + label.normalizedPosition * rect.Width - size.Width / 2;
+                    x = rect.X + label.normalizedPosition * width - size.Width / 2;
                     y = this.verticalLocation == AxisVerticalLocation.Bottom
                         ? rect.Y + this.majorTickLength + LabelMargin
                         : rect.Bottom - this.majorTickLength - LabelMargin - size.Height;
                 }
                 else
                 {
-                    y = rect.Bottom - label.normalizedPosition * rect.Height - size.Height / 2;
+                    y = rect.Y + (1 - label.normalizedPosition) * height - size.Height / 2;
                     x = this.horizontalLocation == AxisHorizontalLocation.Left
                         ? rect.Right - this.majorTickLength - LabelMargin - size.Width
                         : rect.X + this.majorTickLength + LabelMargin;

@@ -36,6 +36,13 @@ namespace Telerik.WinControls.UI
 
         public PointF PositionOffset { get; set; }
 
+        /// <summary>Hidden also while a zoomed plot's pan leaves the label's place outside the axis.</summary>
+        public override bool IsVisible
+        {
+            get { return base.IsVisible && (this.labelModel == null || this.labelModel.isVisible); }
+            set { base.IsVisible = value; }
+        }
+
         public RadRect GetLayoutSlot()
         {
             return this.labelModel != null ? this.labelModel.LayoutSlot : RadRect.Empty;

@@ -16,6 +16,25 @@ namespace Telerik.WinControls.UI
         {
         }
 
+        /// <summary>Hidden also while a zoomed plot's pan leaves the label's point outside the plot.</summary>
+        public override bool IsVisible
+        {
+            get
+            {
+                CartesianSeries series = this.DataPointElement.Parent as CartesianSeries;
+                ChartView view = series != null && series.area != null ? series.area.View : null;
+                if (!base.IsVisible || view == null)
+                {
+                    return base.IsVisible;
+                }
+                RadRect plot = view.Area.AreaModel.PlotArea.LayoutSlot;
+                RadPoint center = this.DataPoint.LayoutSlot.Center;
+                double x = center.X + view.PlotOriginX, y = center.Y + view.PlotOriginY;
+                return x > plot.X - 0.5 && x < plot.Right + 0.5 && y > plot.Y - 0.5 && y < plot.Bottom + 0.5;
+            }
+            set { base.IsVisible = value; }
+        }
+
         public override RadRect GetLayoutSlot()
         {
             string text = this.Text;

@@ -225,13 +225,14 @@ namespace Telerik.WinControls.UI
             this.Invalidate();
         }
 
-        /// <summary>Moves a zoomed plot; the offsets are kept between the zoomed size and 0.</summary>
+        /// <summary>Moves a zoomed plot; the offsets are kept between the zoomed size and 0. The area is laid out again (its grid and annotations take the pan in).</summary>
         public void Pan(double panOffsetX, double panOffsetY)
         {
             double minX = -(this.viewport.Width * this.zoomWidth - this.viewport.Width);
             double minY = -(this.viewport.Height * this.zoomHeight - this.viewport.Height);
             this.plotOriginX = RadMath.Coerce(panOffsetX, Math.Min(0, minX), 0);
             this.plotOriginY = RadMath.Coerce(panOffsetY, Math.Min(0, minY), 0);
+            this.area.AreaModel.Invalidate(ChartAreaInvalidateFlags.All);
             this.Invalidate();
         }
 
