@@ -1,6 +1,7 @@
 // Part of the stand-in for the UI library: a push button.
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -8,6 +9,15 @@ namespace Telerik.WinControls.UI
     public class RadButton : Button, ISupportInitialize
     {
         private RootRadElement root;
+
+        // Mono draws a button's text only where a whole line fits in the button less 4 pixels each side,
+        // and its fonts' lines are a pixel taller than Font.Height: a 24-pixel button with a 10-point font
+        // showed no text. As the library's button does, the text is drawn clipped to the button instead.
+        public RadButton()
+        {
+            FieldInfo flags = typeof(ButtonBase).GetField("text_format_flags", BindingFlags.NonPublic | BindingFlags.Instance);
+            flags?.SetValue(this, (TextFormatFlags)flags.GetValue(this) & ~TextFormatFlags.TextBoxControl);
+        }
 
         public RootRadElement RootElement => root ?? (root = new ControlRootElement(this));
 
