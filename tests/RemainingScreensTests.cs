@@ -2,17 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cynotia.ReplaceMagic;
+using Cynotia.ReplaceMagic.My;
 using Telerik.WinControls.Enumerations;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The job wizard, licence, about, database wizard, office restart and language screens
+    /// <summary>The job wizard, licence, about, calendar, database wizard, office restart and language screens
     /// (under Xvfb), driven through their own handlers. The program's data stays in a temp folder and
     /// MMain's fields are put back afterwards.</summary>
     public class RemainingScreensTests : MMainState, IDisposable
@@ -88,6 +90,33 @@ namespace Tests
             Assert.Equal("Standard (Trial version)", about.lblLicenseStatus.Text);
             Assert.Equal("", about.lblEdition.Text);
             Assert.DoesNotContain("already registered", Open(new FrmLicense()).lblWrongLicense.Text);
+        }
+
+        [Fact]
+        public void Calendar_ShowsTheMonthsDaysAndSelectDateTakesTheDayClicked()
+        {
+            var form = Open(new frmCalendar());
+            var calendar = form.calSelectDate;
+            // A day of the month shown other than today (selected at load): the dark strokes of its number in its cell.
+            DateTime day = DateTime.Today.AddDays(DateTime.Today.Day < 15 ? 1 : -1);
+            var cell = new List<Point>();
+            using (var bitmap = new Bitmap(calendar.Width, calendar.Height))
+            {
+                calendar.DrawToBitmap(bitmap, new Rectangle(Point.Empty, calendar.Size));
+                for (int x = 0; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                        if (calendar.HitTest(x, y).HitArea == MonthCalendar.HitArea.Date && calendar.HitTest(x, y).Time == day)
+                            cell.Add(new Point(x, y));
+                Assert.Contains(cell, p => bitmap.GetPixel(p.X, p.Y).GetBrightness() < 0.5f);
+            }
+            var click = new MouseEventArgs(MouseButtons.Left, 1, (int)cell.Average(p => p.X), (int)cell.Average(p => p.Y), 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(calendar, new object[] { click });
+            Assert.Equal(day, calendar.SelectedDate);
+            form.btnSelectDate.PerformClick();
+            Assert.Equal(day, DateTime.Parse(MyProject.Forms.frmMain.lblModificationDate.Text));
+            MyProject.Forms.frmMain.Dispose();
+            MyProject.Forms.frmMain = null;
         }
 
         [Fact]
