@@ -49,17 +49,20 @@ namespace Telerik.WinControls.UI
             int free = Along(client.Size) - splitterWidth * (panels.Count - 1);
             var sizes = new int[panels.Count];
             float weights = 0;
+            // An auto-sized panel takes its equal share of the room plus its scale of the whole room
+            // (of three panels, one with scale 0.2 takes 1/3 + 0.2 of it).
+            int auto = panels.Count(p => p.SizeInfo.SizeMode != SplitPanelSizeMode.Absolute);
             for (int i = 0; i < panels.Count; i++)
             {
                 if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) sizes[i] = Along(panels[i].SizeInfo.AbsoluteSize);
-                else weights += Math.Max(0.05f, 1 + Along(panels[i].SizeInfo.AutoSizeScale));
+                else weights += Math.Max(0.05f, 1 + auto * Along(panels[i].SizeInfo.AutoSizeScale));
             }
             int rest = Math.Max(0, free - sizes.Sum());
             for (int i = 0; i < panels.Count; i++)
             {
                 var info = panels[i].SizeInfo;
                 if (info.SizeMode != SplitPanelSizeMode.Absolute)
-                    sizes[i] = (int)(rest * Math.Max(0.05f, 1 + Along(info.AutoSizeScale)) / weights);
+                    sizes[i] = (int)(rest * Math.Max(0.05f, 1 + auto * Along(info.AutoSizeScale)) / weights);
                 sizes[i] = Math.Max(sizes[i], Along(info.MinimumSize));
                 if (Along(info.MaximumSize) > 0) sizes[i] = Math.Min(sizes[i], Along(info.MaximumSize));
             }
@@ -100,7 +103,7 @@ namespace Telerik.WinControls.UI
                 panel.SizeInfo.AbsoluteSize = orientation == Orientation.Vertical ? new Size(size, panel.Height) : new Size(panel.Width, size);
                 return;
             }
-            float scale = (float)size * count / total - 1;
+            float scale = (float)size / total - 1f / count;
             panel.SizeInfo.AutoSizeScale = orientation == Orientation.Vertical ? new SizeF(scale, 0) : new SizeF(0, scale);
         }
 
