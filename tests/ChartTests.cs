@@ -425,6 +425,25 @@ namespace Tests
         }
     
         [Fact]
+        public void ScanDashboardTotalSizeTakesInTheShortcuts()
+        {
+            using (new CounterScope())
+            {
+                MMain.FileSize = 1;
+                MMain.VisioSizeCounter = 2900;
+                MMain.TextSizeCounter = 4041;
+                MMain.LNKSizeCounter = 704;
+                using (var form = new FrmResultSummary())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal("Documents size: 7645 bytes", form.lblTotalDocumentSize.Text);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void ReplacementDashboardWithNothingCountedShowsItsPlaceholders()
         {
             using (new CounterScope())

@@ -776,7 +776,7 @@ namespace Cynotia.ReplaceMagic
             // Adds the per-type values after they were rounded, so rounding errors accumulate.
             // Three types of 2560 bytes each show as 2 + 2 + 2 = 6 KBytes, although the true total
             // is 7.5.
-            lblTotalDocumentSize.Text = "Documents size: " + (excelSizeFormatted + wordSizeFormatted + powerpointSizeFormatted + visioSizeFormatted + projectSizeFormatted + oneNoteSizeFormatted + pdfSizeFormatted + textSizeFormatted).ToString() + " " + fileSizeString;
+            lblTotalDocumentSize.Text = "Documents size: " + (excelSizeFormatted + wordSizeFormatted + powerpointSizeFormatted + visioSizeFormatted + projectSizeFormatted + oneNoteSizeFormatted + pdfSizeFormatted + textSizeFormatted + lnkSizeFormatted).ToString() + " " + fileSizeString;
         }
 
         /// <summary>
