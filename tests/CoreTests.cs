@@ -95,6 +95,26 @@ namespace Tests
         }
 
         [Fact]
+        public void StartUp_KeepsTheProfessionalSettingsAtTheirStandardValuesInTheStandardEdition()
+        {
+            // Saved while the licence window had switched the edition, before the restart checked the key.
+            File.WriteAllLines(Path.Combine(dir, "ReplaceMagicConfiguration.dat"), new[]
+            {
+                "CheckBrokenLinks=True", "HyperlinkExists=True", "UltraFastScan=True", "FrequentRefresh=True", "EventLog=True",
+                "SkipTempFiles=True", "SuppressWarnings=True", "MultiplePasswords=True", "PushExport=5"
+            });
+
+            MMain.Initialize();
+            Assert.Equal("LRM", MMain.LicenseProductID);
+            Assert.Equal(new bool[9], new[] { MMain.CheckBrokenLinks, MMain.HyperlinkExists, MMain.UltraFastScan, MMain.FrequentRefresh, MMain.EventLog,
+                MMain.SkipTempFiles, MMain.SuppressWarnings, MMain.MultiplePasswords, MMain.PushExport != 100 });
+
+            MMain.LicenseProductID = "NRM";
+            MMain.LoadConfiguration();
+            Assert.True(MMain.CheckBrokenLinks && MMain.EventLog && MMain.MultiplePasswords && MMain.PushExport == 5);
+        }
+
+        [Fact]
         public void Databases_SaveSearchPairsAndPasswordProtectedLogons()
         {
             MMain.Initialize();

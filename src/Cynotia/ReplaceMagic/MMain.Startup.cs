@@ -114,10 +114,13 @@ namespace Cynotia.ReplaceMagic
                     // A value that does not fit its setting leaves the setting as it was.
                 }
             }
+            // The options that the configuration window refuses in the Standard edition keep its values there.
             if (LicenseProductID != "NRM")
             {
                 NumberOfThreads = 1;
                 MaxMemory = 100;
+                CheckBrokenLinks = HyperlinkExists = UltraFastScan = FrequentRefresh = EventLog = SkipTempFiles = SuppressWarnings = MultiplePasswords = false;
+                PushExport = 100;
             }
             maxThreads = NumberOfThreads;
             if (string.IsNullOrEmpty(LogsLocation) || !Directory.Exists(LogsLocation))
