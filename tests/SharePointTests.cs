@@ -225,6 +225,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Browse_InClaimsModeASubsiteShowsItsOwnLibraries()
+        {
+            Directory.CreateDirectory(Path.Combine(library, "..", "hr", "Records"));
+            System.IO.File.WriteAllText(Path.Combine(library, "..", "hr", ".web"), "Human resources");
+            MMain.spData = new SharePointCollection { URL = Site };
+            MMain.sPointCollection = new Collection();
+            MMain.sPointCollection.Add(new SharePointCollection(Site, "bob", "pw", "4", "", "", ""));
+            using (var form = new FrmSharePointBrowser())
+            {
+                form.Show();
+                typeof(FrmSharePointBrowser).GetMethod("LoadAddedSite", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(ClientContext) }, null)
+                    .Invoke(form, new object[] { MMain.mainCtx });
+                RadTreeNode hr = form.rtvSharePoint.Nodes.Cast<RadTreeNode>().Single().Nodes.Cast<RadTreeNode>().First();
+                form.rtvSharePoint.SelectedNode = hr;
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.rtvSharePoint, new object[] { new TreeNodeMouseClickEventArgs(hr, MouseButtons.Left, 2, 0, 0) });
+                Assert.Equal(new[] { "Records|Document Library" }, hr.Nodes.Cast<RadTreeNode>().Select(n => n.Text + "|" + n.ToolTipText));
+            }
+        }
+
+        [Fact]
         public void Scan_DownloadsTheDocumentAndListsItsLinks()
         {
             MakeDocument("http://old-server/budget.xlsx");

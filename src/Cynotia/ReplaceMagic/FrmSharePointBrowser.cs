@@ -1750,8 +1750,8 @@ namespace Cynotia.ReplaceMagic
                 if (enumerator is IDisposable)
                     (enumerator as IDisposable).Dispose();
             }
-            // Image.Tag holds the absolute URL of the web the node belongs to. For the non-ADFS
-            // modes it becomes the ClientContext URL, so libraries and folders open a context on
+            // Image.Tag holds the absolute URL of the web the node belongs to. In every mode it
+            // becomes the ClientContext URL, so libraries and folders open a context on
             // their parent web.
             string nodeURL = Conversions.ToString(targetNode.Image.Tag);
             if (targetNode.Index == 0 & Operators.CompareString(targetNode.FullPath.ToString(), rootNodeUrl, false) == 0)
@@ -1774,11 +1774,10 @@ namespace Cynotia.ReplaceMagic
                         OfficeDevPnP.Core.AuthenticationManager authManager = new OfficeDevPnP.Core.AuthenticationManager();
                         try
                         {
-                            // This context targets connURL, the stored root URL, while the other
-                            // modes target nodeURL. A failure here is swallowed and leaves
-                            // clientContext null, so its first use below throws into the outer
-                            // catch.
-                            clientContext = authManager.GetADFSUserNameMixedAuthenticatedContext(connURL, connUserName, connUserPWD, MMain.claimsDomain, MMain.claimsSTS, MMain.claimsIDPLD, 10);
+                            // Like the other modes, this context targets nodeURL. A failure here is
+                            // swallowed and leaves clientContext null, so its first use below throws
+                            // into the outer catch.
+                            clientContext = authManager.GetADFSUserNameMixedAuthenticatedContext(nodeURL, connUserName, connUserPWD, MMain.claimsDomain, MMain.claimsSTS, MMain.claimsIDPLD, 10);
                         }
                         catch (Exception ex)
                         {
