@@ -115,6 +115,19 @@ namespace Tests
         }
 
         [Fact]
+        public void WriteToLog_WithTheEventLogOnWritesTheLogFileAndGoesOn()
+        {
+            // The event log is a Professional option: the edition is set here, behind the licence check.
+            MMain.LicenseProductID = "NRM";
+            File.WriteAllLines(Path.Combine(dir, "ReplaceMagicConfiguration.dat"), new[] { "CreateLogFile=True", "EventLog=True" });
+            MMain.LoadConfiguration();
+            Assert.True(MMain.EventLog);
+            // There is no Windows event log here: its entry fails, and the log file still gets the line.
+            MMain.WriteToLog("Document could not be opened", "a.docx", "", "Scan");
+            Assert.EndsWith("\tScan\tDocument could not be opened\ta.docx", File.ReadAllLines(Path.Combine(dir, "Log.txt")).Single());
+        }
+
+        [Fact]
         public void Databases_SaveSearchPairsAndPasswordProtectedLogons()
         {
             MMain.Initialize();

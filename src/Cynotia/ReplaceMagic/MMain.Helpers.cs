@@ -187,7 +187,8 @@ namespace Cynotia.ReplaceMagic
 
         /// <summary>
         /// Writes an error line (time, place, message) to the log in LogsLocation when logging is on;
-        /// with CreateNewLogFile each start of the program gets a log file of its own.
+        /// with CreateNewLogFile each start of the program gets a log file of its own. With EventLog on the
+        /// line also goes to the Windows event log (where there is none, that fails unseen).
         /// </summary>
         public static void WriteToLog(string message, string a2, string a3, string source)
         {
@@ -210,6 +211,8 @@ namespace Cynotia.ReplaceMagic
                     if (!string.IsNullOrEmpty(a3))
                         line += "\t" + a3;
                     File.AppendAllText(logFile, line + Environment.NewLine);
+                    if (EventLog)
+                        new EventLogWritter().LogNTEvent(line, 1, 0);
                 }
             }
             catch (Exception)
