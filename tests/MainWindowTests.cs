@@ -39,6 +39,23 @@ namespace Tests
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
+        private ToolStripMenuItem Entry(string text) => main.mnuMain.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>()).Single(i => i.Text == text);
+
+        /// <summary>Documents whose link check waits <paramref name="sleep"/> ms (CheckURLSleep) become the only locations.</summary>
+        private string[] SlowDocuments(long sleep, params string[] names)
+        {
+            var paths = names.Select(n => Path.Combine(dir, n)).ToArray();
+            foreach (var path in paths)
+                File.WriteAllText(path, "<a href=\"http://127.0.0.1:1/\">x</a>");
+            main.ScanLocations.Clear();
+            main.ScanLocations.AddRange(paths);
+            MMain.CheckBrokenLinks = true;
+            MMain.CheckURLSleep = sleep;
+            MMain.ShowScanningSummary = false;
+            main.Show();
+            return paths;
+        }
+
         [Fact]
         public void OkOnTheFolderScreenOfTheMenuLeavesTheMainWindowUsable()
         {
@@ -53,7 +70,7 @@ namespace Tests
                 ((Button)screen.Controls.Find("btnOK", true)[0]).PerformClick();
             };
             Application.Idle += ok;
-            main.mnuMain.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>()).Single(i => i.Text == "Folders...").PerformClick();
+            Entry("Folders...").PerformClick();
             Application.Idle -= ok;
             Assert.True(main.Enabled);
             Assert.True(screen.IsDisposed);
@@ -84,6 +101,22 @@ namespace Tests
             Assert.Equal(new[] { "a.html", "b.txt" }, docs);
             Assert.Equal(2, main.gridHyperlinks.Rows.Count);
             Assert.Equal(2, MMain.TotalDocumentsFound);
+        }
+
+        [Fact]
+        public void ScanOfTheMenuIsNotStartedAgainWhileARunGoes()
+        {
+            SlowDocuments(1000, "slow.txt");
+            var again = new Timer { Interval = 100 };
+            again.Tick += (s, e) =>
+            {
+                again.Stop();
+                Entry("Scan").PerformClick();
+            };
+            again.Start();
+            Entry("Scan").PerformClick();
+            again.Dispose();
+            Assert.Single(main.gridFindDocuments.Rows);
         }
 
         [Fact]

@@ -96,8 +96,8 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Locations", "Modified Since...", () => ShowScreen(new frmCalendar()));
             AddMenu("Locations", "SharePoint...", ChooseSharePoint);
             AddMenu("Locations", "SharePoint Search...", () => ShowScreen(new FrmSharePointSearch()));
-            AddMenu("Actions", "Scan", ScanDocuments);
-            AddMenu("Actions", "Search and Replace...", SearchAndReplace);
+            AddMenu("Actions", "Scan", () => Run(ScanDocuments));
+            AddMenu("Actions", "Search and Replace...", () => Run(SearchAndReplace));
             AddMenu("Results", "Scanning Summary...", () => ShowScreen(new FrmResultSummary()));
             AddMenu("Results", "Replacement Summary...", () => ShowScreen(new FrmResultSummaryReplacement()));
             AddMenu("Results", "Match View...", ShowMatchView);
@@ -214,6 +214,24 @@ namespace Cynotia.ReplaceMagic
                 {
                     ReplaceDocuments(options);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Starts a scan or a replacement with the Actions entries disabled until it ends: a run pumps
+        /// messages while its workers go, so a click on them would start a second run inside it.
+        /// </summary>
+        private void Run(Action run)
+        {
+            var entries = mnuMain.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Actions").DropDownItems.Cast<ToolStripItem>().ToList();
+            entries.ForEach(e => e.Enabled = false);
+            try
+            {
+                run();
+            }
+            finally
+            {
+                entries.ForEach(e => e.Enabled = true);
             }
         }
 
