@@ -120,6 +120,33 @@ namespace Tests
         }
 
         [Fact]
+        public void AStopFromActiveDocumentsIsNotReportedAsATimeout()
+        {
+            var paths = SlowDocuments(60000, "hand.txt", "late.txt");
+            MMain.NumberOfThreads = 2;
+            MMain.MaxDocumentProcessingTime = 2;
+            var stop = new Timer { Interval = 100 };
+            stop.Tick += (s, e) =>
+            {
+                if (!MMain.myTSCActiveDocuments.ToArray().Any(a => a?.Filename == paths[0]))
+                    return;
+                stop.Stop();
+                main.btnFDActiveDocuments.PerformClick();
+                DataGridView grid = Application.OpenForms.OfType<FrmActiveDocuments>().Single().gridActiveDocuments;
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == paths[0]).Index;
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
+            };
+            stop.Start();
+            main.ScanDocuments();
+            stop.Dispose();
+            foreach (var screen in Application.OpenForms.OfType<FrmActiveDocuments>().ToList())
+                screen.Dispose();
+            var stopped = MMain.myTSCAdditionalInfo.Where(i => !i.AdditionalInfo.Contains("aborted")).Select(i => Path.GetFileName(i.Document) + "|" + i.AdditionalInfo).OrderBy(t => t);
+            Assert.Equal(new[] { "hand.txt|Document processing manually stopped", "late.txt|Processing took longer than 2 seconds" }, stopped);
+        }
+
+        [Fact]
         public void ReplaceRunsThePairsOfTheSearchScreenOverTheDocuments()
         {
             main.FileTypes = "*.txt";

@@ -124,6 +124,8 @@ namespace Cynotia.ReplaceMagic
         private static void RunDocuments(List<string> documents, Action<string> work)
         {
             var queue = new ConcurrentQueue<string>(documents);
+            // The documents stopped for their time; the others are stopped by hand (Active Documents).
+            var overdue = new ConcurrentDictionary<string, bool>();
             var workers = Enumerable.Range(0, Math.Max(1, MMain.NumberOfThreads)).Select(i => new Thread(() =>
             {
                 while (queue.TryDequeue(out string path))
@@ -135,7 +137,8 @@ namespace Cynotia.ReplaceMagic
                     catch (ThreadAbortException)
                     {
                         Thread.ResetAbort();
-                        MMain.BadFilesAdding(path, "Processing took longer than " + MMain.MaxDocumentProcessingTime + " seconds", "");
+                        if (overdue.ContainsKey(path))
+                            MMain.BadFilesAdding(path, "Processing took longer than " + MMain.MaxDocumentProcessingTime + " seconds", "");
                     }
                     catch (Exception ex)
                     {
@@ -148,7 +151,10 @@ namespace Cynotia.ReplaceMagic
             {
                 foreach (var active in MMain.myTSCActiveDocuments?.ToArray() ?? new ArrayActiveDocuments[0])
                     if (active != null && DateTime.TryParse(active.InsertTimestamp, out DateTime started) && (DateTime.Now - started).TotalSeconds > MMain.MaxDocumentProcessingTime)
+                    {
+                        overdue[active.Filename] = true;
                         MMain.KillSingleRunningThreads(active.Filename);
+                    }
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
