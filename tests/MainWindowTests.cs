@@ -147,6 +147,20 @@ namespace Tests
         }
 
         [Fact]
+        public void FileTypesWithNoneTickedLeaveOutTypesNoEngineReads()
+        {
+            File.WriteAllText(Path.Combine(dir, "e.pdf"), "%PDF-1.4 http://intranet/old/e.htm");
+            MMain.ShowScanningSummary = false;
+            EventHandler ok = (s, e) => Application.OpenForms.OfType<FrmFileFilter>().FirstOrDefault(f => f.Visible)?.Controls.Find("btnOK", true).OfType<Button>().Single().PerformClick();
+            Application.Idle += ok;
+            Entry("File Types...").PerformClick();
+            Application.Idle -= ok;
+            Assert.Contains(".pdf", main.FileTypes);
+            main.ScanDocuments();
+            Assert.Equal(new[] { "a.html", "b.txt", "c.txt" }, main.gridFindDocuments.Rows.Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ReplaceRunsThePairsOfTheSearchScreenOverTheDocuments()
         {
             main.FileTypes = "*.txt";

@@ -334,7 +334,8 @@ namespace Tests
             MMain.mainCtx = new ClientContext(Site) { Credentials = new NetworkCredential("bob", "pw") };
             MMain.sSelectedSharePointNodes = new Collection { new SelectedSharePointNodes(Site + "/Shared Documents", Site, Site, "Shared Documents", "", "/sites/team", false, false, true, false) };
             string path = MakeDocument("http://old-server/budget.xlsx");
-            using (var main = new frmMain())
+            System.IO.File.WriteAllText(Path.Combine(library, "Plans", "plan.pdf"), "%PDF-1.4 http://old-server/budget.xlsx");
+            using (var main = new frmMain { FileTypes = ".docx,.pdf" })
             {
                 main.ScanDocuments();
                 Assert.Equal(Site + "/Shared Documents/Plans/Plan #2.docx", Assert.Single(MMain.myTSCFindDocuments).SharePointURL);

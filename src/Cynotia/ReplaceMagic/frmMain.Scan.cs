@@ -73,7 +73,7 @@ namespace Cynotia.ReplaceMagic
             return found.Distinct().Where(f =>
             {
                 string ext = Path.GetExtension(f).ToLowerInvariant();
-                return (types.Count == 0 ? EngineFor(ext) != null : types.Contains(ext))
+                return EngineFor(ext) != null && (types.Count == 0 || types.Contains(ext))
                     && (modifiedSince == null || File.GetLastWriteTime(f) >= modifiedSince.Value);
             }).ToList();
         }

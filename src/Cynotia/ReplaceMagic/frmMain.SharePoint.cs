@@ -87,7 +87,7 @@ namespace Cynotia.ReplaceMagic
                         {
                             string ext = System.IO.Path.GetExtension(file.Name).ToLowerInvariant();
                             string engine = EngineFor(ext);
-                            if ((types.Count == 0 ? engine == null : !types.Contains(ext)) || engine == "LNK" || (modifiedSince != null && file.TimeLastModified < modifiedSince.Value))
+                            if (engine == null || (types.Count > 0 && !types.Contains(ext)) || engine == "LNK" || (modifiedSince != null && file.TimeLastModified < modifiedSince.Value))
                                 continue;
                             var item = file.ListItemAllFields;
                             ctx.Load(item);
