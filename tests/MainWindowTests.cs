@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cynotia.ReplaceMagic;
 using Cynotia.ReplaceMagic.My;
+using DocumentFormat.OpenXml.Packaging;
 using Microsoft.VisualBasic;
 using Xunit;
 
@@ -158,6 +159,40 @@ namespace Tests
             Assert.Contains(".pdf", main.FileTypes);
             main.ScanDocuments();
             Assert.Equal(new[] { "a.html", "b.txt", "c.txt" }, main.gridFindDocuments.Rows.Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void MatchViewOfAWorkbookShowsThePathOfItsExternalLink()
+        {
+            string book = Path.Combine(dir, "book.xlsx");
+            using (var d = SpreadsheetDocument.Create(book, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                const string ns = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"";
+                var wb = d.AddWorkbookPart();
+                var ws = wb.AddNewPart<WorksheetPart>();
+                ws.Worksheet = new DocumentFormat.OpenXml.Spreadsheet.Worksheet($"<worksheet {ns}><sheetData/></worksheet>");
+                var ext = wb.AddNewPart<ExternalWorkbookPart>();
+                string target = ext.AddExternalRelationship("http://schemas.openxmlformats.org/officeDocument/2006/relationships/externalLinkPath", new Uri("prices.xlsx", UriKind.Relative)).Id;
+                ext.ExternalLink = new DocumentFormat.OpenXml.Spreadsheet.ExternalLink($"<externalLink {ns}><externalBook r:id=\"{target}\"/></externalLink>");
+                wb.Workbook = new DocumentFormat.OpenXml.Spreadsheet.Workbook($"<workbook {ns}><sheets><sheet name=\"Data\" sheetId=\"1\" r:id=\"{wb.GetIdOfPart(ws)}\"/></sheets><externalReferences><externalReference r:id=\"{wb.GetIdOfPart(ext)}\"/></externalReferences></workbook>");
+            }
+            main.ScanLocations[0] = book;
+            MMain.ShowScanningSummary = false;
+            main.Show();
+            main.ScanDocuments();
+            string[] shown = null;
+            EventHandler read = (s, e) =>
+            {
+                var view = Application.OpenForms.OfType<FrmMatchView>().FirstOrDefault(f => f.Visible);
+                if (view == null || shown != null)
+                    return;
+                shown = view.lstLinkSources.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                view.Close();
+            };
+            Application.Idle += read;
+            Entry("Match View...").PerformClick();
+            Application.Idle -= read;
+            Assert.Equal(new[] { "prices.xlsx" }, shown);
         }
 
         [Fact]

@@ -154,7 +154,8 @@ namespace Cynotia.ReplaceMagic
             MMain.mvHyperlinks = MMain.myTSCHyperlinks.Where(h => Same(h.Folder, h.Filename)).Select(h => h.Hyperlink).ToList();
             MMain.mvOLE = MMain.myTSCOLE.Where(o => Same(o.Folder, o.Filename)).Select(o => o.OLEObject).ToList();
             MMain.mvPivot = MMain.myTSCPivotTables.Where(p => Same(p.Folder, p.Filename)).Select(p => p.Name + " - " + p.SourceFile).ToList();
-            MMain.mvConnections = MMain.myTSCLinkSources.Where(l => Same(l.Folder, l.Filename)).Select(l => l.SourceFile).ToList();
+            // An external link has no source file ("n.a"): its path is its connection info.
+            MMain.mvConnections = MMain.myTSCLinkSources.Where(l => Same(l.Folder, l.Filename)).Select(l => l.SourceFile == "n.a" ? l.ConnectionInfo : l.SourceFile).ToList();
             var view = new FrmMatchView();
             view.setMatch(System.IO.Path.Combine(folder, name));
             ShowScreen(view);
