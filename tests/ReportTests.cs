@@ -227,6 +227,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Selector_OpenedAgainFromTheMenu_WritesTheKindItsScreenShows()
+        {
+            using (var earlier = new frmReportViewSelector())
+            {
+                earlier.Show();
+                ((RadCheckBox)earlier.Controls.Find("chkDetailedExportMerged", true)[0]).ToggleState = ToggleState.On;
+            }
+            frmReportViewSelector screen = null;
+            EventHandler export = (s, e) =>
+            {
+                if (screen != null || (screen = Application.OpenForms.OfType<frmReportViewSelector>().FirstOrDefault(f => f.Visible)) == null)
+                    return;
+                Export(screen, Out("import", "CSV"), "chkExportToCSV", "chkPrepareImportFiles");
+                screen.Close();
+            };
+            Application.Idle += export;
+            main.mnuMain.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "Reports").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Export All Results...").PerformClick();
+            Application.Idle -= export;
+            Assert.Equal(Rows(main.gridFindDocuments, 16, true), Read(Out("import", "CSV")));
+        }
+
+        [Fact]
         public void Selector_SplitExport_GivesEachGridWithRowsItsSheet()
         {
             var expected = Rows(main.gridFindDocuments, 16, true).Concat(Rows(main.gridHyperlinks, 11)).Concat(Rows(main.gridOLELinks, 11))

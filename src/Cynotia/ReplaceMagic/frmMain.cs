@@ -101,7 +101,12 @@ namespace Cynotia.ReplaceMagic
             AddMenu("Results", "Scanning Summary...", () => ShowScreen(new FrmResultSummary()));
             AddMenu("Results", "Replacement Summary...", () => ShowScreen(new FrmResultSummaryReplacement()));
             AddMenu("Results", "Match View...", ShowMatchView);
-            AddMenu("Reports", "Export All Results...", () => ShowScreen(new frmReportViewSelector()));
+            // A new screen shows neither detailed kind, so the kind its Save reads starts unset too.
+            AddMenu("Reports", "Export All Results...", () =>
+            {
+                MMain.ReportViewMerged = MMain.ReportViewSplit = false;
+                ShowScreen(new frmReportViewSelector());
+            });
             AddMenu("Reports", "Hyperlinks...", () => ShowScreen(new frmHyperlinksReportChooser()));
             AddMenu("Reports", "OLE Objects...", () => ShowScreen(new frmOLEReportChooser()));
             AddMenu("Reports", "Link Sources...", () => ShowScreen(new frmLinkSourcesReportChooser()));
