@@ -199,6 +199,8 @@ namespace Cynotia.ReplaceMagic
         {
             var documents = CollectDocuments();
             ResetRun();
+            MMain.StartFolder = string.Join(" | ", ScanLocations);
+            MMain.StartSubFolders = ScanSubfolders;
             MMain.TotalDocumentsFound = documents.Count;
             MMain.StartProcessing = DateTime.Now;
             bool whole = o.getWholeWordOnly(), matchCase = o.getMatchCase(), wild = o.getMatchWildCards(), regex = o.getRegex(), backup = o.getCreateBackup(), changedOnly = o.getBackupOnlyChangedDocs();
