@@ -37,7 +37,7 @@ namespace Tests
         }
 
         // Two pages in the standard Helvetica font: a 24-point line and a blue rectangle (or the drawing given), then a smaller page;
-        // with bookmarks, an outline of two entries, "One" and "Two", going to the pages.
+        // with bookmarks, an outline of two entries, "One" going to the first page and "Two" to 20 points below the second page's top.
         private static byte[] MakePdf(string drawing = "0 0 1 RG 4 w 72 500 200 50 re S", bool bookmarks = false)
         {
             var objects = new List<string>
@@ -54,7 +54,7 @@ namespace Tests
             {
                 objects.Add("<< /Type /Outlines /First 9 0 R /Last 10 0 R /Count 2 >>");
                 objects.Add("<< /Title (One) /Parent 8 0 R /Next 10 0 R /Dest [3 0 R /Fit] >>");
-                objects.Add("<< /Title (Two) /Parent 8 0 R /Prev 9 0 R /Dest [4 0 R /Fit] >>");
+                objects.Add("<< /Title (Two) /Parent 8 0 R /Prev 9 0 R /Dest [4 0 R /XYZ 0 380 null] >>");
             }
 
             var pdf = new StringBuilder("%PDF-1.4\n");
@@ -241,6 +241,29 @@ namespace Tests
                 Assert.True(tree.Visible && tree.Height > 200, "the tree fills the pane under its header, not " + tree.Size);
                 tree.SelectedNode = tree.Nodes[1];
                 Assert.Equal(2, viewer.PdfViewerElement.CurrentPage.PageNo);
+            }
+        }
+
+        [Fact]
+        public void BookmarkPutsItsPlaceAtTheViewsTopAtAnyViewerHeight()
+        {
+            using (var form = new System.Windows.Forms.Form { Width = 700, Height = 380 })
+            {
+                RadPdfViewer viewer = ShowAndLoad(form, MakePdf(bookmarks: true));
+                viewer.ShowBookmarks();
+                RadTreeView tree = viewer.ContainerElement.BookmarksTree;
+                RadPdfViewerElement element = viewer.PdfViewerElement;
+                foreach (int height in new[] { 380, 300 })
+                {
+                    form.Height = height;
+                    System.Windows.Forms.Application.DoEvents();
+                    tree.SelectedNode = tree.Nodes[0];
+                    tree.SelectedNode = tree.Nodes[1];
+                    System.Windows.Forms.Application.DoEvents();
+                    // The view's top, in points down from the top of page 2, is the entry's place, 20 points.
+                    double top = (element.ViewElement.ControlBoundingRectangle.Y - element.GetElement(viewer.Document.Pages[1]).ControlBoundingRectangle.Y) / element.ScaleFactor;
+                    Assert.True(Math.Abs(top - 20) <= 3, "at height " + height + " the view's top is at " + top);
+                }
             }
         }
 

@@ -27,7 +27,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Navigation
 
         public bool TryGetVerticalOffsetOnPage(Size pageSize, out double offset)
         {
-            offset = this.Top.HasValue ? pageSize.Height - this.Top.Value : 0;
+            offset = this.Top.HasValue ? this.Page.ActualHeight - this.Top.Value : 0;
             return this.Top.HasValue;
         }
     }
