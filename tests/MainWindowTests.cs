@@ -143,8 +143,26 @@ namespace Tests
             stop.Dispose();
             foreach (var screen in Application.OpenForms.OfType<FrmActiveDocuments>().ToList())
                 screen.Dispose();
-            var stopped = MMain.myTSCAdditionalInfo.Where(i => !i.AdditionalInfo.Contains("aborted")).Select(i => Path.GetFileName(i.Document) + "|" + i.AdditionalInfo).OrderBy(t => t);
+            var stopped = MMain.myTSCAdditionalInfo.Select(i => Path.GetFileName(i.Document) + "|" + i.AdditionalInfo).OrderBy(t => t);
             Assert.Equal(new[] { "hand.txt|Document processing manually stopped", "late.txt|Processing took longer than 2 seconds" }, stopped);
+        }
+
+        [Fact]
+        public void ADocumentStoppedForItsTimeIsListedAndSkippedOnce()
+        {
+            SlowDocuments(60000, "late.txt");
+            File.WriteAllText(Path.Combine(dir, "plain.txt"), "no links");
+            main.ScanLocations.Add(Path.Combine(dir, "plain.txt"));
+            MMain.NumberOfThreads = 2;
+            MMain.MaxDocumentProcessingTime = 2;
+            main.ScanDocuments();
+            Assert.Equal(new[] { "late.txt|Processing took longer than 2 seconds" }, MMain.myTSCAdditionalInfo.Select(i => Path.GetFileName(i.Document) + "|" + i.AdditionalInfo));
+            using (var summary = new FrmResultSummary())
+            {
+                summary.Show();
+                var counts = new[] { "lblFoundDocuments", "lblNumberOfErrors", "lblProcessedDocuments" }.Select(n => summary.Controls.Find(n, true)[0].Text);
+                Assert.Equal(new[] { "Total docs: 2", "Skipped docs: 1", "Processed docs: 1" }, counts);
+            }
         }
 
         [Fact]

@@ -42,6 +42,10 @@ namespace Cynotia.ReplaceMagic
         /// <summary>Lists a document that was skipped or could not be processed (bad documents grid).</summary>
         public static void BadFilesAdding(string path, string comment, string owner, string sharePointUrl = "n.a")
         {
+            // A stopped document (its time, or Active Documents) is listed by whoever stopped it, not
+            // by the engine's catch of the stop's ThreadAbortException on the way out.
+            if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0)
+                return;
             myTSCAdditionalInfo.Enqueue(new ArrayAdditionalInfo { Document = path, AdditionalInfo = comment, Owner = owner, SharePointURL = sharePointUrl });
             Interlocked.Increment(ref BadFilesCounter);
         }
