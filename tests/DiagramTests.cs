@@ -232,6 +232,27 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedDiagramLoadsBackWithAContainerAndTheShapesInside()
+        {
+            string xml;
+            using (var diagram = NewDiagram())
+            {
+                var container = new RadDiagramContainerShape { Width = 300, Height = 300, Position = new DPoint(300, 20) };
+                diagram.AddShape(container);
+                container.Items.Add(Shape(diagram, "in", 320, 60));
+                xml = diagram.Save();
+            }
+
+            using (var loaded = NewDiagram())
+            {
+                loaded.Load(xml);
+
+                var container = loaded.Shapes.OfType<RadDiagramContainerShape>().Single();
+                Assert.Equal("in", ((RadDiagramShape)container.Items.Cast<object>().Single()).Text);
+            }
+        }
+
+        [Fact]
         public void DraggingOverEmptySpaceSelectsTheShapesTheRectangleTouches()
         {
             using (var diagram = NewDiagram())

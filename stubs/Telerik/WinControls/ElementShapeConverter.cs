@@ -20,7 +20,7 @@ namespace Telerik.WinControls
         }
 
         /// <summary>
-        /// "type name;Property=value;..." for the writable number properties of the shape's own type.
+        /// "type name;Property=value;..." for the writable number properties of the shape's own type; no shape is "", which reads back as no shape.
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
@@ -41,6 +41,11 @@ namespace Telerik.WinControls
             if (text == null)
             {
                 return base.ConvertFrom(context, culture, value);
+            }
+
+            if (text.Length == 0)
+            {
+                return null;
             }
 
             string[] parts = text.Split(';');

@@ -736,9 +736,10 @@ namespace Telerik.WinControls.UI
             return this.containerGenerator.ContainerFromItem(item);
         }
 
+        /// <summary>The data item shown by the container; a shape or connection of an unbound diagram is its own item.</summary>
         public object GetItemFromContainer(object container)
         {
-            return this.containerGenerator.ItemFromContainer(container as RadDiagramItem);
+            return this.containerGenerator.ItemFromContainer(container as RadDiagramItem) ?? container as RadDiagramItem;
         }
 
         IAdornerPartResolver IGraphInternal.GetAdornerPartResolver()
