@@ -498,7 +498,7 @@ namespace Telerik.WinControls.UI
         }
 
         /// <summary>
-        /// A picture of the items, drawn at their places on a white background.
+        /// A picture of the items, drawn at their places on the diagram's background colour.
         /// </summary>
         public Image ExportToImage()
         {
@@ -511,7 +511,7 @@ namespace Telerik.WinControls.UI
             var bitmap = new Bitmap(Math.Max(1, (int)Math.Ceiling(bounds.Width)), Math.Max(1, (int)Math.Ceiling(bounds.Height)));
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                g.Clear(Color.White);
+                g.Clear(this.BackColor);
                 g.TranslateTransform((float)-bounds.X, (float)-bounds.Y);
                 var graphics = new Telerik.WinControls.Paint.RadGdiGraphics(g);
                 foreach (RadElement element in this.itemsHost.Children.OrderBy(c => c.ZIndex).ToList())
@@ -991,10 +991,20 @@ namespace Telerik.WinControls.UI
             this.Children.Add(this.additionalContent);
         }
 
+        /// <summary>
+        /// Raises RadDiagramLoaded; from here on the canvas takes the back colour given to the control that hosts it (white until then).
+        /// </summary>
         protected override void OnLoaded()
         {
             base.OnLoaded();
+            this.ElementTree.Control.BackColorChanged -= this.OnControlBackColorChanged;
+            this.ElementTree.Control.BackColorChanged += this.OnControlBackColorChanged;
             this.RadDiagramLoaded(this, new Telerik.WinControls.RoutedEventArgs(EventArgs.Empty, null));
+        }
+
+        private void OnControlBackColorChanged(object sender, EventArgs e)
+        {
+            this.BackColor = ((Control)sender).BackColor;
         }
 
         private static RadProperty Register(string name, Type type, object defaultValue, PropertyChangedCallback changed, CoerceValueCallback coerce = null)
