@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -8,13 +9,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cynotia.ReplaceMagic;
+using Cynotia.ReplaceMagic.GridArrays;
 using Cynotia.ReplaceMagic.My;
 using Telerik.WinControls.Enumerations;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The job wizard, licence, about, calendar, database wizard, office restart and language screens
+    /// <summary>The job wizard, licence, about, calendar, database wizard, office restart, language and active documents screens
     /// (under Xvfb), driven through their own handlers. The program's data stays in a temp folder and
     /// MMain's fields are put back afterwards.</summary>
     public class RemainingScreensTests : MMainState, IDisposable
@@ -176,6 +178,21 @@ namespace Tests
             while (!form.IsDisposed && watch.ElapsedMilliseconds < 5000)
                 Application.DoEvents();
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void ActiveDocuments_TheRowOfAnEndedDocumentStopsNoOtherDocument()
+        {
+            var ended = new ArrayActiveDocuments { Filename = "c:\\big1.xlsx" };
+            var running = new ArrayActiveDocuments { Filename = "c:\\big2.xlsx" };
+            MMain.myTSCActiveDocuments = new SynchronizedList<ArrayActiveDocuments> { ended, running };
+            MMain.myTSCAdditionalInfo = new ConcurrentQueue<ArrayAdditionalInfo>();
+            DataGridView grid = Open(new FrmActiveDocuments()).gridActiveDocuments;
+            MMain.ClearThread(ended, ended.Filename);
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Assert.Equal(new[] { running }, MMain.myTSCActiveDocuments.ToArray());
+            Assert.Equal("c:\\big1.xlsx", MMain.myTSCAdditionalInfo.Single().Document);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 // Part of the stand-in for the UI library: a data grid whose rows and columns are seen through
 // the library's row and column types.
+using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -17,6 +19,28 @@ namespace Telerik.WinControls.UI
         }
 
         public MasterGridViewTemplate MasterTemplate { get; }
+
+        private object dataSource;
+
+        /// <summary>
+        /// The bound data. A list that does not report its changes is shown from a copy taken when it is
+        /// bound, so each row keeps the item it was made from until the grid is bound again.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                if (value is IList list && !(value is IBindingList))
+                {
+                    var copy = Array.CreateInstance(ListBindingHelper.GetListItemType(list), list.Count);
+                    list.CopyTo(copy, 0);
+                    value = copy;
+                }
+                base.DataSource = value;
+            }
+        }
 
         public new GridViewColumnCollection Columns { get; }
 
