@@ -237,7 +237,7 @@ namespace Tests
             frmReportViewSelector screen = null;
             EventHandler export = (s, e) =>
             {
-                if (screen != null || (screen = Application.OpenForms.OfType<frmReportViewSelector>().FirstOrDefault(f => f.Visible)) == null)
+                if (screen != null || (screen = Application.OpenForms.OfType<frmReportViewSelector>().FirstOrDefault(f => f.Visible && f.Modal)) == null)
                     return;
                 Export(screen, Out("import", "CSV"), "chkExportToCSV", "chkPrepareImportFiles");
                 screen.Close();
