@@ -383,5 +383,25 @@ namespace Tests
                 Assert.True(diagram.IsBackgroundSurfaceVisible);
             }
         }
+
+        [Fact]
+        public void RibbonBarSelectionModeListSetsTheDiagramsMode()
+        {
+            using (var diagram = NewDiagram())
+            using (var ribbon = new RadDiagramRibbonBar { AssociatedDiagram = diagram })
+            {
+                // A click on the Settings tab's Selection Mode list opens its items; choosing Multiple sets the mode.
+                ribbon.CommandTabs.OfType<RibbonTab>().Single(t => t.Text == "Settings").PerformClick();
+                var list = (RadDropDownListElement)FindInRibbon(ribbon, "dropDownSelectionMode");
+                list.PerformClick();
+                using (ContextMenuStrip menu = list.DropDown)
+                {
+                    menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Multiple").PerformClick();
+                }
+
+                Assert.Equal("Multiple", list.Text);
+                Assert.Equal(Telerik.Windows.Diagrams.Core.SelectionMode.Multiple, diagram.DiagramElement.SelectionMode);
+            }
+        }
     }
 }

@@ -1,6 +1,8 @@
 // Part of the stand-in for the UI library: a drop-down list element and the settings the designer
-// writes for it.
+// writes for it; a click opens a menu of its items, and picking one selects it.
+using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI
@@ -78,6 +80,29 @@ namespace Telerik.WinControls.UI
         {
             get { return SelectedItem?.Value; }
             set { SelectedItem = System.Linq.Enumerable.FirstOrDefault(Items, i => Equals(i.Value, value)); }
+        }
+
+        /// <summary>The menu of items the last click opened (tests pick from it).</summary>
+        internal ContextMenuStrip DropDown { get; private set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var control = ElementTree?.Control;
+            if (control == null || Items.Count == 0)
+            {
+                return;
+            }
+
+            DropDown = new ContextMenuStrip();
+            foreach (RadListDataItem item in Items)
+            {
+                RadListDataItem picked = item;
+                DropDown.Items.Add(item.Text, null, (s, args) => SelectedItem = picked);
+            }
+
+            var bounds = ControlBoundingRectangle;
+            DropDown.Show(control, new System.Drawing.Point(bounds.Left, bounds.Bottom));
         }
 
         public virtual void BeginInit() { }
