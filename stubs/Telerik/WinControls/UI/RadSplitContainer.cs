@@ -48,21 +48,43 @@ namespace Telerik.WinControls.UI
             var client = DisplayRectangle;
             int free = Along(client.Size) - splitterWidth * (panels.Count - 1);
             var sizes = new int[panels.Count];
-            float weights = 0;
             // An auto-sized panel takes its equal share of the room plus its scale of the whole room
             // (of three panels, one with scale 0.2 takes 1/3 + 0.2 of it).
             int auto = panels.Count(p => p.SizeInfo.SizeMode != SplitPanelSizeMode.Absolute);
             for (int i = 0; i < panels.Count; i++)
             {
                 if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) sizes[i] = Along(panels[i].SizeInfo.AbsoluteSize);
-                else weights += Math.Max(0.05f, 1 + auto * Along(panels[i].SizeInfo.AutoSizeScale));
             }
             int rest = Math.Max(0, free - sizes.Sum());
+            // An auto-sized panel held at its maximum size leaves the rest of its share to the
+            // auto-sized panels not held, shared again by their weights until none passes its maximum.
+            var held = new bool[panels.Count];
+            for (bool again = true; again;)
+            {
+                again = false;
+                float weights = 0;
+                int room = rest;
+                for (int i = 0; i < panels.Count; i++)
+                {
+                    if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) continue;
+                    if (held[i]) room -= sizes[i];
+                    else weights += Math.Max(0.05f, 1 + auto * Along(panels[i].SizeInfo.AutoSizeScale));
+                }
+                for (int i = 0; i < panels.Count; i++)
+                {
+                    var info = panels[i].SizeInfo;
+                    if (info.SizeMode == SplitPanelSizeMode.Absolute || held[i]) continue;
+                    sizes[i] = (int)(room * Math.Max(0.05f, 1 + auto * Along(info.AutoSizeScale)) / weights);
+                    if (Along(info.MaximumSize) > 0 && sizes[i] > Along(info.MaximumSize))
+                    {
+                        sizes[i] = Along(info.MaximumSize);
+                        held[i] = again = true;
+                    }
+                }
+            }
             for (int i = 0; i < panels.Count; i++)
             {
                 var info = panels[i].SizeInfo;
-                if (info.SizeMode != SplitPanelSizeMode.Absolute)
-                    sizes[i] = (int)(rest * Math.Max(0.05f, 1 + auto * Along(info.AutoSizeScale)) / weights);
                 sizes[i] = Math.Max(sizes[i], Along(info.MinimumSize));
                 if (Along(info.MaximumSize) > 0) sizes[i] = Math.Min(sizes[i], Along(info.MaximumSize));
             }
