@@ -11,7 +11,8 @@ namespace Cynotia.ReplaceMagic
     /// </summary>
     public class SynchronizedList<T> : Collection<T>
     {
-        private readonly object sync = new object();
+        // The collection's own SyncRoot, so that a grid binding the list can copy it under the same lock.
+        private object sync => ((System.Collections.ICollection)this).SyncRoot;
         private readonly Dictionary<T, Thread> owners = new Dictionary<T, Thread>();
 
         public new void Add(T item)

@@ -34,9 +34,12 @@ namespace Telerik.WinControls.UI
                 dataSource = value;
                 if (value is IList list && !(value is IBindingList))
                 {
-                    var copy = Array.CreateInstance(ListBindingHelper.GetListItemType(list), list.Count);
-                    list.CopyTo(copy, 0);
-                    value = copy;
+                    lock (list.SyncRoot)
+                    {
+                        var copy = Array.CreateInstance(ListBindingHelper.GetListItemType(list), list.Count);
+                        list.CopyTo(copy, 0);
+                        value = copy;
+                    }
                 }
                 base.DataSource = value;
             }
