@@ -8,6 +8,7 @@ using Cynotia.ReplaceMagic;
 using Cynotia.ReplaceMagic.My;
 using DocumentFormat.OpenXml.Packaging;
 using Microsoft.VisualBasic;
+using Telerik.WinControls.Enumerations;
 using Xunit;
 
 namespace Tests
@@ -76,6 +77,73 @@ namespace Tests
             Assert.True(main.Enabled);
             Assert.True(screen.IsDisposed);
             Assert.Equal(new[] { dir }, main.ScanLocations);
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        /// <summary>Runs <paramref name="act"/> while a save dialog gets <paramref name="file"/>, Import Found Files
+        /// gets OK once (<paramref name="file"/> chosen in its file list if <paramref name="choose"/>), and a message
+        /// box or an import screen left open is closed.</summary>
+        private void Answer(Action act, string file, bool choose)
+        {
+            bool ok = false;
+            EventHandler answer = (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToList())
+                {
+                    if (f.Text == "Save As")
+                    {
+                        All(f).OfType<ComboBox>().First(c => !c.Text.Contains("(*.")).Text = file;
+                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (f is FrmImportFoundFiles screen && !ok)
+                    {
+                        ok = true;
+                        if (choose)
+                        {
+                            screen.lstFiles.Path = Path.GetDirectoryName(file);
+                            screen.lstFiles.FileName = Path.GetFileName(file);
+                        }
+                        screen.btnOK.PerformClick();
+                    }
+                    else if (f is FrmImportFoundFiles || f.GetType().Name == "MessageBoxForm")
+                        f.Close();
+                }
+            };
+            Application.Idle += answer;
+            try { act(); }
+            finally { Application.Idle -= answer; }
+        }
+
+        [Fact]
+        public void AnImportFileOfExportAllScansExactlyItsDocuments()
+        {
+            File.WriteAllText(Path.Combine(dir, "sub", "e;f.txt"), "http://intranet/old/e.htm");
+            main.ScanLocations[0] = Path.Combine(dir, "sub");
+            MMain.ShowScanningSummary = false;
+            main.Show();
+            main.ScanDocuments();
+            MyProject.Forms.frmMain = main;
+            string csv = Path.Combine(dir, "imp.csv");
+            var export = new frmReportViewSelector();
+            export.Show();
+            export.chkExportToCSV.ToggleState = export.chkPrepareImportFiles.ToggleState = ToggleState.On;
+            Answer(export.btnSave.PerformClick, csv, false);
+            File.WriteAllText(Path.Combine(dir, "sub", "g.txt"), "http://intranet/old/g.htm");
+            Answer(Entry("Import Found Files...").PerformClick, csv, true);
+            main.ScanDocuments();
+            Assert.Equal(new[] { "b.txt", "e;f.txt" }, main.gridFindDocuments.Rows.Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ImportFoundFilesReopenedWithItsRememberedFileTakesItOnOk()
+        {
+            string list = Path.Combine(dir, "list.txt");
+            File.WriteAllLines(list, new[] { "Path", Path.Combine(dir, "a.html") });
+            File.WriteAllText(MMain.ReturnLocalFolderAllUsers() + "ImportFoundFiles.dat", "File=" + list);
+            main.Show();
+            Answer(Entry("Import Found Files...").PerformClick, null, false);
+            Assert.Equal(new[] { Path.Combine(dir, "a.html") }, main.ScanLocations);
         }
 
         [Fact]

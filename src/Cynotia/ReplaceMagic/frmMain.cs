@@ -194,8 +194,21 @@ namespace Cynotia.ReplaceMagic
             if (MMain.frmFoundFilesOK)
             {
                 ScanLocations.Clear();
-                ScanLocations.AddRange(MMain.FF.Cast<object>().Skip(MMain.SkipFirstRow ? 1 : 0).Select(line => line.ToString().Trim('"')));
+                ScanLocations.AddRange(MMain.FF.Cast<object>().Skip(MMain.SkipFirstRow ? 1 : 0).Select(line => ImportedLocation(line.ToString())));
             }
+        }
+
+        /// <summary>
+        /// A line of an import file as a location: a row of Export All's "Import files" CSV (Folder,
+        /// Filename, ... joined by MMain.FDImportDelimiter, the delimiter within a value written as
+        /// FDIMPORTSEPARATOR) is its folder and file name; any other line is a path.
+        /// </summary>
+        private static string ImportedLocation(string line)
+        {
+            string[] fields = line.Split(new[] { MMain.FDImportDelimiter }, StringSplitOptions.None);
+            if (fields.Length < 2)
+                return line.Trim('"');
+            return System.IO.Path.Combine(fields[0].Replace("FDIMPORTSEPARATOR", MMain.FDImportDelimiter), fields[1].Replace("FDIMPORTSEPARATOR", MMain.FDImportDelimiter));
         }
 
         private void ChooseFileTypes()
