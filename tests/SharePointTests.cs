@@ -246,6 +246,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Browser_ShowsItsButtonRowWholeInsideTheScreen()
+        {
+            using (var form = new FrmSharePointBrowser())
+            {
+                form.Show();
+                Application.DoEvents();
+                foreach (Control button in new Control[] { form.btnAddString, form.btnClearList, form.btnOK, form.btnCancel })
+                    Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))), button.Name);
+            }
+        }
+
+        [Fact]
         public void Scan_DownloadsTheDocumentAndListsItsLinks()
         {
             MakeDocument("http://old-server/budget.xlsx");

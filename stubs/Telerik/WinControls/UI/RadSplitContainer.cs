@@ -53,11 +53,11 @@ namespace Telerik.WinControls.UI
             int auto = panels.Count(p => p.SizeInfo.SizeMode != SplitPanelSizeMode.Absolute);
             for (int i = 0; i < panels.Count; i++)
             {
-                if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) sizes[i] = Along(panels[i].SizeInfo.AbsoluteSize);
+                if (panels[i].SizeInfo.SizeMode == SplitPanelSizeMode.Absolute) sizes[i] = Bound(panels[i].SizeInfo, Along(panels[i].SizeInfo.AbsoluteSize));
             }
             int rest = Math.Max(0, free - sizes.Sum());
-            // An auto-sized panel held at its maximum size leaves the rest of its share to the
-            // auto-sized panels not held, shared again by their weights until none passes its maximum.
+            // An auto-sized panel held at its minimum or maximum size takes that from the room, and the
+            // auto-sized panels not held share the rest again by their weights until none passes its bounds.
             var held = new bool[panels.Count];
             for (bool again = true; again;)
             {
@@ -74,19 +74,10 @@ namespace Telerik.WinControls.UI
                 {
                     var info = panels[i].SizeInfo;
                     if (info.SizeMode == SplitPanelSizeMode.Absolute || held[i]) continue;
-                    sizes[i] = (int)(room * Math.Max(0.05f, 1 + auto * Along(info.AutoSizeScale)) / weights);
-                    if (Along(info.MaximumSize) > 0 && sizes[i] > Along(info.MaximumSize))
-                    {
-                        sizes[i] = Along(info.MaximumSize);
-                        held[i] = again = true;
-                    }
+                    int share = (int)(room * Math.Max(0.05f, 1 + auto * Along(info.AutoSizeScale)) / weights);
+                    sizes[i] = Bound(info, share);
+                    if (sizes[i] != share) held[i] = again = true;
                 }
-            }
-            for (int i = 0; i < panels.Count; i++)
-            {
-                var info = panels[i].SizeInfo;
-                sizes[i] = Math.Max(sizes[i], Along(info.MinimumSize));
-                if (Along(info.MaximumSize) > 0) sizes[i] = Math.Min(sizes[i], Along(info.MaximumSize));
             }
             int offset = 0;
             for (int i = 0; i < panels.Count; i++)
@@ -96,6 +87,12 @@ namespace Telerik.WinControls.UI
                     : new Rectangle(client.X, client.Y + offset, client.Width, sizes[i]);
                 offset += sizes[i] + splitterWidth;
             }
+        }
+
+        private int Bound(SplitPanelSizeInfo info, int size)
+        {
+            size = Math.Max(size, Along(info.MinimumSize));
+            return Along(info.MaximumSize) > 0 ? Math.Min(size, Along(info.MaximumSize)) : size;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
