@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Aspose.Cells;
@@ -132,7 +133,7 @@ namespace Cynotia.ReplaceMagic
             try
             {
                 var dConnections = officeDocument.DataConnections;
-                foreach (Aspose.Cells.ExternalConnections.DBConnection conn in dConnections)
+                foreach (Aspose.Cells.ExternalConnections.DBConnection conn in dConnections.OfType<Aspose.Cells.ExternalConnections.DBConnection>())
                 {
                     gLinkSources = new ArrayLinkSources();
                     // Each property is read in its own try. A getter that throws only blanks that
@@ -307,7 +308,7 @@ namespace Cynotia.ReplaceMagic
             var dConnections = officeDocument.DataConnections;
             try
             {
-                foreach (Aspose.Cells.ExternalConnections.DBConnection conn in dConnections)
+                foreach (Aspose.Cells.ExternalConnections.DBConnection conn in dConnections.OfType<Aspose.Cells.ExternalConnections.DBConnection>())
                 {
                     try
                     {
