@@ -8,7 +8,7 @@ namespace Cynotia.ReplaceMagic
 	public partial class CExcelTotal
 	{
 		/// <summary>
-		/// Renames pivot tables and rewrites the first range of their data source by applying every
+		/// Renames pivot tables and rewrites the ranges of their data source by applying every
 		/// pair in MMain.C. Each successful change is queued to MMain.myTSCSearchReplace and marks
 		/// the document dirty.
 		/// </summary>
@@ -104,8 +104,8 @@ namespace Cynotia.ReplaceMagic
 					{
 						if (pivotTable.DataSource != null)
 						{
-							// Only the first range of the data source is read and replaced.
-							dataSource = pivotTable.DataSource[0];
+							// All ranges of the data source are joined with commas, read and replaced.
+							dataSource = string.Join(",", pivotTable.DataSource);
 						}
 						else
 						{
