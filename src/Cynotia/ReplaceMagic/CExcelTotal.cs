@@ -925,6 +925,21 @@ namespace Cynotia.ReplaceMagic
 
 		            }
 
+		            try
+		            {
+			            // Puts back the status changed before editing when nothing was committed,
+			            // or, when content approval is kept, when this run did not check the file out.
+			            if ((isModerationEnabled | isVersioningEnabled & isMinorVersionEnabled) & (intModerationStatus == 0 | intModerationStatus == 1) & (MMain.ReplacePreview | !IsDocumentDirty | !alreadyCheckedOut & MMain.SPKeepContentApproval))
+			            {
+				            itemFile["_ModerationStatus"] = intModerationStatus.ToString();
+				            itemFile.Update();
+				            context.ExecuteQuery();
+			            }
+		            }
+		            catch (Exception e)
+		            {
+		            }
+
 		            context.Dispose();
 		            context = null;
 
