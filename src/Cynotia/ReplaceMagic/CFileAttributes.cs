@@ -45,9 +45,9 @@ namespace Cynotia.ReplaceMagic
             if (File.Exists(officeDocument))
             {
                 attributes = File.GetAttributes(officeDocument);
-                if (Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(Microsoft.VisualBasic.CompilerServices.Conversions.ToString((int)attributes) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(2)) == 2 | Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(Microsoft.VisualBasic.CompilerServices.Conversions.ToString((int)attributes) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(1)) == 1)
+                if ((attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden | (attributes & System.IO.FileAttributes.ReadOnly) == System.IO.FileAttributes.ReadOnly)
                 {
-                    attributes = RemoveAttribute(attributes, 0);
+                    attributes = RemoveAttribute(attributes, System.IO.FileAttributes.ReadOnly);
                 }
             }
             return attributes;
