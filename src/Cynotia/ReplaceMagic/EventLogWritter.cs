@@ -65,7 +65,8 @@ namespace Cynotia.ReplaceMagic
 			// is already a terminating null.
 			nStringPointer = GlobalAlloc(0x40, nLen);
 			st = Conversions.ToString(nStringPointer);
-			CopyMemory(ref st, ref sString, nLen);
+			byte[] sBytes = System.Text.Encoding.Default.GetBytes(sString);
+			System.Runtime.InteropServices.Marshal.Copy(sBytes, 0, new System.IntPtr(nStringPointer), System.Math.Min(sBytes.Length, nLen - 1));
 
 			//write event to log
 			lbRet = 1;
@@ -73,8 +74,10 @@ namespace Cynotia.ReplaceMagic
 			TS = Conversions.ToString(0L);
 
 
+			int nArrayPointer = GlobalAlloc(0x40, 4);
+			System.Runtime.InteropServices.Marshal.WriteInt32(new System.IntPtr(nArrayPointer), nStringPointer);
 			AS = Conversions.ToString(nStringPointer);
-			if (ReportEvent(hEventLog, iLogType, 0, iEventID, ref TS, lbRet, nLen, nStringPointer, ref AS))
+			if (ReportEvent(hEventLog, iLogType, 0, iEventID, ref TS, lbRet, 0, nArrayPointer, ref AS))
 			{
 				lbRet = -1;
 			}
@@ -86,6 +89,7 @@ namespace Cynotia.ReplaceMagic
 
 			//de-allocate global memory used by event string in log
 			GlobalFree(nStringPointer);
+			GlobalFree(nArrayPointer);
 
 			//close the event source
 			DeregisterEventSource(h);
