@@ -1,6 +1,6 @@
 // Stands in for Microsoft.SharePoint.Client.UserProfiles.PeopleManager and PersonProperties (the SharePoint
 // client library): the profile of an account on the mapped site; the local site keeps no profiles beyond
-// the account name, so loading one only needs the site to answer.
+// the account name, so loading one only needs the site to answer and a signed-in user.
 namespace Microsoft.SharePoint.Client.UserProfiles
 {
     public class PeopleManager
@@ -26,6 +26,8 @@ namespace Microsoft.SharePoint.Client.UserProfiles
 
         internal override void Refresh()
         {
+            if (Context.AuthenticationMode == ClientAuthenticationMode.Anonymous)
+                throw new ServerException("Access denied. You do not have permission to perform this action or access this resource.");
         }
     }
 }

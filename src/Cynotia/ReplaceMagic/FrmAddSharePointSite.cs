@@ -34,6 +34,7 @@ namespace Cynotia.ReplaceMagic
 
         private System.ComponentModel.IContainer components;
         private bool bolConnectionTest;
+        private string testedData;
         private cDBWork DBWork;
         private string StringRest;
 
@@ -778,8 +779,9 @@ namespace Cynotia.ReplaceMagic
 
             // bolConnectionTest is true only after Test Connection succeeded in a mode other than
             // 4. In that case MMain.mainCtx already holds that context and no new request is made.
-            // A history pick or a failed test clears the flag; editing the fields does not.
-            if (bolConnectionTest == false)
+            // A history pick or a failed test clears the flag; data edited after the test is
+            // tested again.
+            if (bolConnectionTest == false || testedData != txtURL.Text + "\n" + txtUsername.Text + "\n" + txtPassword.Text + "\n" + drpAuthenticationMode.SelectedIndex)
             {
                 lblLastConnection.ForeColor = Color.Black;
                 lblLastConnection.Text = "Testing connection, please wait!";
@@ -896,10 +898,10 @@ namespace Cynotia.ReplaceMagic
 
                     // ServerVersion is filled only by the first ExecuteQuery, so this check must
                     // come after it. Major version 14 is SharePoint 2010, whose client model has
-                    // no PeopleManager. For every other version the profile of the entered
-                    // username is also loaded, and a failure there counts as a failed connection
-                    // even though the site loaded.
-                    if (ctx.ServerVersion.ToString().StartsWith("14") == false)
+                    // no PeopleManager. For every other version, outside Anonymous mode, the
+                    // profile of the entered username is also loaded, and a failure there counts
+                    // as a failed connection even though the site loaded.
+                    if (ctx.ServerVersion.ToString().StartsWith("14") == false && drpAuthenticationMode.SelectedIndex != 2)
                     {
                         PeopleManager peopleManager = new PeopleManager(ctx);
                         PersonProperties personProps = peopleManager.GetPropertiesFor(txtUsername.Text);
@@ -1069,7 +1071,7 @@ namespace Cynotia.ReplaceMagic
                     ctx.Load(site);
                     ctx.ExecuteQuery();
 
-                    if (ctx.ServerVersion.ToString().StartsWith("14") == false)
+                    if (ctx.ServerVersion.ToString().StartsWith("14") == false && drpAuthenticationMode.SelectedIndex != 2)
                     {
                         PeopleManager peopleManager = new PeopleManager(ctx);
                         PersonProperties personProps = peopleManager.GetPropertiesFor(txtUsername.Text);
@@ -1083,6 +1085,7 @@ namespace Cynotia.ReplaceMagic
                     // Set only on success. Connect relies on it to skip its own test and use
                     // MMain.mainCtx.
                     bolConnectionTest = true;
+                    testedData = txtURL.Text + "\n" + txtUsername.Text + "\n" + txtPassword.Text + "\n" + drpAuthenticationMode.SelectedIndex;
                 }
                 catch (Exception ex)
                 {
