@@ -177,7 +177,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtAutoPauseAfter.Text))
                     {
                         writer.WriteLine("AutoPauseAfter=" + txtAutoPauseAfter.Text);
-                        MMain.AutoPauseAfter = Convert.ToInt16(txtAutoPauseAfter.Text);
+                        MMain.AutoPauseAfter = Conversions.ToInteger(txtAutoPauseAfter.Text);
                     }
                     else
                     {
@@ -314,7 +314,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtHTTPRequestTimeout.Text))
                     {
                         writer.WriteLine("HTTPRequestTimeout=" + txtHTTPRequestTimeout.Text);
-                        MMain.HTTPRequestTimeout = Convert.ToInt16(txtHTTPRequestTimeout.Text);
+                        MMain.HTTPRequestTimeout = Conversions.ToLong(txtHTTPRequestTimeout.Text);
                     }
                     else
                     {
@@ -497,7 +497,8 @@ namespace Cynotia.ReplaceMagic
                     MMain.NumberOfThreads = Convert.ToInt32(txtNumberOfThreads.Value);
                     MMain.maxThreads = MMain.NumberOfThreads;
                     MMain.FileToSkipSize = Conversions.ToInteger(txtFileSizeToSkip.Text);
-                    MMain.RereadConfigurationDocuments = Conversions.ToInteger(txtRereadConfigurationDocuments.Text);
+                    if (Versioned.IsNumeric(txtRereadConfigurationDocuments.Text))
+                        MMain.RereadConfigurationDocuments = Conversions.ToInteger(txtRereadConfigurationDocuments.Text);
                     MMain.RereadConfiguration = chkRereadConfiguration.ToggleState == ToggleState.On;
                     MMain.MaxMemory = Convert.ToInt32(txtMaxMemory.Value);
                     MMain.Language = ddlLanguage.SelectedIndex;
@@ -505,8 +506,10 @@ namespace Cynotia.ReplaceMagic
                     MMain.MaxDocumentProcessingTime = Conversions.ToInteger(txtMaxDocumentProcessingTime.Text);
                     MMain.HTTPConnections = Conversions.ToInteger(txtHTTPConnections.Text);
                     MMain.CheckURLSleep = Conversions.ToInteger(txtURLCheckSleep.Text);
-                    MMain.HTTPRequestTimeout = Conversions.ToInteger(txtHTTPRequestTimeout.Text);
-                    MMain.ReadFoldersRefresh = Conversions.ToInteger(txtReadFoldersRefresh.Text);
+                    if (Versioned.IsNumeric(txtHTTPRequestTimeout.Text))
+                        MMain.HTTPRequestTimeout = Conversions.ToLong(txtHTTPRequestTimeout.Text);
+                    if (Versioned.IsNumeric(txtReadFoldersRefresh.Text))
+                        MMain.ReadFoldersRefresh = Conversions.ToInteger(txtReadFoldersRefresh.Text);
                     MMain.SPThrottleSleepTime = Conversions.ToInteger(txtSPThrottlingSleepTIme.Text);
                     try
                     {
