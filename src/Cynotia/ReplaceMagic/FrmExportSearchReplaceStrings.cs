@@ -165,7 +165,7 @@ namespace Cynotia.ReplaceMagic
 				// A missing settings file is created from the current box text before anything is
 				// read from it.
 				WriteFile();
-                b = MMain.ReturnLocalFolderAllUsers() + "ExportKeyPairs.dat";
+                b = "";
 			}
 			return b;
 		}
