@@ -106,8 +106,8 @@ namespace Cynotia.ReplaceMagic
                         }
                     }
                 }
-                // An extension that is already selected is only removed from the available list,
-                // and its collection entry is left where it is.
+                // An extension that is already selected is only removed from the available list
+                // and its collection, and is not added a second time.
                 if (!Selected)
                 {
                     lstSelectedFilters.Items.Add(lstAvailableFilters.Items[I]);
@@ -119,9 +119,10 @@ namespace Cynotia.ReplaceMagic
                 if (!Selected)
                 {
                     m_collSelected.Add(m_collAvailable[I + 1]);
-                    // Collection.Remove with an int removes by position, not by key.
-                    m_collAvailable.Remove(I + 1);
                 }
+
+                // Collection.Remove with an int removes by position, not by key.
+                m_collAvailable.Remove(I + 1);
 
                 refreshControls();
             }
@@ -153,9 +154,9 @@ namespace Cynotia.ReplaceMagic
                 string NewItem;
                 for (int I = 0, loopTo2 = MaxCount; I <= loopTo2; I++)
                 {
-                    // Takes the text from the last "(" and drops both parentheses, so "Microsoft
-                    // Word-Document (*.doc)" gives "*.doc".
-                    NewItem = lstSelectedFilters.Items[I].ToString().Substring(lstSelectedFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "");
+                    // Takes the text from the last "(" and drops both parentheses and the asterisk,
+                    // so "Microsoft Word-Document (*.doc)" gives ".doc".
+                    NewItem = lstSelectedFilters.Items[I].ToString().Substring(lstSelectedFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "").Replace("*", "");
                     m_collSelected.Add(NewItem);
                 }
 
@@ -163,7 +164,7 @@ namespace Cynotia.ReplaceMagic
                 MaxCount = lstAvailableFilters.Items.Count - 1;
                 for (int I = 0, loopTo3 = MaxCount; I <= loopTo3; I++)
                 {
-                    NewItem = lstAvailableFilters.Items[I].ToString().Substring(lstAvailableFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "");
+                    NewItem = lstAvailableFilters.Items[I].ToString().Substring(lstAvailableFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "").Replace("*", "");
                     m_collAvailable.Add(NewItem);
                 }
 
@@ -232,6 +233,7 @@ namespace Cynotia.ReplaceMagic
                 if (!lstSelectedFilters.Items[I].ToString().Contains("Custom Extension"))
                 {
                     lstAvailableFilters.Items.Add(lstSelectedFilters.Items[I]);
+                    m_collAvailable.Add(m_collSelected[I + 1]);
                 }
                 else
                 {
@@ -241,9 +243,8 @@ namespace Cynotia.ReplaceMagic
 
                 lstSelectedFilters.Items.Remove(lstSelectedFilters.SelectedItem);
                 {
-                    // Collection position I + 1 pairs with list index I, and it is read after the
+                    // Collection position I + 1 pairs with list index I, and it is removed after the
                     // list entry is removed.
-                    m_collAvailable.Add(m_collSelected[I + 1]);
                     m_collSelected.Remove(I + 1);
                 }
 
@@ -285,8 +286,8 @@ namespace Cynotia.ReplaceMagic
                 for (int I = 0, loopTo2 = MaxCount; I <= loopTo2; I++)
                 {
                     // Same extraction as in the right-move, so "Microsoft Excel-Document (*.xls)"
-                    // gives "*.xls".
-                    NewItem = lstAvailableFilters.Items[I].ToString().Substring(lstAvailableFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "");
+                    // gives ".xls".
+                    NewItem = lstAvailableFilters.Items[I].ToString().Substring(lstAvailableFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "").Replace("*", "");
                     m_collAvailable.Add(NewItem);
                 }
 
@@ -294,7 +295,7 @@ namespace Cynotia.ReplaceMagic
                 MaxCount = lstSelectedFilters.Items.Count - 1;
                 for (int I = 0, loopTo3 = MaxCount; I <= loopTo3; I++)
                 {
-                    NewItem = lstSelectedFilters.Items[I].ToString().Substring(lstSelectedFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "");
+                    NewItem = lstSelectedFilters.Items[I].ToString().Substring(lstSelectedFilters.Items[I].ToString().LastIndexOf("(")).Replace("(", "").Replace(")", "").Replace("*", "");
                     m_collSelected.Add(NewItem);
                 }
 
@@ -1086,8 +1087,9 @@ namespace Cynotia.ReplaceMagic
                 if (!Selected)
                 {
                     m_collSelected.Add(m_collAvailable[I + 1]);
-                    m_collAvailable.Remove(I + 1);
                 }
+
+                m_collAvailable.Remove(I + 1);
 
                 refreshControls();
             }
@@ -1102,6 +1104,7 @@ namespace Cynotia.ReplaceMagic
                 if (!lstSelectedFilters.Items[I].ToString().Contains("Custom Extension"))
                 {
                     lstAvailableFilters.Items.Add(lstSelectedFilters.Items[I]);
+                    m_collAvailable.Add(m_collSelected[I + 1]);
                 }
                 else
                 {
@@ -1114,7 +1117,6 @@ namespace Cynotia.ReplaceMagic
                 {
                     // The collection is updated before the list entry is removed, and both steps
                     // use the same I.
-                    m_collAvailable.Add(m_collSelected[I + 1]);
                     m_collSelected.Remove(I + 1);
                 }
 
