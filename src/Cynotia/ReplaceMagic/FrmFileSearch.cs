@@ -195,7 +195,15 @@ namespace Cynotia.ReplaceMagic
             // A single click already makes the highlighted folder the selection, without waiting
             // for a double-click.
             txtSelectedFolder.Text = lstFolders.get_DirList(lstFolders.DirListIndex);
-            lstFiles.Path = txtSelectedFolder.Text;
+            try
+            {
+                lstFiles.Path = txtSelectedFolder.Text;
+            }
+            catch (Exception ex)
+            {
+                if (Operators.CompareString(ex.Message, "", false) != 0)
+                    MMain.WriteToLog(ex.Message, "", "", "Folder Selection - Folder Change");
+            }
         }
 
         private void RadButton1_Click(object sender, EventArgs e)
@@ -209,6 +217,7 @@ namespace Cynotia.ReplaceMagic
                     MMain.SearchDone = false;
                     lstFiles.Path = m_path;
                     lstFolders.Path = m_path;
+                    txtSelectedFolder.Text = m_path;
                 }
             }
         }
