@@ -65,6 +65,7 @@ namespace Cynotia.ReplaceMagic
         private Microsoft.VisualBasic.Collection m_collAvailable;
         private Microsoft.VisualBasic.Collection m_collSelected;
         private bool FirstLocalLoad;
+        private bool m_savedExclude;
 
         public FrmFilterHyperlinks()
         {
@@ -567,7 +568,17 @@ namespace Cynotia.ReplaceMagic
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // The Cancel button is also the form's CancelButton, so Esc takes the same path. The
-            // shared collection and flag are left as they were.
+            // shared collection is left as it was, and the flag and radio choice go back to the
+            // last confirmed value.
+            if (this.m_savedExclude)
+            {
+                this.rdExcludeHyperlinks.ToggleState = ToggleState.On;
+            }
+            else
+            {
+                this.rdIncludeHyperlinks.ToggleState = ToggleState.On;
+            }
+            MMain.bolExcludeHyperlinks = this.m_savedExclude;
             this.Close();
         }
 
@@ -647,6 +658,7 @@ namespace Cynotia.ReplaceMagic
             int iTem;
             // The shared collection is replaced rather than cleared, so nothing from an earlier
             // confirmation carries over into this one.
+            this.m_savedExclude = MMain.bolExcludeHyperlinks;
             MMain.SF = new Microsoft.VisualBasic.Collection();
             num = MMain.SF.Count;
             for (iTem = 1; iTem <= num; iTem++)
