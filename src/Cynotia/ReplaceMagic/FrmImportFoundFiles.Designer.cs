@@ -456,7 +456,7 @@ namespace Cynotia.ReplaceMagic
 		{
 			Text = "Import Fund Files - " + MMain.AppProductName + " (Version " + ProductVersion.ToString() + ")";
 			Filename = ReadFile();
-			if (Filename.Length > 0)
+			if (!string.IsNullOrEmpty(Filename))
 			{
 				btnOK.Enabled = true;
 				lblFolder.Tag = Filename;
@@ -575,7 +575,7 @@ namespace Cynotia.ReplaceMagic
 		private void lstFiles_SelectedIndexChanged_1(object sender, EventArgs e)
 		{
 			lblFolder.Text = lstFiles.Path + "\\" + lstFiles.FileName;
-			lblFolder.Text = lblFolder.Text.Replace(@"\\", @"\");
+			lblFolder.Text = (lblFolder.Text.StartsWith(@"\\") ? @"\" : "") + lblFolder.Text.Replace(@"\\", @"\");
 			btnOK.Enabled = true;
 		}
 
