@@ -119,6 +119,7 @@ namespace Cynotia.ReplaceMagic
             }
             else
             {
+                MMain.ImportPairs = false;
                 Interaction.MsgBox("Import file does not exists!", MsgBoxStyle.Information, "ReplaceMagic - Notification");
             }
             this.Close();
