@@ -195,9 +195,9 @@ namespace Cynotia.ReplaceMagic
 
         private void lstFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // A drive root path already ends in a backslash, so "C:\" + "\" + "a.txt" is collapsed
-            // to "C:\a.txt".
-            lblFolder.Text = Strings.Replace(lstFolders.Path + @"\" + lstFiles.FileName, @"\\", @"\");
+            // A drive root path already ends in a backslash, so "C:\" + "a.txt" gives "C:\a.txt"
+            // without a second backslash.
+            lblFolder.Text = lstFolders.Path.EndsWith(@"\") ? lstFolders.Path + lstFiles.FileName : lstFolders.Path + @"\" + lstFiles.FileName;
         }
 
         // Wired by the designer but missing from the files; written after its siblings'
