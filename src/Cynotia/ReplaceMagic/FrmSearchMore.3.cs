@@ -320,9 +320,9 @@ namespace Cynotia.ReplaceMagic
 				//correct exporttofile value if is a directory
 				if (Alphaleonis.Win32.Filesystem.Directory.Exists(ExportFile))
 				{
-					// The name is appended as is, so the directory path needs a trailing
-					// backslash: "C:\Out\" gives "C:\Out\KeyPairsSearchReplace.txt".
-					ExportFile = ExportFile + @"KeyPairsSearchReplace.txt";
+					// The name is combined with the directory path, with or without a trailing
+					// backslash: "C:\Out" gives "C:\Out\KeyPairsSearchReplace.txt".
+					ExportFile = System.IO.Path.Combine(ExportFile, @"KeyPairsSearchReplace.txt");
 				}
 
 				// Checked after the directory case. CompareString treats null as "", so an empty
