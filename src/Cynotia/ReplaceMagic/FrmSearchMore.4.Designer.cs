@@ -22,7 +22,7 @@ namespace Cynotia.ReplaceMagic
                 StreamReader Configurationreader;
                 if (Alphaleonis.Win32.Filesystem.File.Exists(textFileAppSettings) == true)
                 {
-                    Configurationreader = new StreamReader(textFileAppSettings);
+                    using (Configurationreader = new StreamReader(textFileAppSettings))
                     while ((Configurationreader.Peek() != -1))
                     {
                         int I;
@@ -117,7 +117,7 @@ namespace Cynotia.ReplaceMagic
                             I = lineText.IndexOf("=") + 1;
                             SCinFooter = Conversions.ToBoolean(lineText.Substring(I));
                         }
-                        if (Strings.InStr(1, lineText, "SCinComment", CompareMethod.Binary) != 0)
+                        if (Strings.InStr(1, lineText, "SCinComment", CompareMethod.Binary) != 0 && Strings.InStr(1, lineText, "SCinComments", CompareMethod.Binary) == 0)
                         {
                             I = lineText.IndexOf("=") + 1;
                             SCinComment = Conversions.ToBoolean(lineText.Substring(I));
@@ -538,7 +538,8 @@ namespace Cynotia.ReplaceMagic
         
                 try
                 {
-                    DeleteOldersSaveSelections();
+                    if (lstSearchMore.Items.Count > 0)
+                        DeleteOldersSaveSelections();
                 }
                 catch (Exception ex)
                 {
