@@ -1759,7 +1759,16 @@ namespace Cynotia.ReplaceMagic
                 // Reloading the root clears the whole tree and rebuilds it from MMain.mainCtx,
                 // which discards every subtree expanded so far.
                 rtvSharePoint.Nodes.Clear();
-                LoadAddedSite();
+                try
+                {
+                    LoadAddedSite();
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Interaction.MsgBox(ex.Message);
+                    ProjectData.ClearProjectError();
+                }
             }
             else
             {
@@ -1997,6 +2006,7 @@ namespace Cynotia.ReplaceMagic
                             Interaction.MsgBox(e1.Message);
                             ProjectData.ClearProjectError();
                         }
+                        pbLoadSharePoint.Maximum = rootFolder.Folders.Count;
                         using (IEnumerator<Folder> folderEnumerator = rootFolder.Folders.GetEnumerator())
                         {
                             while (folderEnumerator.MoveNext())
@@ -2325,6 +2335,7 @@ namespace Cynotia.ReplaceMagic
         private void btnOK_Click( object sender, EventArgs e )
         {
             MMain.EF = new Collection();
+            m_canceled = false;
             m_fileSelectedFolders = getMySelectedFolders();
             MMain.frmScanFoldersSubfolders = chkSubfolders.ToggleState != ToggleState.Off;
             int localFoldersRemCount = MMain.EF.Count;
@@ -2352,7 +2363,6 @@ namespace Cynotia.ReplaceMagic
             else
                 MMain.EF = new Collection();
             MMain.SearchDone = false;
-            m_canceled = false;
             Hide();
         }
 
