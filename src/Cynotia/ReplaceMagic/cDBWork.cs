@@ -772,6 +772,7 @@ namespace Cynotia.ReplaceMagic
                     }
                     catch (Exception ex)
                     {
+                        throw;
                     }
                 }
             }
@@ -898,8 +899,7 @@ namespace Cynotia.ReplaceMagic
             SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = command;
             cmd.Parameters.AddWithValue("@RMUser", Environment.UserName);
-            SQLiteDataReader reader = cmd.ExecuteReader();
-            con.Close();
+            SQLiteDataReader reader = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
             return reader;
         }
 
