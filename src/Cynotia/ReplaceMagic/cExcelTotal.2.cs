@@ -31,7 +31,7 @@ namespace Cynotia.ReplaceMagic
             if (Cynotia.ReplaceMagic.MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
             {
                 // The read-only attribute is dealt with before opening so that the later save can
-                // write to the file. It is set again only on the save path.
+                // write to the file. It is set again once processing of the file ends.
                 fileChange.RemoteReadOnly(path);
             }
             int changeCounter = 0;
@@ -380,6 +380,14 @@ namespace Cynotia.ReplaceMagic
                     fs.Dispose();
                 fs = null;
                 ProjectData.ClearProjectError();
+            }
+            finally
+            {
+                // change readonly document back when the save path did not already do it
+                if (Cynotia.ReplaceMagic.MMain.ChangeReadOnlyDocuments & bolIsReadOnly && fileChange != null)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
