@@ -1286,7 +1286,7 @@ namespace Cynotia.ReplaceMagic
                         fileChange.SetReadOnly(path);
                     }
 
-                    fileChange = null;
+                    fileChange = new cFileWork();
                     // LoopCounter counts saved documents, here and in the SharePoint replacement.
                     MMain.LoopCounter = checked(MMain.LoopCounter + 1);
                 }
@@ -1301,6 +1301,14 @@ namespace Cynotia.ReplaceMagic
                 MMain.ClearThread(gActiveDocument, path);
                 MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), replaceEx.Message, strOwner, "n.a");
                 ProjectData.ClearProjectError();
+            }
+            finally
+            {
+                // RESET READ-ONLY ATTRIBUTE ALSO WHEN NOTHING WAS SAVED (PREVIEW, NO CHANGE, OPEN ERROR)
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
@@ -1329,7 +1337,7 @@ namespace Cynotia.ReplaceMagic
                     // Clamps the end, so a RunIndex beyond the text does not make Substring throw.
                     if (hyperlinkEndIndex > richText.Text.Length)
                         hyperlinkEndIndex = richText.Text.Length;
-                    if (iStartIndex <= richText.Text.Length)
+                    if (iStartIndex <= hyperlinkEndIndex)
                     {
                         DocuTextLast = richText.Text.Substring(iStartIndex, checked(hyperlinkEndIndex - iStartIndex));
                         int loopTo = checked(MMain.C.Count - 1);
@@ -1391,6 +1399,8 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
+
+                    iStartIndex = txtStyle.RunIndex;
                 }
 
                 // RunIndex is relative to each RichText, so the start resets for every paragraph.
@@ -1703,6 +1713,7 @@ namespace Cynotia.ReplaceMagic
                         }
                     }
 
+                    HyperlinkLast = imageElement.HyperlinkUrl;
                     if (Operators.CompareString(HyperlinkLast, HyperlinkNew, false) != 0)
                     {
                         try
@@ -1830,6 +1841,8 @@ namespace Cynotia.ReplaceMagic
                                         DocuTextLast = DocuTextNew;
                                     }
                                 }
+
+                                DocuTextLast = richText.Text.Substring(iStartIndex, checked(hyperlinkEndIndex - iStartIndex));
                             }
 
                             // With no address, the display text before and after also serves as
@@ -1854,6 +1867,8 @@ namespace Cynotia.ReplaceMagic
                                         DocuTextLast = DocuTextNew;
                                     }
                                 }
+
+                                DocuTextLast = richText.Text.Substring(iStartIndex, checked(hyperlinkEndIndex - iStartIndex));
                             }
 
                             HyperlinkLast = txtStyle.HyperlinkAddress;
@@ -1868,6 +1883,8 @@ namespace Cynotia.ReplaceMagic
                                     HyperlinkLast = HyperlinkNew;
                                 }
                             }
+
+                            HyperlinkLast = txtStyle.HyperlinkAddress;
                         }
 
                         if (Operators.CompareString(DocuTextLast, DocuTextNew, false) != 0)
