@@ -1575,7 +1575,7 @@ namespace Cynotia.ReplaceMagic
 
                             fileChange.SetReadOnly(path);
                         }
-                        fileChange = null;
+                        fileChange = new cFileWork();
 
                         MMain.LoopCounter = checked(MMain.LoopCounter + 1);
                     }
@@ -1592,6 +1592,14 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
 
+            }
+            finally
+            {
+                // Read-only is set back also when nothing was written (preview, no change, read error).
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
