@@ -905,6 +905,11 @@ namespace Cynotia.ReplaceMagic
             NrLinkSources = 0;
 
             locHyperlinksCounter = 0;
+            Microsoft.SharePoint.Client.ClientContext ctx = null;
+            Microsoft.SharePoint.Client.File f = null;
+            Microsoft.SharePoint.Client.ListItem fileItem = null;
+            bool Checkout = false;
+            bool ModerationChanged = false;
 
             try
             {
@@ -1006,21 +1011,21 @@ namespace Cynotia.ReplaceMagic
                 // check-in and list item updates. It copies credentials, authentication mode and
                 // forms login from MMain.mainCtx so that it signs in the same way. The download
                 // and upload still go through mainCtx.
-                var ctx = new Microsoft.SharePoint.Client.ClientContext(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "SiteURL", new object[] { }, null, null, null).ToString());
+                ctx = new Microsoft.SharePoint.Client.ClientContext(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "SiteURL", new object[] { }, null, null, null).ToString());
                 ctx.Credentials = MMain.mainCtx.Credentials;
                 ctx.AuthenticationMode = MMain.mainCtx.AuthenticationMode;
                 ctx.FormsAuthenticationLoginInfo = MMain.mainCtx.FormsAuthenticationLoginInfo;
-                bool Checkout = false;
+                Checkout = false;
                 // ResourcePath.FromDecodedUrl takes the unescaped path. Names containing '#' or
                 // '%' are therefore passed as they stand here, not in the escaped form used for
                 // FileRef.
                 var efile = Microsoft.SharePoint.Client.ResourcePath.FromDecodedUrl(Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "fileref", new object[] { }, null, null, null)));
-                Microsoft.SharePoint.Client.File f = ctx.Web.GetFileByServerRelativePath(efile);
+                f = ctx.Web.GetFileByServerRelativePath(efile);
                 // The file is loaded first so that CheckOutType can be read below. The list item
                 // is loaded in a second round trip for its moderation field.
                 ctx.Load(f);
                 ctx.ExecuteQuery();
-                Microsoft.SharePoint.Client.ListItem fileItem = f.ListItemAllFields;
+                fileItem = f.ListItemAllFields;
                 ctx.Load(fileItem);
                 ctx.ExecuteQuery();
 
@@ -1038,6 +1043,7 @@ namespace Cynotia.ReplaceMagic
                         fileItem["_ModerationStatus"] = 2;
                         fileItem.Update();
                         ctx.ExecuteQuery();
+                        ModerationChanged = true;
                     }
                 }
                 catch (Exception ex)
@@ -1656,6 +1662,18 @@ namespace Cynotia.ReplaceMagic
                     }
                 }
 
+                if (ModerationChanged & (MMain.ReplacePreview | !IsDocumentDirty))
+                {
+                    try
+                    {
+                        fileItem["_ModerationStatus"] = intModerationStatus;
+                        fileItem.Update();
+                        ctx.ExecuteQuery();
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+                }
                 ctx.Dispose();
                 ctx = null;
 
@@ -1670,6 +1688,29 @@ namespace Cynotia.ReplaceMagic
                 MMain.ClearThread(gActiveDocument, path);
                 string ex2 = ex1.Message;
                 officeDocument = null;
+                try
+                {
+                    if (Checkout)
+                    {
+                        f.UndoCheckOut();
+                        ctx.ExecuteQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
+                try
+                {
+                    if (ModerationChanged)
+                    {
+                        fileItem["_ModerationStatus"] = intModerationStatus;
+                        fileItem.Update();
+                        ctx.ExecuteQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
                 // A 409 Conflict from the server is turned into a checked-out message. The server
                 // text must match exactly for this to apply.
                 if (Operators.CompareString(ex2, "The remote server returned an error: (409) Conflict.", false) == 0)
@@ -1706,12 +1747,13 @@ namespace Cynotia.ReplaceMagic
             }
 
             // The read-only attribute is removed so the save can overwrite the file. It is set
-            // again only after a save.
+            // again when work on the file ends.
             if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
             {
                 fileChange.RemoteReadOnly(path);
             }
             int a = 0;
+            bool readOnlyRestored = false;
             ResultCollections.cResultCollections myResultsReplace = new ResultCollections.cResultCollections();
 
             try
@@ -2069,6 +2111,7 @@ namespace Cynotia.ReplaceMagic
                     if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
                     {
                         fileChange.SetReadOnly(path);
+                        readOnlyRestored = true;
                     }
                     fileChange = null;
                     MMain.LoopCounter += 1;
@@ -2121,6 +2164,19 @@ namespace Cynotia.ReplaceMagic
                 }
                 catch (Exception ex)
                 {
+                }
+            }
+            finally
+            {
+                if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly & !readOnlyRestored)
+                {
+                    try
+                    {
+                        fileChange.SetReadOnly(path);
+                    }
+                    catch (Exception ex)
+                    {
+                    }
                 }
             }
         }
