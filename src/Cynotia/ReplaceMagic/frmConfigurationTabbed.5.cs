@@ -415,7 +415,7 @@ namespace Cynotia.ReplaceMagic
             // form has loaded.
             if (InitialLoad == false)
             {
-                if (chkShowScanningSummary.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
+                if (chkSPThrottlingOff.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
                 {
                     Interaction.MsgBox("SharePoint.Online throttling-off is not recommended.Please ensure that parameter under Configuration => Parallel document processing is set to very low number to avoid that Microsoft blocks processing of documents! Our recommendation is no parallelization by setting parameter to 1.", MsgBoxStyle.Exclamation, "ReplaceMagic- Additional Info");
                 }
