@@ -1332,7 +1332,6 @@ namespace Cynotia.ReplaceMagic
 		{
 			try {
 				ClientContext clientcontext = MMain.mainCtx;
-				using (clientcontext)
 				{
 					Microsoft.SharePoint.Client.Web web = clientcontext.Web;
 					WebCollection webColl = web.Webs;
@@ -1479,7 +1478,6 @@ namespace Cynotia.ReplaceMagic
 		private void LoadAddedSite()
 		{
 			ClientContext clientcontext = MMain.mainCtx;
-			using (clientcontext)
 			{
 				Microsoft.SharePoint.Client.Web web = clientcontext.Web;
 				WebCollection webColl = web.Webs;
@@ -1889,6 +1887,7 @@ namespace Cynotia.ReplaceMagic
 						}
 						this.rtvSharePoint.ExpandAll(); //note : ExpandAll works only for AFTER loading all sub-items according to http://www.telerik.com/community/forums/winforms/treeview/expandall-method.aspx
 					} catch (Exception ex) {
+						Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
 					}
 				} else {
 					this.rtvSharePoint.Nodes.Clear();
@@ -2078,6 +2077,9 @@ namespace Cynotia.ReplaceMagic
 
 		private void lstSelectedFolders_DoubleClick(System.Object sender, System.EventArgs e)
 		{
+			if (Information.IsNothing(this.lstSelectedFolders.SelectedItem)) {
+				return;
+			}
 			int counter = 0;
 			foreach (SelectedSharePointNodes item in MMain.sSelectedSharePointNodes)
             {
