@@ -135,7 +135,7 @@ namespace Telerik.Charting
             // point presenter's font or, failing that, the series presenter's.
             foreach (FunnelDataPoint point in this.DataPoints)
             {
-                if (point.Value.HasValue && point.Value.Value > maxItem.Value.Value)
+                if (point.Value.HasValue && (!maxItem.Value.HasValue || point.Value.Value > maxItem.Value.Value))
                 {
                     maxItem = point;
                 }
@@ -146,7 +146,11 @@ namespace Telerik.Charting
                     cartesianSeries = this.Presenter as UIChartElement;
                 }
 
-                var currentTextSize = Graphics.FromHwnd(IntPtr.Zero).MeasureString(Convert.ToString(point.Label), cartesianSeries.Font);
+                SizeF currentTextSize;
+                using (Graphics measureGraphics = Graphics.FromHwnd(IntPtr.Zero))
+                {
+                    currentTextSize = measureGraphics.MeasureString(Convert.ToString(point.Label), cartesianSeries.Font);
+                }
                 if(currentTextSize.Width > textSize.Width)
                 {
                     textSize = currentTextSize;
@@ -193,8 +197,8 @@ namespace Telerik.Charting
             // 50. NeckRatio plays no part in this branch.
             if (this.DynamicSlope)
             {
-                double firstSegmentPercentage = (double)firstItem.Value / total;
-                double maxSegmentPercentage = (double)maxItem.Value / total;
+                double firstSegmentPercentage = firstItem.Value.GetValueOrDefault() / total;
+                double maxSegmentPercentage = maxItem.Value.GetValueOrDefault() / total;
                 
                 double actualWidth = (firstSegmentPercentage / maxSegmentPercentage) * side;
                 
@@ -202,14 +206,14 @@ namespace Telerik.Charting
 
                 for(int i = 0; i < this.DataPoints.Count; i++)
                 {
-                    double valuePercent = (double)this.DataPoints[i].Value / total;
+                    double valuePercent = this.DataPoints[i].Value.GetValueOrDefault() / total;
                     FunnelDataPoint nextPoint = this.DataPoints[i];
                     if(i < this.DataPoints.Count - 1)
                     {
                         nextPoint = this.DataPoints[i + 1];
                     }
 
-                    double nextValuePercent = (double)nextPoint.Value / total;
+                    double nextValuePercent = nextPoint.Value.GetValueOrDefault() / total;
 
                     // Dynamic height shares the height by value, so 300 pixels with values 50, 30
                     // and 20 give 150, 90 and 60; otherwise every segment gets an equal slice.
@@ -261,7 +265,7 @@ namespace Telerik.Charting
 
                 for(int i = 0; i < this.DataPoints.Count; i++)
                 {
-                    double valuePercent = (double)this.DataPoints[i].Value / total;
+                    double valuePercent = this.DataPoints[i].Value.GetValueOrDefault() / total;
 
                     // A point holding half the total moves each side in by half of
                     // lastSegmentLeft, 35 in the example above.
