@@ -44,9 +44,9 @@ namespace Telerik.Charting
                 x = plotAreaRect.X + point.categoricalPlot.Position * plotAreaRect.Width;
                 width = point.categoricalPlot.Length * plotAreaRect.Width;
                 height = Math.Abs(point.numericalPlot.NormalizedHigh - point.numericalPlot.NormalizedLow) * plotAreaRect.Height;
-                // Normalized 1 is the top, so the slot starts at the higher of the high value and
-                // the plot origin: high 0.8 on a 200-pixel plot at Y 0 gives y 40.
-                y = plotAreaRect.Y + (1 - Math.Max(point.numericalPlot.NormalizedHigh, point.numericalPlot.PlotOriginOffset)) * plotAreaRect.Height;
+                // Normalized 1 is the top, so the slot starts at the higher of the high and low
+                // values: high 0.8 on a 200-pixel plot at Y 0 gives y 40.
+                y = plotAreaRect.Y + (1 - Math.Max(point.numericalPlot.NormalizedHigh, point.numericalPlot.NormalizedLow)) * plotAreaRect.Height;
                 // Close is stored as whole pixels below the slot top: RelativeClose 0.25 with
                 // height 100 gives 75.
                 point.numericalPlot.PhysicalClose = (int)((1 - point.numericalPlot.RelativeClose) * height);
