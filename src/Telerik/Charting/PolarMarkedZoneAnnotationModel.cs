@@ -224,7 +224,7 @@ namespace Telerik.Charting
       }
 
       // The vector runs from the center to this arc point at the computed angle.
-      var point = RadMath.GetArcPoint(angle, center, this.radius);
+      var point = RadMath.GetArcPoint(angle, center, radius);
 
       this.polarVector1 = new RadPolarVector { Point = point, Angle = angle, Center = center };
 
@@ -243,7 +243,7 @@ namespace Telerik.Charting
         angle = (radialToPlotInfo as CategoricalAxisPlotInfo).ConvertToAngle(this.chartArea as PolarChartAreaModel);
       }
 
-      point = RadMath.GetArcPoint(angle, center, this.radius);
+      point = RadMath.GetArcPoint(angle, center, radius);
 
       this.polarVector2 = new RadPolarVector { Point = point, Angle = angle, Center = center };
 
