@@ -400,17 +400,24 @@ namespace Telerik.WinControls.PdfViewer
                 System.Drawing.Drawing2D.Matrix originalMatrix = graphics.Transform;
                 this.transformations.PushTransform(image.TransformMatrix);
 
-                System.Drawing.Drawing2D.Matrix matrix = originalMatrix.Clone();
-                matrix.Multiply(PdfElementsRenderer.GetTransformationMatrix(this.transformations.CurrentTransform));
+                try
+                {
+                    System.Drawing.Drawing2D.Matrix matrix = originalMatrix.Clone();
+                    matrix.Multiply(PdfElementsRenderer.GetTransformationMatrix(this.transformations.CurrentTransform));
 
-                graphics.Transform = matrix;
-                // The image fills the unit square. Its transform matrix maps that square onto the
-                // page.
-                graphics.DrawImage(gdiImage, new System.Drawing.Rectangle(0, 0, 1, 1));
-                graphics.Transform = originalMatrix;
+                    graphics.Transform = matrix;
+                    // The image fills the unit square. Its transform matrix maps that square onto the
+                    // page.
+                    graphics.DrawImage(gdiImage, new System.Drawing.Rectangle(0, 0, 1, 1));
+                    graphics.Transform = originalMatrix;
 
-                gdiImage.Dispose();
-                this.transformations.PopTransform();
+                    gdiImage.Dispose();
+                }
+                finally
+                {
+                    graphics.Transform = originalMatrix;
+                    this.transformations.PopTransform();
+                }
             }
             catch { }
         }
