@@ -248,8 +248,8 @@ namespace Telerik.WinControls.PdfViewer
 
                             matrix.TransformPoints(points);
                             path.AddBezier(points[0],
-                                           points[1],
-                                           points[2],
+                                           new PointF(points[0].X + 2f / 3f * (points[1].X - points[0].X), points[0].Y + 2f / 3f * (points[1].Y - points[0].Y)),
+                                           new PointF(points[2].X + 2f / 3f * (points[1].X - points[2].X), points[2].Y + 2f / 3f * (points[1].Y - points[2].Y)),
                                            points[2]);
                             startPoint = new PointF((float)bezierSegment.Point2.X, (float)bezierSegment.Point2.Y);
                         }
@@ -292,6 +292,7 @@ namespace Telerik.WinControls.PdfViewer
             lock (cachedImages)
             {
                 lock (key)
+                lock (imageUsageSyncObj)
                 {
                     try
                     {
@@ -350,9 +351,12 @@ namespace Telerik.WinControls.PdfViewer
             // instances do not block each other.
             lock (key)
             {
-                if (this.cachedImages.ContainsKey(key))
+                lock (imageUsageSyncObj)
                 {
-                    return Image.FromStream(cachedImages[key].Stream);
+                    if (this.cachedImages.ContainsKey(key))
+                    {
+                        return Image.FromStream(cachedImages[key].Stream);
+                    }
                 }
 
                 Bitmap output = null;
@@ -421,10 +425,14 @@ namespace Telerik.WinControls.PdfViewer
                 output.Save(stream, ImageFormat.Png);
 
                 // The size counted is the PNG stream length.
-                this.cachedImages[key] = new ImageCacheInfo(stream, stream.Length, imageUsageCounter++);
-                this.totalCachedImageSize += stream.Length;
+                lock (imageUsageSyncObj)
+                {
+                    this.cachedImages[key] = new ImageCacheInfo(stream, stream.Length, imageUsageCounter++);
+                    this.totalCachedImageSize += stream.Length;
+                }
 
                  // The returned image is read back from the stream that is now cached.
+                 stream.Position = 0;
                  output = (Bitmap)Image.FromStream(stream);
                 return output;
             }
@@ -485,7 +493,7 @@ namespace Telerik.WinControls.PdfViewer
         {
             try
             {
-                lock (this.glyphsCache)
+                lock (this.syncObj)
                 {
                     foreach (var item in this.glyphsCache)
                     {
@@ -503,11 +511,14 @@ namespace Telerik.WinControls.PdfViewer
 
                     glyphsCache.Clear();
                     shapesCache.Clear();
-                    cachedImages.Clear();
-                    totalCachedImageSize = 0;
-                    // The usage stamp restarts because no cached entries remain to compare
-                    // against.
-                    imageUsageCounter = 0;
+                    lock (imageUsageSyncObj)
+                    {
+                        cachedImages.Clear();
+                        totalCachedImageSize = 0;
+                        // The usage stamp restarts because no cached entries remain to compare
+                        // against.
+                        imageUsageCounter = 0;
+                    }
                 }
             }
             catch { }
