@@ -117,6 +117,7 @@ namespace Telerik.WinControls.UI
 
                     // The formatting event fires only for visible labels with non-empty text.
                     element.OnAxisLabelFormatting(new ChartAxisLabelFormattingEventArgs(element));
+                    text = element.Text;
 
                     RadRect elementBox = element.GetLayoutSlot();
                     // Only cartesian axes are shifted by the viewport offset.
