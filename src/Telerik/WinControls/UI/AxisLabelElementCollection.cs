@@ -81,9 +81,9 @@ namespace Telerik.WinControls.UI
                             throw new ArgumentException("item is not valid AxisLabelElement");
                         }
 
-                        // Takes the label model from the element being replaced and gives it to
-                        // the new one, so the slot stays linked to the same model.
-                        AxisLabelModel labelModel = this.owner.Model.Labels[index].Element.LabelModel;
+                        // Takes the label model of this slot and gives it to
+                        // the new element, so the slot stays linked to the same model.
+                        AxisLabelModel labelModel = this.owner.Model.Labels[index];
                         this.owner.Model.Labels[index].Element = (AxisLabelElement)value;
                         this.owner.Model.labels[index].Element.LabelModel = labelModel;
                         this.owner.Model.Labels[index].Element.Parent = this.owner;
