@@ -25,11 +25,12 @@ namespace Telerik.WinControls.UI.Barcode.Symbology
             for (int i = 0; i < dataToEncode.Length; i++)
             {
                 char[] charValue = new char[] { dataToEncode[i] };
-                // Each char is encoded alone and flushed, so no encoder state carries into the
-                // next char.
-                int byteCount = encoder.GetByteCount(charValue, 0, 1, true);
+                // Each char is encoded alone and flushed, except a high surrogate that starts a pair:
+                // it is held by the encoder and the pair's bytes are stored at the low surrogate's index.
+                bool flush = !char.IsSurrogatePair(dataToEncode, i);
+                int byteCount = encoder.GetByteCount(charValue, 0, 1, flush);
                 byte[] byteValue = new byte[byteCount];
-                int bytesEncodedCount = encoder.GetBytes(charValue, 0, 1, byteValue, 0, true);
+                int bytesEncodedCount = encoder.GetBytes(charValue, 0, 1, byteValue, 0, flush);
 
                 if (bytesEncodedCount == 1) // If the character was a single byte character, simply add it to the dictionary.
                     returnValue.Add(i, Convert.ToString(byteValue[0], 2).PadLeft(8, '0'));
