@@ -69,6 +69,8 @@ namespace Telerik.WinControls.UI
 			TextPrimitiveHtmlImpl textPrimitive = new TextPrimitiveHtmlImpl();
 			// Angle 0 and a 1x1 scale paint the caption unrotated at its measured size.
 			textPrimitive.PaintPrimitive(rgGraphics, 0, new SizeF(1, 1), textParams);
+
+			itemGraphics.ResetClip();
 		}
 	}
 
