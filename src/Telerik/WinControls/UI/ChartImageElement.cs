@@ -32,8 +32,8 @@ namespace Telerik.WinControls.UI
             new RadPropertyMetadata(-1));
 
         /// <summary>
-        /// The registered default is ImageLayout.None, but the property's DefaultValue attribute
-        /// declares Center. The designer compares against the attribute when deciding whether to
+        /// The registered default is ImageLayout.None, and the property's DefaultValue attribute
+        /// declares the same value. The designer compares against the attribute when deciding whether to
         /// serialize the value.
         /// </summary>
         public static RadProperty ImageLayoutProperty = RadProperty.Register(
@@ -91,7 +91,7 @@ namespace Telerik.WinControls.UI
             set { this.SetValue(ImageKeyProperty, value); }
         }
 
-        [DefaultValue(ImageLayout.Center)]
+        [DefaultValue(ImageLayout.None)]
         [Category("Appearance")]
         public ImageLayout ImageLayout
         {
