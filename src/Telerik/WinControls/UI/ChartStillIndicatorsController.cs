@@ -122,7 +122,7 @@ namespace Telerik.WinControls.UI
             // Maps the intersection x linearly onto the two values, with the larger x taking the
             // larger value. Example: X 100 and 200, values 10 and 30, x = 150 gives 30 - 20*50/100
             // = 20.
-            double num16 = tmpMax - num13 * num14 / num15;
+            double num16 = num15 == 0 ? tmpMax : tmpMax - num13 * num14 / num15;
             return new double?(num16);
         }
 
@@ -173,7 +173,7 @@ namespace Telerik.WinControls.UI
             double num15 = num10 - num9;
             // A larger y maps to the smaller value. Example: Y 100 and 300, values 10 and 30, y =
             // 200 gives 20*(300-200)/200 + 10 = 20.
-            double num16 = num13 * num14 / num15 + tmpMin;
+            double num16 = num15 == 0 ? tmpMin : num13 * num14 / num15 + tmpMin;
             return new double?(num16);
         }
 
