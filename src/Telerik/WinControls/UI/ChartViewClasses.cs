@@ -362,8 +362,8 @@ namespace Telerik.WinControls.UI
                 index++;
             }
 
-            // A value at or after the last point's date returns 0, not an edge position.
-            if (index >= model.DateTimePoints.Count)
+            // An empty point list returns 0.
+            if (model.DateTimePoints.Count == 0)
             {
                 return 0;
             }
@@ -597,9 +597,12 @@ namespace Telerik.WinControls.UI
                 foreach (PiePointElement element in this.Children)
                 {
                     PaletteEntry colors = this.GetPieSegmentColors(i);
-                    // GetPieSegmentColors may return null, and colors is used without a check.
-                    element.SetValue(UIChartElement.BackColorProperty, colors.Fill);
-                    element.SetValue(UIChartElement.BorderColorProperty, colors.Stroke);
+                    // GetPieSegmentColors may return null, in which case the element is left as is.
+                    if (colors != null)
+                    {
+                        element.SetValue(UIChartElement.BackColorProperty, colors.Fill);
+                        element.SetValue(UIChartElement.BorderColorProperty, colors.Stroke);
+                    }
                     i++;
                 }
             }
