@@ -39,9 +39,11 @@ namespace Telerik.WinControls.UI
 
         protected override void SetItem(int index, ChartView item)
         {
+            this[index].Area.Dettach();
             this[index].Owner = null;
             item.Owner = this.owner;
             base.SetItem(index, item);
+            item.Area.Attach(item);
         }
 
         protected override void RemoveItem(int index)
