@@ -94,7 +94,7 @@ namespace Telerik.WinControls.UI.Diagrams
 			{
 				// Width is rounded to the nearest pixel (10.6 gives 11), while the current Height
 				// is truncated by the int cast.
-				if (this.Width != value)
+				if (!double.IsNaN(value) && this.Width != value)
 				{
 					this.Size = new Size((int)System.Math.Round(value), (int)this.Height);
 				}
