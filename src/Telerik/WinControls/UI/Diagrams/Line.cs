@@ -116,7 +116,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
                 // Each side is at least StrokeThickness, which also covers reversed coordinates.
                 // Example: x1=10, x2=50, y1=y2=5, thickness 2 gives 10,5 with size 40x2.
-                System.Drawing.Rectangle newRect = new System.Drawing.Rectangle((int)this.x1, (int)this.y1, (int)Math.Max(this.StrokeThickness, this.x2 - this.x1), (int)Math.Max(this.StrokeThickness, this.y2 - this.y1));
+                System.Drawing.Rectangle newRect = new System.Drawing.Rectangle((int)Math.Min(this.x1, this.x2), (int)Math.Min(this.y1, this.y2), (int)Math.Max(this.StrokeThickness, Math.Abs(this.x2 - this.x1)), (int)Math.Max(this.StrokeThickness, Math.Abs(this.y2 - this.y1)));
 
                 // Erase the previous overlay before inverting the new one. Overlapping pixels
                 // would otherwise be inverted in the wrong order.
