@@ -129,7 +129,10 @@ namespace Telerik.WinControls.UI.Diagrams
                 else
                 {
                     PolyLineSegment polyLine = segment as PolyLineSegment;
-                    points.AddRange(polyLine.Points);
+                    if (polyLine != null)
+                    {
+                        points.AddRange(polyLine.Points);
+                    }
                 }
             }
 
