@@ -868,7 +868,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		{
 			// While editing, a bounds change resizes the text box. The sizes are truncated to int,
 			// so 120.7 x 40.2 becomes 120 x 40.
-			if (propertyName == "Bounds" && this.IsInEditMode)
+			if (propertyName == "Bounds" && this.IsInEditMode && this.editTextBox != null)
 			{
 				{
 					this.editTextBox.AutoSize = true;
@@ -927,7 +927,9 @@ namespace Telerik.WinControls.UI.Diagrams
 				// and undoing it restores oldContent.
 				if (this.UseTextBoxEditor && this.editTextBox != null && !this.cancelEdit && this.commitChanges)
 				{
-					this.UndoRedoService.ExecuteCommand(new UndoableDelegateCommand("Edit Item", (x) => { this.Content = this.editTextBox.Text;}, (x) => this.Content = this.oldContent), null);
+					var newText = this.editTextBox.Text;
+					var previousContent = this.oldContent;
+					this.UndoRedoService.ExecuteCommand(new UndoableDelegateCommand("Edit Item", (x) => { this.Content = newText;}, (x) => this.Content = previousContent), null);
 				}
 
 				// The edited text is read before the box is disposed of, because GetEditedContent
