@@ -500,11 +500,11 @@ namespace Telerik.WinControls.UI.Diagrams
         {
             RadDiagramShape result = new RadDiagramShape();
             // The ellipse geometry is built around the given center, while Position is set below
-            // from the same point.
+            // to the top-left corner of the bounding box around that point.
             result.Geometry = GeometryExtensions.CreateEllipse(center, radiusX, radiusY);
             result.Width = radiusX * 2.0;
             result.Height = radiusY * 2;
-            result.Position = new Telerik.Windows.Diagrams.Core.Point(center.X, center.Y);
+            result.Position = new Telerik.Windows.Diagrams.Core.Point(center.X - radiusX, center.Y - radiusY);
             return result;
         }
 
