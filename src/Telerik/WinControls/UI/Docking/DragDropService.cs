@@ -435,7 +435,7 @@ namespace Telerik.WinControls.UI.Docking
             {
                 // With no guide hit, only a preview drag that allows floating changes anything
                 // here. An immediate drag has already floated and moved the window.
-                if (this.dragMode == DragDropMode.Preview && (this.currentAllowedStates & AllowedDockState.Floating) != 0)
+                if (this.currentDragMode == DragDropMode.Preview && (this.currentAllowedStates & AllowedDockState.Floating) != 0)
                 {
                     if (this.Context is FloatingWindow)
                     {
@@ -599,6 +599,7 @@ namespace Telerik.WinControls.UI.Docking
             if (args.Cancel)
             {
                 this.Stop(false);
+                return;
             }
 
             // The dragged window or preview only follows the mouse while no guide is hit. Over a
