@@ -65,15 +65,15 @@ namespace Telerik.WinControls.UI.Docking {
         /// <param name="mappings">The shortcut mappings</param>
         /// <returns>True if the supplied parameters match the current command shortcuts, otherwise false.</returns>
         public bool IsShortcut(Keys modifiers, params Keys[] mappings){
-            // With no shortcuts the result is false. Otherwise it is true only when every
-            // registered shortcut matches, and the first mismatch ends the loop.
+            // With no shortcuts the result is false. Otherwise it is true when any
+            // registered shortcut matches, and the first match ends the loop.
             if (shortcuts.Count == 0) {
                 return false;
             }
-            bool isShortcutCombination = true;
+            bool isShortcutCombination = false;
             foreach (RadShortcut shortcut in shortcuts) {
-                if (!shortcut.IsShortcutCombination(modifiers, mappings)) {
-                    isShortcutCombination = false;
+                if (shortcut.IsShortcutCombination(modifiers, mappings)) {
+                    isShortcutCombination = true;
                     break;
                 }
             }
@@ -87,15 +87,15 @@ namespace Telerik.WinControls.UI.Docking {
         /// <param name="key">The key value to check</param>
         /// <returns>True if the supplied key is one of the mapping keys otherwise false.</returns>
         public bool IsMappingKey(Keys key) {
-            // This follows the same rule: false when the list is empty, true only when every
+            // This follows the same rule: false when the list is empty, true when any
             // shortcut treats the key as a mapping key.
             if (this.shortcuts.Count == 0) {
                 return false;
             }
-            bool isMappingKey = true;
+            bool isMappingKey = false;
             foreach (RadShortcut shortcut in this.shortcuts) {
-                if (!shortcut.IsMappingKey(key)) {
-                    isMappingKey = false;
+                if (shortcut.IsMappingKey(key)) {
+                    isMappingKey = true;
                     break;
                 }
             }
@@ -109,15 +109,15 @@ namespace Telerik.WinControls.UI.Docking {
         /// <param name="mappings">The shortcut mappings</param>
         /// <returns>True if the currently pressed shortcut combination is part of a valid shortcut combination, otherwise false</returns>
         public bool IsPartialShortcut(Keys modifiers, params Keys[] mappings) {
-            // This follows the same rule: true only when the pressed keys are a partial
-            // combination of every registered shortcut.
+            // This follows the same rule: true when the pressed keys are a partial
+            // combination of any registered shortcut.
             if (shortcuts.Count == 0) {
                 return false;
             }
-            bool isPartialShortcut = true;
+            bool isPartialShortcut = false;
             foreach (RadShortcut shortcut in shortcuts) {
-                if (!shortcut.IsPartialShortcutCombination(modifiers, mappings)) {
-                    isPartialShortcut = false;
+                if (shortcut.IsPartialShortcutCombination(modifiers, mappings)) {
+                    isPartialShortcut = true;
                     break;
                 }
             }
