@@ -417,6 +417,10 @@ namespace Telerik.WinControls.UI
             // Sort the children collection to ensure that the last points are drawn last
             for (int i = 0; i < this.Element.Children.Count; i++)
             {
+                if (!this.Element.Children[i].IsVisible)
+                {
+                    continue;
+                }
                 DataPointElement element = this.Element.Children[i] as DataPointElement;
                 int index = points.BinarySearch(element, layoutSlotsComparer);
                 points.Insert(~index, element);
@@ -514,9 +518,8 @@ namespace Telerik.WinControls.UI
                 // points are sorted by their layout slot x coordinate and their index in the collection
                 if (!this.Element.Children[i].IsVisible)
                 {
-                    // Collecting stops at the first hidden child. Points after it are left out
-                    // even when they are visible.
-                    break;
+                    // Hidden children are skipped. Visible points after them are still collected.
+                    continue;
                 }
                 int index = collection.BinarySearch(this.Element.DataPoints[i], comparer);
                 collection.Insert(~index, this.Element.DataPoints[i]);
