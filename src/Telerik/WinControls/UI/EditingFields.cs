@@ -151,8 +151,8 @@ namespace Telerik.WinControls.UI
             if (value != null)
             {
                 // Carriage returns become line feeds so the editor breaks lines. "a\r\nb" becomes
-                // "a\n\nb", with two breaks.
-                value = value.Replace('\r', '\n');
+                // "a\nb", with one break.
+                value = value.Replace("\r\n", "\n").Replace('\r', '\n');
             }
 
             control.Text = value;
@@ -209,7 +209,7 @@ namespace Telerik.WinControls.UI
                 }
             }
 
-            string value = ((ListBoxField)contentWidget.Field).Value.ToString();
+            string value = listBoxUI.SelectedItem != null ? listBoxUI.SelectedItem.Text : string.Empty;
 
             Size size = new Size((int)contentWidget.Rect.Width, (int)contentWidget.Rect.Height);
             listBoxUI.Text = string.Empty;
@@ -322,7 +322,7 @@ namespace Telerik.WinControls.UI
             // In these appearances "Off" is the off state, and the first state not named "Off" is
             // this widget's on state.
             MultiStateAppearancesOld appearances = annotation.AppearanceOld as MultiStateAppearancesOld;
-            string selectedState = appearances.States.FirstOrDefault(state => state != "Off");
+            string selectedState = appearances != null ? appearances.States.FirstOrDefault(state => state != "Off") : null;
             if (appearances != null && selectedState != null)
             {
                 this.initialValue = appearances.CurrentState;
@@ -442,7 +442,7 @@ namespace Telerik.WinControls.UI
             if (radListElement != null)
             {
                 RadListDataItem item = radListElement.SelectedItem;
-                newValue = item.Text;
+                newValue = item != null ? item.Text : string.Empty;
             }
             else if (this.currentEditor is RadRadioButtonElement)
             {
@@ -468,7 +468,7 @@ namespace Telerik.WinControls.UI
                 {
                     RadListElement listBoxUI = (RadListElement)this.currentEditor;
                     RadListDataItem item = listBoxUI.SelectedItem;
-                    newValue = item.Text;
+                    newValue = item != null ? item.Text : string.Empty;
 
                     List<ChoiceOption> values = new List<ChoiceOption>();
                     int count = listBoxUI.SelectedItems.Count;
@@ -491,7 +491,13 @@ namespace Telerik.WinControls.UI
                         newValue = ((RadDropDownListElement)this.currentEditor).SelectedItem.Text;
                     }
 
-                    ((ComboBoxField)this.annotation.Field).Value = (ChoiceOption)((RadDropDownListElement)this.currentEditor).SelectedValue;
+                    ChoiceOption option = (ChoiceOption)((RadDropDownListElement)this.currentEditor).SelectedValue;
+                    if (comboBoxUI.DropDownStyle == RadDropDownStyle.DropDown && (option == null || option.Value != comboBoxUI.Text))
+                    {
+                        option = new ChoiceOption(comboBoxUI.Text);
+                    }
+
+                    ((ComboBoxField)this.annotation.Field).Value = option;
                 }
 
                 return true;
