@@ -153,6 +153,20 @@ namespace Telerik.WinControls.UI
                 return;
             }
 
+            if (e.Error != null)
+            {
+                foreach (KeyValuePair<RadFixedPage, BackgroundWorker> pair in this.preRenderedPages)
+                {
+                    if (pair.Value == activeWorker)
+                    {
+                        this.preRenderedPages.Remove(pair.Key);
+                        break;
+                    }
+                }
+
+                return;
+            }
+
             if (!(e.Result is KeyValuePair<RadFixedPage, Image>))
             {
                 return;
@@ -206,9 +220,17 @@ namespace Telerik.WinControls.UI
                             rightPage.InternalRadFixedPage.Annotations);
                     }
                 }
-                // The result is set even when the drawing stopped early on cancellation. The
-                // completion handler is what discards it.
-                e.Result = new KeyValuePair<RadFixedPage, Image>(rightPage, rendered);
+                // A bitmap drawn for a cancelled worker is released here, since its completion
+                // handler may have been detached.
+                if (activeWorker.CancellationPending)
+                {
+                    rendered.Dispose();
+                    e.Cancel = true;
+                }
+                else
+                {
+                    e.Result = new KeyValuePair<RadFixedPage, Image>(rightPage, rendered);
+                }
             }
         }
 
