@@ -87,9 +87,12 @@ namespace Telerik.WinControls.UI
                     this.drawParts.Add(new FunnelSeriesDrawPart((FunnelSeries)this.Area.Series[i], this));
                 }
 
-                // A label part is added for every series, after that series' segments. A later
+                // A label part is added for every funnel series, after that series' segments. A later
                 // series' segments can therefore cover earlier labels.
-                this.drawParts.Add(new FunnelLabelElementDrawPart((FunnelSeries)this.Area.Series[i], this));
+                if (this.Area.Series[i] is FunnelSeries)
+                {
+                    this.drawParts.Add(new FunnelLabelElementDrawPart((FunnelSeries)this.Area.Series[i], this));
+                }
             }
         }
 
