@@ -206,7 +206,7 @@ namespace Telerik.WinControls.UI
 		protected internal override string GetDefaultTrackballTextForPoint(DataPoint point)
 		{
 			HlcDataPoint result = point as HlcDataPoint;
-			string category = result.Category.ToString();
+			string category = result.Category != null ? result.Category.ToString() : string.Empty;
 			// Only DateTime categories are shortened to a culture-dependent short date. Every
 			// other category uses its own ToString.
 			if (result.Category is DateTime)
