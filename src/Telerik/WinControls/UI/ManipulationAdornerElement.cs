@@ -36,7 +36,7 @@ namespace Telerik.WinControls.UI
             this.adornerPoint.DrawBorder = false;
             if (width > 0 && height > 0)
             {
-                this.adornerPoint.MinSize = new System.Drawing.Size(height, width);
+                this.adornerPoint.MinSize = new System.Drawing.Size(width, height);
             }
         }
 
