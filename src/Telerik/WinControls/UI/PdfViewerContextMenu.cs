@@ -157,8 +157,8 @@ namespace Telerik.WinControls.UI
 
             // Copy and Find Next need selected text, so they show only in selection mode with a
             // non-empty selection.
-            this.copyItem.Visibility = this.selectionToolItem.IsChecked && !this.PdfViewerElement.Document.Selection.IsEmpty ? ElementVisibility.Visible : ElementVisibility.Collapsed;
-            this.findItem.Visibility = this.selectionToolItem.IsChecked && !this.PdfViewerElement.Document.Selection.IsEmpty ? ElementVisibility.Visible : ElementVisibility.Collapsed;
+            this.copyItem.Visibility = this.selectionToolItem.IsChecked && this.PdfViewerElement.Document != null && !this.PdfViewerElement.Document.Selection.IsEmpty ? ElementVisibility.Visible : ElementVisibility.Collapsed;
+            this.findItem.Visibility = this.selectionToolItem.IsChecked && this.PdfViewerElement.Document != null && !this.PdfViewerElement.Document.Selection.IsEmpty ? ElementVisibility.Visible : ElementVisibility.Collapsed;
             this.selectAllItem.Visibility = this.selectionToolItem.IsChecked ? ElementVisibility.Visible : ElementVisibility.Collapsed;
             this.deselectAllItem.Visibility = this.selectionToolItem.IsChecked ? ElementVisibility.Visible : ElementVisibility.Collapsed;
             // Index 3 is the separator after the selection commands. It is hidden along with them
