@@ -1076,6 +1076,8 @@ namespace Telerik.WinControls.UI
                 // writing at the stream's current position.
                 image.Save(stream, imageFormat);
             }
+            graphics.Dispose();
+            image.Dispose();
             // Without this call the on-screen chart would keep the export layout until the next
             // layout pass.
             this.View.Layout();
