@@ -437,7 +437,7 @@ namespace Telerik.WinControls.UI
 
             if (diagram != null)
             {
-                diagram.controller.SelectItem(sender as IDiagramItem, true);
+                diagram.controller.SelectItem(e.Source as IDiagramItem, true);
             }
         }
 
