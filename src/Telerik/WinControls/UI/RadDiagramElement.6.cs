@@ -39,7 +39,7 @@ namespace Telerik.WinControls.UI
             }
             foreach (IConnection connection in Connections)
             {
-                initialState.ConnectionStates.Add(connection, new ConnectionLayoutState { Points = connection.ConnectionPoints });
+                initialState.ConnectionStates.Add(connection, new ConnectionLayoutState { Points = connection.ConnectionPoints.ToList() });
             }
 
             return initialState;
@@ -124,9 +124,9 @@ namespace Telerik.WinControls.UI
                 }
                 foreach (IConnection connection in finalState.ConnectionStates.Keys)
                 {
-                    // Connection points are captured at commit time, not taken from initialState,
-                    // so undo restores the points each connection has when this method runs.
-                    var oldPositions = connection.ConnectionPoints;
+                    // Connection points are taken from initialState when it holds the connection,
+                    // so undo restores the points snapshotted by BeginBatchTransformation.
+                    var oldPositions = initialState.ConnectionStates.ContainsKey(connection) ? initialState.ConnectionStates[connection].Points : connection.ConnectionPoints.ToList();
                     UndoableDelegateCommand moveCommand = new UndoableDelegateCommand(
                         "Modify Connection",
                         param => connection.ConnectionPoints = finalState.ConnectionStates[connection].Points,
