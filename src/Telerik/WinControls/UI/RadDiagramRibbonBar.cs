@@ -489,11 +489,14 @@ namespace Telerik.WinControls.UI
                     this.AssociatedDiagram.DiagramElement.BeginUpdate();
                     this.AssociatedDiagram.DiagramElement.Items.Clear();
                     this.AssociatedDiagram.DiagramElement.Load(text);
-                    this.AssociatedDiagram.DiagramElement.EndUpdate(true);
                 }
                 catch (Exception idontcare)
                 {
                     System.Windows.Forms.MessageBox.Show("Unable to load " + fileName + "\nError: " + idontcare.Message);
+                }
+                finally
+                {
+                    this.AssociatedDiagram.DiagramElement.EndUpdate(true);
                 }
             }
         }
