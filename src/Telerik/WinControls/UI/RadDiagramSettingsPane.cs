@@ -387,6 +387,14 @@ namespace Telerik.WinControls.UI
             this.radDropDownListFontFamily.SelectedIndexChanged -= this.radDropDownListFontFamily_SelectedIndexChanged;
             this.radDropDownListFontSize.SelectedIndexChanged -= this.radDropDownListFontSize_SelectedIndexChanged;
             this.radDropDownListBorderStyle.SelectedIndexChanged -= this.radDropDownListBorderStyle_SelectedIndexChanged;
+            this.radTextBoxItemText.TextChanged -= this.radTextBoxItemText_TextChanged;
+            this.radColorBoxForeColor.ValueChanged -= this.radColorBox1_ValueChanged;
+            this.radTrackBar1.ValueChanged -= this.radTrackBar1_ValueChanged;
+            this.radColorBoxFill.ValueChanged -= this.radColorBoxFill_ValueChanged;
+            this.radColorBoxBorderColor.ValueChanged -= this.radColorBoxBorderColor_ValueChanged;
+            this.radButtonBold.ToggleStateChanged -= this.radButtonBold_ToggleStateChanged;
+            this.radButtonItalic.ToggleStateChanged -= this.radButtonItalic_ToggleStateChanged;
+            float shownOpacity = this.radTrackBar1.Value;
 
             List<string> families = new List<string>();
             // If listing the installed families throws, the family list keeps its previous data
@@ -498,6 +506,17 @@ namespace Telerik.WinControls.UI
             this.radDropDownListFontFamily.SelectedIndexChanged += this.radDropDownListFontFamily_SelectedIndexChanged;
             this.radDropDownListBorderStyle.SelectedIndexChanged += this.radDropDownListBorderStyle_SelectedIndexChanged;
             this.radDropDownListFontSize.SelectedIndexChanged += this.radDropDownListFontSize_SelectedIndexChanged;
+            this.radTextBoxItemText.TextChanged += this.radTextBoxItemText_TextChanged;
+            this.radColorBoxForeColor.ValueChanged += this.radColorBox1_ValueChanged;
+            this.radTrackBar1.ValueChanged += this.radTrackBar1_ValueChanged;
+            this.radColorBoxFill.ValueChanged += this.radColorBoxFill_ValueChanged;
+            this.radColorBoxBorderColor.ValueChanged += this.radColorBoxBorderColor_ValueChanged;
+            this.radButtonBold.ToggleStateChanged += this.radButtonBold_ToggleStateChanged;
+            this.radButtonItalic.ToggleStateChanged += this.radButtonItalic_ToggleStateChanged;
+            if (this.radTrackBar1.Value != shownOpacity)
+            {
+                this.radLabelOpacity.Text = string.Format("Opacity {0}%", this.radTrackBar1.Value);
+            }
 
             this.SetupSizeEditors();
             // With no single selected RadDiagramItem, the Copy, Paste, Cut and Delete states stay
