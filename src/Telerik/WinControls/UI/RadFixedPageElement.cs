@@ -310,10 +310,10 @@ namespace Telerik.WinControls.UI
                         LineSegment lineSegment = (LineSegment)segment;
                         PointF[] points = new PointF[]{
                             previousPoint,
-                            new PointF((float)lineSegment.Point.X, (float)lineSegment.Point.Y),
+                            ToPointF(matrix, lineSegment.Point),
                         };
                         path.AddLine(points[0], points[1]);
-                        previousPoint = new PointF((float)lineSegment.Point.X, (float)lineSegment.Point.Y);
+                        previousPoint = points[1];
                     }
 
                     else if (segment is BezierSegment)
@@ -321,12 +321,12 @@ namespace Telerik.WinControls.UI
                         BezierSegment bezierSegment = segment as BezierSegment;
                         PointF[] points = new PointF[]{
                             previousPoint,
-                            new PointF((float)bezierSegment.Point1.X, (float)bezierSegment.Point1.Y),
-                            new PointF((float)bezierSegment.Point2.X, (float)bezierSegment.Point2.Y),
-                            new PointF((float)bezierSegment.Point3.X, (float)bezierSegment.Point3.Y),
+                            ToPointF(matrix, bezierSegment.Point1),
+                            ToPointF(matrix, bezierSegment.Point2),
+                            ToPointF(matrix, bezierSegment.Point3),
                         };
                         path.AddBezier(points[0], points[1], points[2], points[3]);
-                        previousPoint = new PointF((float)bezierSegment.Point3.X, (float)bezierSegment.Point3.Y);
+                        previousPoint = points[3];
                     }
 
                     else if (segment is PolyLineSegment)
@@ -356,6 +356,12 @@ namespace Telerik.WinControls.UI
             }
 
             return (GraphicsPath)path.Clone();
+        }
+
+        private static PointF ToPointF(Telerik.Windows.Documents.Core.Data.Matrix matrix, System.Windows.Point point)
+        {
+            var transformed = matrix.Transform(point);
+            return new PointF((float)transformed.X, (float)transformed.Y);
         }
 
         /// <summary>
@@ -419,7 +425,10 @@ namespace Telerik.WinControls.UI
             }
 
             // rotateAngle is multiplied by 90 to get degrees, so 2 gives 180.
-            this.AngleTransform = (int) owner.rotateAngle * 90;
+            if (owner != null)
+            {
+                this.AngleTransform = (int) owner.rotateAngle * 90;
+            }
             // Workers are created before the null check, so even an empty attach leaves fresh
             // workers. ReleaseWorkers in Detach tolerates either state.
             this.InitializeWorkers();
@@ -432,6 +441,7 @@ namespace Telerik.WinControls.UI
 
             // Keeps this page's content held in the document cache while the element shows it. The
             // handle is released by disposing pageContentUnloader.
+            EnsureUnloadingPageContent();
             pageContentUnloader = page.InternalRadFixedPage.Document.PublicDocument.CacheManager
                 .BeginUsingPageContent(page);
 
@@ -507,6 +517,7 @@ namespace Telerik.WinControls.UI
 
             this.caret.Hide();
             this.ReleaseWorkers();
+            this.EnsureUnloadingPageContent();
             this.OnDetached();
         }
 
