@@ -19,8 +19,8 @@ namespace Telerik.WinControls.UI
         public static RadProperty ImageKeyProperty = RadProperty.Register("ImageKey", typeof(string), typeof(RadarAreaSeries), new RadPropertyMetadata(string.Empty));
         public static RadProperty ImageIndexProperty = RadProperty.Register("ImageIndex", typeof(int), typeof(RadarAreaSeries), new RadPropertyMetadata(-1));
         /// <summary>
-        /// The registered default here is None, while the DefaultValue on the property says Center;
-        /// designer serialization compares against Center.
+        /// The registered default here is None, and the DefaultValue on the property says None too;
+        /// designer serialization compares against None.
         /// </summary>
         public static RadProperty ImageLayoutProperty = RadProperty.Register("ImageLayout", typeof(ImageLayout), typeof(RadarAreaSeries), new RadPropertyMetadata(ImageLayout.None));
         public static RadProperty ImageOpacityProperty = RadProperty.Register("ImageOpacity", typeof(float), typeof(RadarAreaSeries), new RadPropertyMetadata(1.0f));
@@ -81,7 +81,7 @@ namespace Telerik.WinControls.UI
         }
 
 
-        [DefaultValue(ImageLayout.Center), Category(RadDesignCategory.AppearanceCategory)]
+        [DefaultValue(ImageLayout.None), Category(RadDesignCategory.AppearanceCategory)]
         public ImageLayout ImageLayout
         {
             get
