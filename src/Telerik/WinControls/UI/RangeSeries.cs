@@ -22,7 +22,7 @@ namespace Telerik.WinControls.UI
         public static RadProperty ImageKeyProperty = RadProperty.Register("ImageKey", typeof(string), typeof(RangeSeries), new RadPropertyMetadata(string.Empty));
         public static RadProperty ImageIndexProperty = RadProperty.Register("ImageIndex", typeof(int), typeof(RangeSeries), new RadPropertyMetadata(-1));
         /// <summary>
-        /// The registered default is None, while DefaultValue on ImageLayout says Center.
+        /// The registered default is None, matching DefaultValue on ImageLayout.
         /// </summary>
         public static RadProperty ImageLayoutProperty = RadProperty.Register("ImageLayout", typeof(ImageLayout), typeof(RangeSeries), new RadPropertyMetadata(ImageLayout.None));
         public static RadProperty ImageOpacityProperty = RadProperty.Register("ImageOpacity", typeof(float), typeof(RangeSeries), new RadPropertyMetadata(1.0f));
@@ -145,7 +145,7 @@ namespace Telerik.WinControls.UI
         }
 
 
-        [DefaultValue(ImageLayout.Center), Category(RadDesignCategory.AppearanceCategory)]
+        [DefaultValue(ImageLayout.None), Category(RadDesignCategory.AppearanceCategory)]
         public ImageLayout ImageLayout
         {
             get
