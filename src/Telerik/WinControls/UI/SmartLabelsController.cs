@@ -91,6 +91,7 @@ namespace Telerik.WinControls.UI
 
         public virtual void RegisterCustomStrategyWithSeries(Type type, List<Type> series = null)
         {
+            series = series ?? new List<Type>();
             if(this.strategySeries.ContainsKey(type))
             {
                 // Replaces the whole list for an already registered strategy.
