@@ -685,6 +685,7 @@ namespace Telerik.WinControls.UI
 					}
 					catch (NotSupportedEncryptionException)
 					{
+						result = false;
 					}
 				}
 				else
@@ -743,20 +744,22 @@ namespace Telerik.WinControls.UI
 				// The bitmap size is the page size times aspectRatio. Example: a 612 x 792 page at
 				// 2 gives 1224 x 1584.
 				Size size = new Size((int)(radFixedPage.ActualWidth * aspectRatio), (int)(radFixedPage.ActualHeight * aspectRatio));
-				Bitmap bitmap = new Bitmap(size.Width, size.Height);
-				Graphics graphics = Graphics.FromImage(bitmap);
-				graphics.ScaleTransform((float)aspectRatio, (float)aspectRatio);
-				// The new bitmap starts transparent, so it is filled white before the page is
-				// drawn.
-				graphics.FillRectangle(Brushes.White, new Rectangle(Point.Empty, size));
-				fixedPageRenderer.DrawPage(radFixedPage.InternalRadFixedPage.Content, graphics, radFixedPage.InternalRadFixedPage.TransformMatrix, radFixedPage.InternalRadFixedPage.Annotations);
-				// The existing-file check comes after rendering; when it fails, nothing is written
-				// and false is returned.
-				if (File.Exists(fileName) && !overrideFileIfAlreadyExist)
+				using (Bitmap bitmap = new Bitmap(size.Width, size.Height))
+				using (Graphics graphics = Graphics.FromImage(bitmap))
 				{
-					return false;
+					graphics.ScaleTransform((float)aspectRatio, (float)aspectRatio);
+					// The new bitmap starts transparent, so it is filled white before the page is
+					// drawn.
+					graphics.FillRectangle(Brushes.White, new Rectangle(Point.Empty, size));
+					fixedPageRenderer.DrawPage(radFixedPage.InternalRadFixedPage.Content, graphics, radFixedPage.InternalRadFixedPage.TransformMatrix, radFixedPage.InternalRadFixedPage.Annotations);
+					// The existing-file check comes after rendering; when it fails, nothing is written
+					// and false is returned.
+					if (File.Exists(fileName) && !overrideFileIfAlreadyExist)
+					{
+						return false;
+					}
+					bitmap.Save(fileName, imageFormat);
 				}
-				bitmap.Save(fileName, imageFormat);
 			}
 			return true;
 		}
