@@ -1213,8 +1213,14 @@ namespace Telerik.WinControls.UI
 
                 this.Invalidate();
             }
+            else if (e.Property == FontProperty)
+            {
+                // Cached scaled fonts were built from the previous font, so they are dropped here.
+                this.ScaledFontsCache.Clear();
+            }
             else if (e.Property == CustomFontProperty || e.Property == CustomFontSizeProperty || e.Property == CustomFontStyleProperty)
             {
+                this.ScaledFontsCache.Clear();
                 FontFamily family = null;
                 string fontName = this.CustomFont;
                 // An empty name or "None" means no custom font.
