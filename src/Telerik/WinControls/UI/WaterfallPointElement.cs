@@ -148,7 +148,8 @@ namespace Telerik.WinControls.UI
         {
             if (e.Property == WaterfallPointElement.ValueProperty)
             {
-                double value = (double)this.GetValue(WaterfallPointElement.ValueProperty);
+                object rawValue = this.GetValue(WaterfallPointElement.ValueProperty);
+                double value = rawValue != null ? (double)rawValue : 0d;
                 this.SetValue(IsFallingProperty, value < 0);
                 this.SetValue(IsRisingProperty, value > 0);
                 this.BuildVisualState();
