@@ -236,7 +236,13 @@ namespace Telerik.Windows.Diagrams.Core
         /// </summary>
         public Point Center()
         {
-            return this.InflatedAdornerBounds.Center(this.Graph.GetAdornerPartResolver().GetRenderTransformOrigin(), this.AdornerAngle);
+            var resolver = this.Graph.GetAdornerPartResolver();
+            if (resolver == null)
+            {
+                return new Point(double.NaN, double.NaN);
+            }
+
+            return this.InflatedAdornerBounds.Center(resolver.GetRenderTransformOrigin(), this.AdornerAngle);
         }
 
         /// <summary>
