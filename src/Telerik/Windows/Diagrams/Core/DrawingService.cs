@@ -163,7 +163,7 @@ namespace Telerik.Windows.Diagrams.Core
 			if (pathFigure.Segments.Count == 0)
 			{
 				// This keeps the figure from being left without segments when none is complete.
-				pathFigure.Segments.Add(new LineSegment() { Point = normalizationPoint });
+				pathFigure.Segments.Add(new LineSegment() { Point = pathFigure.StartPoint });
 			}
 
 			return pathGeometry;
