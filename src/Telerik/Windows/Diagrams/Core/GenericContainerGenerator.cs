@@ -166,6 +166,11 @@ namespace Telerik.Windows.Diagrams.Core
     public void RemoveContainer(T container)
     {
       var item = this.ItemFromContainer(container);
+      if (item == null)
+      {
+        return;
+      }
+
       this.RemoveItem(item);
     }
 
