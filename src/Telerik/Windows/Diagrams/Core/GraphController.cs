@@ -809,7 +809,7 @@ namespace Telerik.Windows.Diagrams.Core
                 return true;
             }
 
-            return false;
+            return result;
         }
 
         public bool KeyUp(KeyArgs e)
@@ -1331,10 +1331,10 @@ namespace Telerik.Windows.Diagrams.Core
             else
             {
                 // With a target position and bounds at the origin, the position itself is the
-                // offset. Otherwise the offset is bounds minus position, which has the opposite
-                // sign to the viewport case above.
-                xAdd = Math.Abs(boundsToMerge.X) <= 0.000001 ? position.X : boundsToMerge.X - position.X;
-                yAdd = Math.Abs(boundsToMerge.Y) <= 0.000001 ? position.Y : boundsToMerge.Y - position.Y;
+                // offset. Otherwise the offset is position minus bounds, which has the same
+                // sign as the viewport case above.
+                xAdd = Math.Abs(boundsToMerge.X) <= 0.000001 ? position.X : position.X - boundsToMerge.X;
+                yAdd = Math.Abs(boundsToMerge.Y) <= 0.000001 ? position.Y : position.Y - boundsToMerge.Y;
 
                 // A non-empty size overrides both values above and shifts by position minus half
                 // the size. For example, position (200,100) and size (50,40) give an offset of
