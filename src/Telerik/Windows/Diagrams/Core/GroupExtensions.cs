@@ -89,6 +89,8 @@ namespace Telerik.Windows.Diagrams.Core
       // Example: item1 in G1, item2 in G2, both groups in G0; the walk up from G1 finds G0, which
       // contains item2.
       IGroup search = item1.ParentGroup;
+      if (search.Contains(item2))
+        return search;
       while (true)
       {
         IGroup parentGroup = search.ParentGroup;
