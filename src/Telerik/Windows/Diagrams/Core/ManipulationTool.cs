@@ -217,20 +217,6 @@ namespace Telerik.Windows.Diagrams.Core
                 // holds the committed positions, sizes and angles.
                 ContainerService.CompleteManipulation(this.compositeCommand);
 
-                var shapes = this.SelectionService.SelectedShapes.Select(s =>
-                    new ShapeInfo(s.Position, s.Bounds.ToSize(), s.RotationAngle)).OfType<object>();
-                var connections = this.SelectionService.SelectedConnections.Select(c => ConnectionUtilities.AllPoints(c));
-
-                // This is null when no MouseDown started a gesture. The final states are listed
-                // shapes first and then connections, the same order the commands were added in
-                // CreateAsyncCommand.
-                if (this.compositeCommand != null)
-                {
-                    this.compositeCommand.Complete(true, shapes.Union(connections));
-                }
-
-                this.compositeCommand = null;
-
                 if (this.Name == ToolNameRotation)
                 {
                     if (this.RotationService.IsRotating)
@@ -245,6 +231,20 @@ namespace Telerik.Windows.Diagrams.Core
                         this.ResizingService.CompleteResize(this.AdornerService.AdornerBounds, e.TransformedPoint);
                     }
                 }
+
+                var shapes = this.SelectionService.SelectedShapes.Select(s =>
+                    new ShapeInfo(s.Position, s.Bounds.ToSize(), s.RotationAngle)).OfType<object>();
+                var connections = this.SelectionService.SelectedConnections.Select(c => ConnectionUtilities.AllPoints(c));
+
+                // This is null when no MouseDown started a gesture. The final states are listed
+                // shapes first and then connections, the same order the commands were added in
+                // CreateAsyncCommand.
+                if (this.compositeCommand != null)
+                {
+                    this.compositeCommand.Complete(true, shapes.Union(connections));
+                }
+
+                this.compositeCommand = null;
 
                 // After any release the primary tool takes over again, whether or not a rotation
                 // or resize actually started.
