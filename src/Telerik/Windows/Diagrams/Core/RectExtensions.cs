@@ -319,7 +319,7 @@ namespace Telerik.Windows.Diagrams.Core
 		{
 			Point rotatedPoint = point;
 			var transformOrigin = new Point(rect.X + rect.Width * origin.X, rect.Y + rect.Height * origin.Y);
-			if (Math.Abs(angle % 180) > 0.000001)
+			if (Math.Abs(angle % 360) > 0.000001)
 			{
 				rotatedPoint = point.Rotate(transformOrigin, -angle);
 			}
@@ -352,7 +352,7 @@ namespace Telerik.Windows.Diagrams.Core
 		/// </summary>
 		public static bool IntersectsWith(this Rect startBounds, Point transformOrigin, Rect rect, double angle)
 		{
-			if (Math.Abs(angle % 180) > 0.000001)
+			if (Math.Abs(angle % 360) > 0.000001)
 			{
 				Point rotationPoint = new Point(startBounds.X + transformOrigin.X * startBounds.Width,
 					startBounds.Y + transformOrigin.Y * startBounds.Height);
@@ -381,7 +381,7 @@ namespace Telerik.Windows.Diagrams.Core
 				}
 				return result;
 			}
-			// A turn by a whole multiple of 180° takes the plain axis-aligned test.
+			// A turn by a whole multiple of 360° takes the plain axis-aligned test.
 			return rect.IntersectsWith(startBounds);
 		}
 
@@ -583,8 +583,8 @@ namespace Telerik.Windows.Diagrams.Core
 				double a = (rectangle.Right - rectangle.Left) / 2;
 				double b = (rectangle.Bottom - rectangle.Top) / 2;
 				double xTemp = x1;
-				double yTemp1 = centerY - Math.Sqrt(1 - (xTemp - centerX) * (xTemp - centerX) / (a * a) * (b * b));
-				double yTemp2 = centerY + Math.Sqrt(1 - (xTemp - centerX) * (xTemp - centerX) / (a * a) * (b * b));
+				double yTemp1 = centerY - b * Math.Sqrt(1 - (xTemp - centerX) * (xTemp - centerX) / (a * a));
+				double yTemp2 = centerY + b * Math.Sqrt(1 - (xTemp - centerX) * (xTemp - centerX) / (a * a));
 
 				point.X = xTemp;
 				point.Y = yTemp1;
