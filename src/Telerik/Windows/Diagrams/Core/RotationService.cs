@@ -209,7 +209,7 @@ namespace Telerik.Windows.Diagrams.Core
             // A NaN angle falls back to the current angle, which Rotate then treats as no change.
             double deltaAdjusted = double.IsNaN(delta) ? this.currentAngle : delta;
             double angle = deltaAdjusted;
-            if (this.Graph.IsSnapToGridEnabled)
+            if (this.Graph.IsSnapToGridEnabled && !double.IsNaN(delta))
             {
                 // Snaps down to a multiple of the step; with a step of 15, 37 becomes 30 and -5
                 // becomes -15.
