@@ -283,7 +283,7 @@ namespace Telerik.Windows.Diagrams.Core
             
             if (info["RotationAngle"] != null)
             {
-                shape.RotationAngle = Convert.ToDouble(info["RotationAngle"].ToString());
+                shape.RotationAngle = Convert.ToDouble(info["RotationAngle"].ToString(), CultureInfo.InvariantCulture);
             }
             
             double d;
