@@ -409,7 +409,7 @@ namespace Telerik.Windows.Diagrams.Core
 					double rightNode = 0;
 					if (middlePoints.ContainsKey(i + 1))
 					{
-						rightNode = rightPoints[i + 1];
+						rightNode = middlePoints[i + 1];
 					}
 					double middleNode = 0;
 					if (leftPoints.ContainsKey(i))
@@ -949,7 +949,7 @@ namespace Telerik.Windows.Diagrams.Core
 					// steps back one node along the chain.
 					Edge<SugiyamaData, object> parentLink = node.Incoming[0];
 					// Inserting at the front keeps the points in source-to-sink order.
-					points.Insert(0, parentLink.Source.BoundingRectangle.Center());
+					points.Insert(0, node.BoundingRectangle.Center());
 					linkTemp = parentLink;
 				}
 				link.Source = linkTemp.Source;
