@@ -346,6 +346,7 @@ namespace Telerik.Windows.Diagrams.Core
                                         }
 
                                         newWidth -= Settings.HorizontalSeparation;
+                                        newWidth = Math.Max(newWidth, currentWidth);
                                         break;
                                     default:
                                         throw new ArgumentOutOfRangeException("node");
