@@ -347,6 +347,7 @@ namespace Cynotia.ReplaceMagic
 						            string strComment;
 						            strComment = "Document checked-out by " + Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "CheckedOutUserID", new object[] { }, null, null, null)) + " and cannot be changed!";
 						            MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), strComment, strOwner, "n.a");
+						            try { if (Conversions.ToInteger(itemFile["_ModerationStatus"]) != intModerationStatus) { itemFile["_ModerationStatus"] = intModerationStatus.ToString(); itemFile.Update(); context.ExecuteQuery(); } } catch (Exception) { }
 						            funcResult = false;
 						            IsDocumentDirty = false;
 						            
@@ -387,6 +388,7 @@ namespace Cynotia.ReplaceMagic
 				            {
 					            var strComment = "Document checked-out by " + Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(file, null, "CheckedOutUserID", new object[] { }, null, null, null)) + " and cannot be changed!";
 					            MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), strComment, strOwner, "n.a");
+					            try { if (Conversions.ToInteger(itemFile["_ModerationStatus"]) != intModerationStatus) { itemFile["_ModerationStatus"] = intModerationStatus.ToString(); itemFile.Update(); context.ExecuteQuery(); } } catch (Exception) { }
 					            funcResult = false;
 					            IsDocumentDirty = false;
 					            
