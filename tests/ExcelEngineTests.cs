@@ -94,8 +94,8 @@ namespace Tests
         private static void Scan(string path) =>
             new CExcelTotal().OpenDocumentScan(path, Path.GetFileName(path), Path.GetDirectoryName(path), new FileInfo(path).Length, false, "01.01.2020", "01.01.2020", "me", Path.GetExtension(path));
 
-        private static void Replace(string path, bool all, bool text = true, bool backup = false) =>
-            new CExcelTotal().OpenDocumentReplacement(path, Path.GetFileName(path), Path.GetDirectoryName(path), new FileInfo(path).Length, false,
+        private static void Replace(string path, bool all, bool text = true, bool backup = false, bool readOnly = false) =>
+            new CExcelTotal().OpenDocumentReplacement(path, Path.GetFileName(path), Path.GetDirectoryName(path), new FileInfo(path).Length, readOnly,
                 false, true, false, false, "", all, all, all, all, text, all, all, all, false, false, false, false, false, all, all,
                 backup, ".bak", "", false, "me");
 
@@ -173,6 +173,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Replace_ReadOnlyWorkbookWithoutMatch_StaysReadOnly()
+        {
+            MMain.ChangeReadOnlyDocuments = true;
+            MMain.C = new Collection { "absent", "new" };
+            string path = Make();
+            File.SetAttributes(path, FileAttributes.ReadOnly);
+            Replace(path, all: true, readOnly: true);
+
+            Assert.Empty(MMain.myTSCSearchReplace);
+            Assert.True(new FileInfo(path).IsReadOnly);
+        }
+
+        [Fact]
         public void PasswordToOpen_IsTriedFromTheListAndKeptOnSave()
         {
             string path = Path.Combine(dir, "locked.xlsx");
@@ -223,6 +236,48 @@ namespace Tests
             MMain.myTSCHyperlinks = new System.Collections.Concurrent.ConcurrentQueue<Cynotia.ReplaceMagic.GridArrays.ArrayHyperlinks>();
             Scan(Path.Combine(library, "Q #1.xlsx"));
             Assert.Equal("http://new.example.com/", MMain.myTSCHyperlinks.First().Hyperlink);
+        }
+
+        [Fact]
+        public void SharePoint_ApprovedWorkbookKeepsItsApprovalWhenNotChanged()
+        {
+            string site = "http://intranet/sites/team", root = Path.Combine(dir, "sp");
+            string library = Path.Combine(root, "intranet", "sites", "team", "Shared Documents");
+            string url = site + "/Shared Documents/a.xlsx", fileRef = "/sites/team/Shared Documents/a.xlsx";
+            Directory.CreateDirectory(library);
+            File.Copy(Make(), Path.Combine(library, "a.xlsx"));
+            File.WriteAllLines(Path.Combine(library, ".library"), new[] { "*\tEnableModeration\ttrue" });
+            Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", root);
+            var row = new SharePointTests.Row { EnableModeration = true, fileref = fileRef };
+            Func<bool> replace = () => new CExcelTotal().OpenDocumentReplacementSharePoint(url, "a.xlsx", site + "/Shared Documents", 100, false, false, true, false, false, "",
+                true, false, false, false, true, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "me", fileRef, row);
+            Func<object> status = () =>
+            {
+                var item = new Microsoft.SharePoint.Client.ClientContext(site).Web.GetFileByServerRelativePath(Microsoft.SharePoint.Client.ResourcePath.FromDecodedUrl(fileRef)).ListItemAllFields;
+                item.Context.Load(item);
+                item.Context.ExecuteQuery();
+                return item["_ModerationStatus"];
+            };
+            try
+            {
+                MMain.mainCtx = new Microsoft.SharePoint.Client.ClientContext(site);
+                MMain.ReplacePreview = true;
+                replace();
+                Assert.NotEmpty(MMain.myTSCSearchReplace);
+                Assert.Equal(0, status());
+
+                // A file checked out by another user is skipped and keeps its approval as well.
+                MMain.ReplacePreview = false;
+                File.AppendAllLines(Path.Combine(library, ".library"), new[] { "a.xlsx\tCheckedOutBy\tcarol" });
+                row.CheckedOutUserID = "carol";
+                Assert.False(replace());
+                Assert.Equal(0, status());
+                Assert.Contains("carol", MMain.myTSCAdditionalInfo.Single().AdditionalInfo);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SHAREPOINT_FOLDER", null);
+            }
         }
 
         [Fact]
