@@ -284,5 +284,38 @@ namespace Tests
             Assert.Equal(0, item["_ModerationStatus"]);
             Assert.Contains("carol", MMain.myTSCAdditionalInfo.Single().AdditionalInfo);
         }
+
+        [Fact]
+        public void SharePointReplace_NothingToChange_KeepsItsApproval()
+        {
+            string lib = Library();
+            File.Copy(Make(), Path.Combine(lib, "a.docx"));
+            File.WriteAllLines(Path.Combine(lib, ".library"), new[] { "*\tEnableModeration\ttrue" });
+            MMain.C = new Collection { "absent", "new" };
+            var row = new SharePointTests.Row { EnableModeration = true, fileref = "/sites/team/Docs/a.docx" };
+
+            Assert.False(new cWordTotal().OpenDocumentReplacementSharePoint(Site + "/Docs/a.docx", "a.docx", Site + "/Docs", 100, false, false, true, false, false, "",
+                true, false, false, false, true, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "me", row.fileref, row));
+
+            var item = new Microsoft.SharePoint.Client.ClientContext(Site).Web.GetFileByServerRelativePath(Microsoft.SharePoint.Client.ResourcePath.FromDecodedUrl(row.fileref)).ListItemAllFields;
+            item.Context.Load(item);
+            item.Context.ExecuteQuery();
+            Assert.Equal(0, item["_ModerationStatus"]);
+        }
+
+        [Fact]
+        public void Replace_Preview_LeavesAReadOnlyFileReadOnly()
+        {
+            MMain.ReplacePreview = MMain.ChangeReadOnlyDocuments = true;
+            string path = Make();
+            new FileInfo(path).IsReadOnly = true;
+            new cWordTotal().OpenDocumentReplacement(path, Path.GetFileName(path), dir, new FileInfo(path).Length, true,
+                false, true, false, false, "", false, false, false, false, true, false, false, false, false, false, false, false, false, false, false,
+                false, ".bak", "", true, "me");
+
+            Assert.Single(MMain.myTSCSearchReplace);
+            Assert.True(new FileInfo(path).IsReadOnly);
+            new FileInfo(path).IsReadOnly = false;
+        }
     }
 }
