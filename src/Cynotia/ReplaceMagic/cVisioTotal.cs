@@ -1686,6 +1686,14 @@ namespace Cynotia.ReplaceMagic
 
                 ProjectData.ClearProjectError();
             }
+            finally
+            {
+                //file was not saved (preview, no change, error): set Read only back, fileChange is null once the save restored it
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true && fileChange != null)
+                {
+                    fileChange.SetReadOnly(path);
+                }
+            }
         }
 
         //-----------------------------------------------------------------
