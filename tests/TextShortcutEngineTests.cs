@@ -69,6 +69,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Text_ReplacementWithoutAMatch_LeavesAReadOnlyFileReadOnly()
+        {
+            MMain.ChangeReadOnlyDocuments = true;
+            Pairs("absent", "new");
+            string txt = Write("notes.txt", "See http://old.example/readme for help.");
+            new FileInfo(txt).IsReadOnly = true;
+            new cTextTotal().OpenDocumentReplacement(txt, "notes.txt", dir, new FileInfo(txt).Length, true, false, true, false, false, "", true, false, "", "", false, "me");
+
+            Assert.True(new FileInfo(txt).IsReadOnly);
+            new FileInfo(txt).IsReadOnly = false;
+        }
+
+        [Fact]
         public void TextAndHtml_LinksFoundThenChangedByAReplacementRun()
         {
             string html = Write("page.html", "<html><body><a href=\"http://old.example/a\">First</a> and\r\n<a class=\"x\" href=\"\\\\old.example\\share\\b.docx\"><b>Second</b></a></body></html>");

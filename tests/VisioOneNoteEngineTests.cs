@@ -120,6 +120,36 @@ namespace Tests
         }
 
         [Fact]
+        public void Vsdx_PreviewLeavesAReadOnlyFileReadOnly()
+        {
+            string path = MakeVsdx("plan.vsdx");
+            new FileInfo(path).IsReadOnly = true;
+            MMain.ChangeReadOnlyDocuments = MMain.ReplacePreview = true;
+            TextShortcutEngineTests.Pairs("old.example", "new.example");
+            new cVisioTotal().OpenDocumentReplacement(path, "plan.vsdx", dir, new FileInfo(path).Length, true, false, true, false, false, "",
+                true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, "", "", false, "me");
+
+            Assert.NotEmpty(MMain.myTSCSearchReplace);
+            Assert.True(new FileInfo(path).IsReadOnly);
+            new FileInfo(path).IsReadOnly = false;
+        }
+
+        [Fact]
+        public void OneNote_NotProcessed_StaysReadOnly()
+        {
+            string path = Path.Combine(dir, "notes.one");
+            File.WriteAllBytes(path, Encoding.ASCII.GetBytes("not read here"));
+            new FileInfo(path).IsReadOnly = true;
+            MMain.ChangeReadOnlyDocuments = true;
+            TextShortcutEngineTests.Pairs("old", "new");
+            new cOneNoteTotal().OpenDocumentReplacement(path, "notes.one", dir, 13, true, false, true, false, false, "", true, true, false, "", "", false, "me");
+
+            Assert.Single(MMain.myTSCAdditionalInfo);
+            Assert.True(new FileInfo(path).IsReadOnly);
+            new FileInfo(path).IsReadOnly = false;
+        }
+
+        [Fact]
         public void OneNote_ReportedAsNotProcessed()
         {
             string path = Path.Combine(dir, "My notes.one");
