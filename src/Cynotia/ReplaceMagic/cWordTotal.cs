@@ -160,8 +160,8 @@ namespace Cynotia.ReplaceMagic
             }
 
             // The read-only attribute is removed before opening and set again near the end of the
-            // try block. This applies only to files that were read-only, and only when
-            // ChangeReadOnlyDocuments is on.
+            // try block, or in the finally block when the scan fails. This applies only to files
+            // that were read-only, and only when ChangeReadOnlyDocuments is on.
             if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
                 fileChange.RemoteReadOnly(path);
             FileStream fs = null;
@@ -494,6 +494,13 @@ namespace Cynotia.ReplaceMagic
                     // If building the report fails, the secondary exception's message is reported
                     // instead.
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner);
+                }
+            }
+            finally
+            {
+                if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
+                {
+                    fileChange.SetReadOnly(path);
                 }
             }
         }
