@@ -144,8 +144,8 @@ namespace Cynotia.ReplaceMagic
             //remove readonly attribute it any
             if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true)
             {
-                // Read-only is cleared before opening and set again after a scan that reaches the
-                // end of the try block.
+                // Read-only is cleared before opening and set again at the end of the try block,
+                // or in the finally block when the scan stops early.
                 fileChange.RemoteReadOnly(path);
             }
 
@@ -315,6 +315,14 @@ namespace Cynotia.ReplaceMagic
                 }
 
                 ProjectData.ClearProjectError();
+            }
+            finally
+            {
+                //set Read only back also when the file could not be scanned
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
