@@ -159,8 +159,8 @@ namespace Cynotia.ReplaceMagic
             // CHANGE READ-ONLY ATTRIBUTE
             if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly)
             {
-                // The attribute is cleared before opening. It is set again only after a successful
-                // scan.
+                // The attribute is cleared before opening. It is set again after the scan, also
+                // when the file cannot be opened.
                 fileChange.RemoteReadOnly(path);
             }
 
@@ -309,6 +309,14 @@ namespace Cynotia.ReplaceMagic
                 MMain.ClearThread(gActiveDocument, path);
                 MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), scanEx.Message, strOwner, "n.a");
                 ProjectData.ClearProjectError();
+            }
+            finally
+            {
+                // RESET READ-ONLY ATTRIBUTE ALSO WHEN THE FILE COULD NOT BE OPENED
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
