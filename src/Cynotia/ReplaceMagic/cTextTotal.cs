@@ -393,8 +393,8 @@ namespace Cynotia.ReplaceMagic
                 return;
             }
 
-            // Read-only is cleared before reading, and it is set back only after a successful scan
-            // below.
+            // Read-only is cleared before reading, and it is set back after the scan below, also
+            // when the scan fails.
             if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true)
             {
                 fileChange.RemoteReadOnly(path);
@@ -525,6 +525,13 @@ namespace Cynotia.ReplaceMagic
                 MMain.ClearThread(gActiveDocument, path);
 
                 MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
+            }
+            finally
+            {
+                if (MMain.ChangeReadOnlyDocuments && bolIsReadOnly == true)
+                {
+                    fileChange.SetReadOnly(path);
+                }
             }
         }
 
