@@ -143,8 +143,9 @@ namespace Tests
             MMain.ChangeReadOnlyDocuments = true;
             TextShortcutEngineTests.Pairs("old", "new");
             new cOneNoteTotal().OpenDocumentReplacement(path, "notes.one", dir, 13, true, false, true, false, false, "", true, true, false, "", "", false, "me");
+            new cOneNoteTotal().OpenDocumentScan(path, "notes.one", dir, 13, true, "", "", "me", ".one");
 
-            Assert.Single(MMain.myTSCAdditionalInfo);
+            Assert.Equal(2, MMain.myTSCAdditionalInfo.Count);
             Assert.True(new FileInfo(path).IsReadOnly);
             new FileInfo(path).IsReadOnly = false;
         }
