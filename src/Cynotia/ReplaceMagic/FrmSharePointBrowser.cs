@@ -1353,7 +1353,7 @@ namespace Cynotia.ReplaceMagic
 
         /// <summary>
         /// Builds a new root node for MMain.spData.URL, with its subsites and lists, and adds it to
-        /// the tree. It works on MMain.mainCtx and disposes that context once the nodes are built.
+        /// the tree. It works on MMain.mainCtx, which stays open for later loads and the scan.
         /// Any failure is reported as the permissions message below, and nodes added before the
         /// failure stay in the tree.
         /// </summary>
@@ -1362,7 +1362,6 @@ namespace Cynotia.ReplaceMagic
             try
             {
                 ClientContext clientContext = MMain.mainCtx;
-                try
                 {
                     Web rootWeb = clientContext.Web;
                     WebCollection subwebs = rootWeb.Webs;
@@ -1501,11 +1500,6 @@ namespace Cynotia.ReplaceMagic
                         }
                     }
                 }
-                finally
-                {
-                    if (clientContext != null)
-                        clientContext.Dispose();
-                }
                 // Only reached when loading succeeded, because the catch skips expansion.
                 rtvSharePoint.ExpandAll();
             }
@@ -1527,7 +1521,6 @@ namespace Cynotia.ReplaceMagic
         private void LoadAddedSite()
         {
             ClientContext rootSite = MMain.mainCtx;
-            try
             {
                 Web rootWeb = rootSite.Web;
                 WebCollection subwebs = rootWeb.Webs;
@@ -1643,11 +1636,6 @@ namespace Cynotia.ReplaceMagic
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (rootSite != null)
-                    rootSite.Dispose();
             }
             rtvSharePoint.ExpandAll();
         }
