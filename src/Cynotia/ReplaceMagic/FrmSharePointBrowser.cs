@@ -2029,6 +2029,7 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
+                    Interaction.MsgBox(ex.Message);
                     ProjectData.ClearProjectError();
                 }
             }
