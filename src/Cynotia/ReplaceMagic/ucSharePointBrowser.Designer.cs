@@ -1755,6 +1755,7 @@ namespace Cynotia.ReplaceMagic
 								} catch (Exception ex) {
 									Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
 								}
+								pbLoadSharePoint.Maximum = folder.Folders.Count;
 								foreach (Folder subFolder in folder.Folders)
                                 {
 									if (Operators.CompareString(subFolder.Name, "Forms", false) != 0) {
@@ -1891,7 +1892,11 @@ namespace Cynotia.ReplaceMagic
 					}
 				} else {
 					this.rtvSharePoint.Nodes.Clear();
-					this.LoadAddedSite();
+					try {
+						this.LoadAddedSite();
+					} catch (Exception ex) {
+						Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+					}
 				}
 				pbLoadSharePoint.Text = "";
 				pbLoadSharePoint.Visible = false;
@@ -2094,6 +2099,7 @@ namespace Cynotia.ReplaceMagic
 		private void btnOK_Click(System.Object sender, System.EventArgs e)
 		{
 			MMain.EF = new Collection();
+			m_canceled = false;
 			this.m_fileSelectedFolders = this.getMySelectedFolders(); // get selected file folders into one string list with "|" seperator
 			MMain.frmScanFoldersSubfolders = ((uint)this.chkSubfolders.ToggleState) != 0;
 			int counter = MMain.EF.Count;
@@ -2108,7 +2114,6 @@ namespace Cynotia.ReplaceMagic
 				MMain.EF = new Collection();
 			}
 			MMain.SearchDone = false;
-			m_canceled = false;
 			this.Hide();
 		}
 
