@@ -187,7 +187,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtAutoPauseDuration.Text))
                     {
                         writer.WriteLine("AutoPauseDuration=" + txtAutoPauseDuration.Text);
-                        MMain.AutoPauseDuration = Convert.ToInt16(txtAutoPauseDuration.Text);
+                        MMain.AutoPauseDuration = Conversions.ToInteger(txtAutoPauseDuration.Text);
                     }
                     else
                     {
@@ -247,7 +247,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtWaitToFinish.Text))
                     {
                         writer.WriteLine("WaitToFinish=" + txtWaitToFinish.Text);
-                        MMain.WaitToFinish = Convert.ToInt16(txtWaitToFinish.Text);
+                        MMain.WaitToFinish = Conversions.ToInteger(txtWaitToFinish.Text);
                     }
                     else
                     {
@@ -257,7 +257,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtMaxDocumentProcessingTime.Text))
                     {
                         writer.WriteLine("MaxDocumentProcessingTime=" + txtMaxDocumentProcessingTime.Text);
-                        MMain.MaxDocumentProcessingTime = Convert.ToInt16(txtMaxDocumentProcessingTime.Text);
+                        MMain.MaxDocumentProcessingTime = Conversions.ToInteger(txtMaxDocumentProcessingTime.Text);
                     }
                     else
                     {
@@ -267,7 +267,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtHTTPConnections.Text))
                     {
                         writer.WriteLine("HTTPConnections=" + txtHTTPConnections.Text);
-                        MMain.HTTPConnections = Convert.ToInt16(txtHTTPConnections.Text);
+                        MMain.HTTPConnections = Conversions.ToInteger(txtHTTPConnections.Text);
                     }
                     else
                     {
@@ -277,7 +277,7 @@ namespace Cynotia.ReplaceMagic
                     if (Versioned.IsNumeric(txtURLCheckSleep.Text))
                     {
                         writer.WriteLine("CheckURLSleep=" + txtURLCheckSleep.Text);
-                        MMain.CheckURLSleep = Convert.ToInt16(txtURLCheckSleep.Text);
+                        MMain.CheckURLSleep = Conversions.ToLong(txtURLCheckSleep.Text);
                     }
                     else
                     {
@@ -326,7 +326,7 @@ namespace Cynotia.ReplaceMagic
                         try
                         {
                             writer.WriteLine("ReadFoldersRefresh=" + txtReadFoldersRefresh.Text);
-                            MMain.ReadFoldersRefresh = Convert.ToInt16(txtReadFoldersRefresh.Text);
+                            MMain.ReadFoldersRefresh = Conversions.ToInteger(txtReadFoldersRefresh.Text);
                         }
                         catch (Exception)
                         {
@@ -344,7 +344,7 @@ namespace Cynotia.ReplaceMagic
                         if (Conversions.ToInteger(txtPushExport.Text) < 1)
                             txtPushExport.Text = "100";
                         writer.WriteLine("PushExport=" + txtPushExport.Text);
-                        MMain.PushExport = Convert.ToInt16(txtPushExport.Text);
+                        MMain.PushExport = Conversions.ToInteger(txtPushExport.Text);
                     }
                     else
                     {
@@ -496,7 +496,7 @@ namespace Cynotia.ReplaceMagic
                     MMain.AutoPauseDuration = Conversions.ToInteger(txtAutoPauseDuration.Text);
                     MMain.NumberOfThreads = Convert.ToInt32(txtNumberOfThreads.Value);
                     MMain.maxThreads = MMain.NumberOfThreads;
-                    MMain.FileToSkipSize = Conversions.ToInteger(txtFileSizeToSkip.Text);
+                    MMain.FileToSkipSize = Conversions.ToLong(txtFileSizeToSkip.Text);
                     if (Versioned.IsNumeric(txtRereadConfigurationDocuments.Text))
                         MMain.RereadConfigurationDocuments = Conversions.ToInteger(txtRereadConfigurationDocuments.Text);
                     MMain.RereadConfiguration = chkRereadConfiguration.ToggleState == ToggleState.On;
@@ -505,7 +505,7 @@ namespace Cynotia.ReplaceMagic
                     MMain.WaitToFinish = Conversions.ToInteger(txtWaitToFinish.Text);
                     MMain.MaxDocumentProcessingTime = Conversions.ToInteger(txtMaxDocumentProcessingTime.Text);
                     MMain.HTTPConnections = Conversions.ToInteger(txtHTTPConnections.Text);
-                    MMain.CheckURLSleep = Conversions.ToInteger(txtURLCheckSleep.Text);
+                    MMain.CheckURLSleep = Conversions.ToLong(txtURLCheckSleep.Text);
                     if (Versioned.IsNumeric(txtHTTPRequestTimeout.Text))
                         MMain.HTTPRequestTimeout = Conversions.ToLong(txtHTTPRequestTimeout.Text);
                     if (Versioned.IsNumeric(txtReadFoldersRefresh.Text))
