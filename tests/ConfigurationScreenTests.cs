@@ -111,6 +111,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveWithATimeoutAbove32767_KeepsItAndTheSettingsAfterIt()
+        {
+            var form = Open();
+            form.txtHTTPRequestTimeout.Text = "60000";
+            form.txtImportSeparator.Text = "|";
+            form.btnSave.PerformClick();
+            Application.DoEvents();
+            Assert.Contains(messages, m => m.EndsWith("Configuration Saved"));
+            string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*Configuration.dat").Single());
+            Assert.Contains("HTTPRequestTimeout=60000", lines);
+            Assert.Contains("ImportSeparator=|", lines);
+            Assert.Equal(60000L, MMain.HTTPRequestTimeout);
+        }
+
+        [Fact]
         public void SaveWhereTheFileCannotBeWritten_SaysSoAndKeepsTheSettings()
         {
             Open().btnSave.PerformClick();

@@ -157,6 +157,52 @@ namespace Tests
         }
 
         [Fact]
+        public void Connect_TestsAgainAnAddressChangedAfterTheTest()
+        {
+            Directory.CreateDirectory(data);
+            MMain.LocalFolderOverride = data;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            MMain.mainCtx = null;
+            MMain.sPointCollection = new Collection();
+            using (var form = new FrmAddSharePointSite())
+            {
+                form.Show();
+                form.txtURL.Text = Site;
+                form.drpAuthenticationMode.SelectedIndex = 0;
+                form.txtUsername.Text = "bob";
+                form.txtPassword.Text = "pw";
+                form.btnTestConnection.PerformClick();
+                Assert.Equal("SharePoint connection works...", form.lblLastConnection.Text);
+                form.txtURL.Text = "http://intranet/sites/nothing";
+                form.btnConnect.PerformClick();
+                Assert.Equal("No connection, please check logon data!", form.lblLastConnection.Text);
+                Assert.True(form.Visible);
+            }
+            Assert.Equal(0, MMain.sPointCollection.Count);
+        }
+
+        [Fact]
+        public void Connect_AnonymousModeConnectsWithoutAProfile()
+        {
+            Directory.CreateDirectory(data);
+            MMain.LocalFolderOverride = data;
+            MMain.Initialize();
+            MMain.SuppressWarnings = true;
+            MMain.mainCtx = null;
+            MMain.sPointCollection = new Collection();
+            using (var form = new FrmAddSharePointSite())
+            {
+                form.Show();
+                form.txtURL.Text = Site;
+                form.drpAuthenticationMode.SelectedIndex = 2;
+                form.btnConnect.PerformClick();
+                Assert.Equal("SharePoint connection works...", form.lblLastConnection.Text);
+            }
+            Assert.Equal(ClientAuthenticationMode.Anonymous, MMain.mainCtx.AuthenticationMode);
+        }
+
+        [Fact]
         public void Connect_ClaimsModeAsksForTheDomainAndSignsInAsThatUser()
         {
             Directory.CreateDirectory(data);
