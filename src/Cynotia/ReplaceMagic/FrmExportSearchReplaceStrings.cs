@@ -235,31 +235,31 @@ namespace Cynotia.ReplaceMagic
 		private void lstFolders_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
             lstFiles.Path = lstFolders.Path;
-            lblFolder.Text = lstFiles.Path.Replace(@"\\", @"\") + @"\KeyPairsSearchReplace.txt";
+            lblFolder.Text = lstFiles.Path + @"\KeyPairsSearchReplace.txt";
 		}
 
 		private void lstFiles_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			lblFolder.Text = lstFiles.Path + "\\" + lstFiles.FileName;
 			// Joining a root path such as "C:\" with "\" doubles the separator, so doubled
-			// backslashes are collapsed here.
-			lblFolder.Text = Strings.Replace(lblFolder.Text, "\\\\", "\\", 1, -1, CompareMethod.Binary);
+			// backslashes are collapsed here, except the leading pair of a network path.
+			lblFolder.Text = (lblFolder.Text.StartsWith(@"\\") ? @"\" : "") + Strings.Replace(lblFolder.Text, "\\\\", "\\", 1, -1, CompareMethod.Binary);
 			if (!File.Exists(lblFolder.Text))
 			{
-			    lblFolder.Text = lstFiles.Path.Replace(@"\\", @"\") + @"\\KeyPairsSearchReplace.txt";
+			    lblFolder.Text = lstFiles.Path + @"\\KeyPairsSearchReplace.txt";
 			}
 		}
 
 		private void lstFolders_DoubleClick(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			lstFiles.Path = lstFolders.Path;
-			lblFolder.Text = lstFiles.Path.Replace(@"\\", @"\") + @"\KeyPairsSearchReplace.txt";
+			lblFolder.Text = lstFiles.Path + @"\KeyPairsSearchReplace.txt";
 		}
 
 		private void lstFolders_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			lstFiles.Path = lstFolders.Path;
-			lblFolder.Text = lstFiles.Path.Replace(@"\\", @"\") + @"\KeyPairsSearchReplace.txt";
+			lblFolder.Text = lstFiles.Path + @"\KeyPairsSearchReplace.txt";
 		}
 
 		private void btnExtendedNetworkFolders_Click(System.Object eventSender, System.EventArgs eventArgs)
@@ -271,7 +271,7 @@ namespace Cynotia.ReplaceMagic
                 lstFolders.Path = dialog.SelectedPath;
                 // The label is set after both Path changes, so the suggested name stands even if
                 // those changes raise list events.
-                lblFolder.Text = dialog.SelectedPath.Replace(@"\\", @"\") + @"\KeyPairsSearchReplace.txt";
+                lblFolder.Text = dialog.SelectedPath + @"\KeyPairsSearchReplace.txt";
             }
 		}
 	}
