@@ -282,6 +282,17 @@ namespace Tests
         }
 
         [Fact]
+        public void SearchScreenKeepsItsSavedCommentChoiceBesideTheDocumentPropertyComments()
+        {
+            File.WriteAllLines(MMain.ReturnLocalFolderAllUsers() + "ReplaceMagicSearchReplaceConfiguration.dat", new[] { "SCSaveConfiguration=True", "SCRegex=False", "SCinComment=True", "SCinComments=False" });
+            using (var options = new FrmSearchMore())
+            {
+                options.Show();
+                Assert.True(options.chkComment.Checked);
+            }
+        }
+
+        [Fact]
         public void ReplaceRunsThePairsOfTheSearchScreenOverTheDocuments()
         {
             main.FileTypes = "*.txt";

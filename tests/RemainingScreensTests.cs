@@ -196,6 +196,31 @@ namespace Tests
         }
 
         [Fact]
+        public void FileFilter_AfterAnExtensionAlreadyTakenAsCustomTheNextDoubleClickTakesTheTypeShown()
+        {
+            var filter = Open(new FrmFileFilter());
+            filter.txtAddUserExtension.Text = "doc";
+            filter.btnAddUserExtension.PerformClick();
+            foreach (var expected in new[] { "Microsoft Word-Document (*.doc)", "Microsoft Word-Document (*.dot)" })
+            {
+                filter.lstAvailableFilters.ClearSelected();
+                filter.lstAvailableFilters.SelectedIndex = 0;
+                Assert.Equal(expected, filter.lstAvailableFilters.SelectedItem);
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter.lstAvailableFilters, new object[] { EventArgs.Empty });
+            }
+            filter.btnOK.PerformClick();
+            Assert.Equal(".doc,.dot", filter.getFileFilter());
+        }
+
+        [Fact]
+        public void ExportPairs_FirstOpenedOffersThePairsFileNotItsOwnSettingsFile()
+        {
+            var export = Open(new FrmExportSearchReplaceStrings());
+            export.btnOK.PerformClick();
+            Assert.Equal(MMain.ReturnLocalFolderAllUsers() + "SearchReplaceKeyPairs.txt", export.getPath());
+        }
+
+        [Fact]
         public void Localization_ShowsItsString()
         {
             var form = Open(new FrmLocalization());
