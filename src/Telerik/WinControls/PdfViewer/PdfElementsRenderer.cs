@@ -298,6 +298,7 @@ namespace Telerik.WinControls.PdfViewer
                     {
                         if (this.cachedImages.ContainsKey(key))
                         {
+                            cachedImages[key].Stream.Position = 0;
                             image = Image.FromStream(cachedImages[key].Stream);
                             cachedImages[key].LastUsage = imageUsageCounter++;
                             return true;
@@ -355,6 +356,7 @@ namespace Telerik.WinControls.PdfViewer
                 {
                     if (this.cachedImages.ContainsKey(key))
                     {
+                        cachedImages[key].Stream.Position = 0;
                         return Image.FromStream(cachedImages[key].Stream);
                     }
                 }
