@@ -781,10 +781,12 @@ namespace Telerik.WinControls.UI
 			Bitmap result = new Bitmap(size.Width, size.Height);
 			using (radFixedPage.InternalRadFixedPage.Document.PublicDocument.CacheManager.BeginUsingPageContent(radFixedPage))
 			{
-				Graphics graphics = Graphics.FromImage(result);
-				graphics.ScaleTransform((float)aspectRatio, (float)aspectRatio);
-				graphics.FillRectangle(Brushes.White, new Rectangle(Point.Empty, size));
-				fixedPageRenderer.DrawPage(radFixedPage.InternalRadFixedPage.Content, graphics, radFixedPage.InternalRadFixedPage.TransformMatrix, radFixedPage.InternalRadFixedPage.Annotations);
+				using (Graphics graphics = Graphics.FromImage(result))
+				{
+					graphics.ScaleTransform((float)aspectRatio, (float)aspectRatio);
+					graphics.FillRectangle(Brushes.White, new Rectangle(Point.Empty, size));
+					fixedPageRenderer.DrawPage(radFixedPage.InternalRadFixedPage.Content, graphics, radFixedPage.InternalRadFixedPage.TransformMatrix, radFixedPage.InternalRadFixedPage.Annotations);
+				}
 			}
 			return result;
 		}
