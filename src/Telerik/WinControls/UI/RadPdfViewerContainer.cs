@@ -750,10 +750,10 @@ namespace Telerik.WinControls.UI
                 
                 if (restoreInitialPos)
                 {
-                    this.thumbnailWidth = this.ThumbnailWidth == this.MinimumThumbWidth ?
+                    this.thumbnailWidth = this.cachedThumbElementWidth <= this.MinimumThumbWidth ?
                                             DefaultThumbWidth :
                                             this.cachedThumbElementWidth;
-                    this.thumbnailWidth = this.cachedThumbElementWidth;
+                    this.cachedThumbElementWidth = this.thumbnailWidth;
                 }
                 this.InvalidateMeasure(true);
             }
