@@ -21,6 +21,10 @@ namespace Tests
             Assert.Equal("1100001110101001", bits[1]);
             Assert.Equal("111000101000001010101100", bits[2]);
             Assert.Empty(new UTF8().EncodeData(""));
+            // A character outside the basic plane is a surrogate pair: its four bytes go under the second char.
+            var pair = new UTF8().EncodeData("A\U0001F600");
+            Assert.Equal("", pair[1]);
+            Assert.Equal("11110000100111111001100010000000", pair[2]);
         }
 
         [Fact]
@@ -125,6 +129,11 @@ namespace Tests
                 Assert.Equal(DockPosition.Fill, service.HitTestResult.DockPosition);
                 service.Stop(true);
                 Assert.Same(dock.MainDocumentContainer.TabStrip, tool.DockTabStrip);
+
+                // A Dragging handler that cancels stops the drag at once, without docking anything.
+                service.Dragging += (s, e) => e.Cancel = true;
+                service.Start(tool, tool.PointToScreen(new Point(20, 20)));
+                Assert.Equal(ServiceState.Stopped, service.State);
             }
         }
     
@@ -141,6 +150,10 @@ namespace Tests
                 Assert.True(command.IsShortcut(Keys.Control, Keys.F6));
                 Assert.True(command.IsPartialShortcut(Keys.Control));
                 Assert.False(command.IsShortcut(Keys.Shift, Keys.F6));
+                // A second shortcut adds another way in; Ctrl+F6 still works.
+                command.Shortcuts.Add(new Telerik.WinControls.Commands.RadShortcut(Keys.Control, Keys.Tab));
+                Assert.True(command.IsShortcut(Keys.Control, Keys.F6));
+                Assert.True(command.IsShortcut(Keys.Control, Keys.Tab));
                 Assert.False(command.CanExecute("not a dock"));
                 command.Execute(dock);
                 Assert.Same(first, dock.MainDocumentContainer.TabStrip.ActiveWindow);
