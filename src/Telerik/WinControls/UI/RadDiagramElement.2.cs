@@ -447,7 +447,7 @@ namespace Telerik.WinControls.UI
 
             if (diagram != null)
             {
-                diagram.controller.DeselectItem(sender as IDiagramItem);
+                diagram.controller.DeselectItem(e.Source as IDiagramItem);
             }
         }
 
