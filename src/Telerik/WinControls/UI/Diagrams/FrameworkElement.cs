@@ -114,7 +114,7 @@ namespace Telerik.WinControls.UI.Diagrams
 			}
 			set
 			{
-				if (this.Height != value)
+				if (!double.IsNaN(value) && this.Height != value)
 				{
 					// Height is rounded (7.5 gives 8, banker's rounding), while the current Width
 					// is truncated.
