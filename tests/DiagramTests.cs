@@ -403,5 +403,67 @@ namespace Tests
                 Assert.Equal(Telerik.Windows.Diagrams.Core.SelectionMode.Multiple, diagram.DiagramElement.SelectionMode);
             }
         }
+
+        [Fact]
+        public void EditedTextIsUndoneToTheFirstTextAndRedoneAgain()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var shape = Shape(diagram, "s", 100, 80);
+                foreach (string text in new[] { "a", "b" })
+                {
+                    shape.IsInEditMode = true;
+                    shape.Children.OfType<RadTextBoxControlElement>().Single().Text = text;
+                    shape.IsInEditMode = false;
+                }
+
+                Assert.Equal("b", shape.Text);
+                diagram.Undo();
+                diagram.Undo();
+                Assert.Equal("s", shape.Text);
+                diagram.Redo();
+                Assert.Equal("a", shape.Text);
+            }
+        }
+
+        [Fact]
+        public void SettingsPaneShownForSeveralShapesLeavesEachShapesText()
+        {
+            using (var form = new Form { Size = new System.Drawing.Size(820, 640) })
+            using (var diagram = NewDiagram())
+            {
+                form.Controls.Add(diagram);
+                form.Show();
+                var a = Shape(diagram, "a", 100, 80);
+                var b = Shape(diagram, "b", 300, 80);
+                diagram.IsSettingsPaneEnabled = true;
+                diagram.SelectAll();
+                diagram.DiagramElement.ShowSettingsPane();
+                diagram.DiagramElement.SettingsPane.Dispose();
+
+                Assert.Equal("a", a.Text);
+                Assert.Equal("b", b.Text);
+            }
+        }
+
+        [Fact]
+        public void UndoOfALayeredLayoutPutsTheConnectionPointsBack()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var a = Shape(diagram, "a", 0, 0);
+                var b = Shape(diagram, "b", 300, 0);
+                var c = Shape(diagram, "c", 600, 0);
+                diagram.AddConnection(a, b);
+                diagram.AddConnection(b, c);
+                IConnection longOne = diagram.AddConnection(a, c);
+                longOne.ConnectionPoints = new[] { new DPoint(350, 200) };
+
+                diagram.DiagramElement.Layout(LayoutType.Sugiyama, new SugiyamaSettings());
+                diagram.Undo();
+
+                Assert.Equal(new[] { new DPoint(350, 200) }, longOne.ConnectionPoints.ToArray());
+            }
+        }
     }
 }
