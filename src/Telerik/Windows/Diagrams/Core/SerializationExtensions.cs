@@ -289,22 +289,22 @@ namespace Telerik.Windows.Diagrams.Core
             double d;
             // Each limit is applied only when it parses as a double, so a bad value keeps the
             // current limit.
-            if (info["MinWidth"] != null && Double.TryParse(info["MinWidth"].ToString(), out d))
+            if (info["MinWidth"] != null && Double.TryParse(info["MinWidth"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
             {
                 shape.MinWidth = d;
             }
             
-            if (info["MinHeight"] != null && Double.TryParse(info["MinHeight"].ToString(), out d))
+            if (info["MinHeight"] != null && Double.TryParse(info["MinHeight"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
             {
                 shape.MinHeight = d;
             }
             
-            if (info["MaxWidth"] != null && Double.TryParse(info["MaxWidth"].ToString(), out d))
+            if (info["MaxWidth"] != null && Double.TryParse(info["MaxWidth"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
             {
                 shape.MaxWidth = d;
             }
             
-            if (info["MaxHeight"] != null && Double.TryParse(info["MaxHeight"].ToString(), out d))
+            if (info["MaxHeight"] != null && Double.TryParse(info["MaxHeight"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
             {
                 shape.MaxHeight = d;
             }
