@@ -54,6 +54,78 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeLayoutKeepsAParentWiderThanItsChildrenInsideItsBox()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var root = Shape(diagram, "root", 400, 400);
+                var wide = Shape(diagram, "wide", 10, 10);
+                wide.Width = 600;
+                var a = Shape(diagram, "a", 600, 20);
+                var b = Shape(diagram, "b", 200, 300);
+                var side = Shape(diagram, "side", 50, 500);
+                diagram.AddConnection(root, wide);
+                diagram.AddConnection(root, side);
+                diagram.AddConnection(wide, a);
+                diagram.AddConnection(wide, b);
+
+                diagram.DiagramElement.Layout(LayoutType.Tree, new TreeLayoutSettings { TreeLayoutType = TreeLayoutType.TreeDown });
+
+                Assert.True(side.Position.X >= wide.Position.X + wide.Width || side.Position.X + side.Width <= wide.Position.X, "the wide parent does not overlap its sibling");
+                Assert.Equal(wide.Position.X + (wide.Width / 2), (a.Position.X + b.Position.X + b.Width) / 2, 3);
+            }
+        }
+
+        [Fact]
+        public void LayeredLayoutBendsALongLinkInTheLayerItSkips()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var a = Shape(diagram, "A", 600, 500);
+                var b = Shape(diagram, "B", 600, 500);
+                var c = Shape(diagram, "C", 600, 500);
+                diagram.AddConnection(a, b);
+                diagram.AddConnection(b, c);
+                var longLink = diagram.AddConnection(a, c);
+
+                diagram.DiagramElement.Layout(LayoutType.Sugiyama, new SugiyamaSettings());
+
+                var bend = longLink.ConnectionPoints.Single();
+                Assert.True(bend.Y > a.Position.Y + a.Height && bend.Y < c.Position.Y, "the bend lies in B's layer, not in A");
+            }
+        }
+
+        [Fact]
+        public void SavedDiagramLoadsBackItsAngleAndLimitsUnderACommaDecimalCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string xml;
+                using (var diagram = NewDiagram())
+                {
+                    var shape = Shape(diagram, "s", 20, 30);
+                    shape.RotationAngle = 22.5;
+                    shape.MinWidth = 12.5;
+                    xml = diagram.Save();
+                }
+
+                using (var loaded = NewDiagram())
+                {
+                    loaded.Load(xml);
+                    var shape = (RadDiagramShape)loaded.Shapes.Single();
+                    Assert.Equal(22.5, shape.RotationAngle);
+                    Assert.Equal(12.5, shape.MinWidth);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TreeLayoutPutsChildrenSideBySideUnderTheirParent()
         {
             using (var diagram = NewDiagram())
