@@ -169,5 +169,18 @@ namespace Tests
                 Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(10, 20).ToArgb());
             }
         }
+
+        [Fact]
+        public void DrawnShapeWithOnlyItsFirstPointHasNoStrayLine()
+        {
+            var start = new Telerik.Windows.Diagrams.Core.Point(200, 150);
+            var segments = new[] { Telerik.Windows.Diagrams.Core.DrawingToolSegment.Create(start, start) };
+
+            var geometry = (Telerik.WinControls.UI.Diagrams.MissingTypes.PathGeometry)new Telerik.Windows.Diagrams.Core.DrawingService(null).CreateShapeGeometry(segments, new Telerik.Windows.Diagrams.Core.DrawingShapeInfo());
+
+            var figure = System.Linq.Enumerable.Single(geometry.Figures);
+            var line = (Telerik.WinControls.UI.Diagrams.MissingTypes.LineSegment)System.Linq.Enumerable.Single(figure.Segments);
+            Assert.Equal(figure.StartPoint, line.Point);
+        }
     }
 }
