@@ -465,5 +465,64 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void PriceBarsBelowZeroReachFromTheirHighToTheirLow()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var prices = new HlcSeries();
+                prices.DataPoints.Add(new HlcDataPoint(-2, -6, -4, "a"));
+                prices.DataPoints.Add(new HlcDataPoint(-3, -8, -5, "b"));
+                chart.Series.Add(prices);
+                using (Draw(chart))
+                {
+                    // The values axis runs -8..0: the bar of "a" spans -2 (a quarter down) to -6.
+                    RadRect plot = chart.Area.AreaModel.PlotArea.LayoutSlot;
+                    Assert.Equal(-8, ((LinearAxis)chart.Axes[1]).ActualRange.Minimum);
+                    RadRect a = prices.DataPoints[0].LayoutSlot;
+                    Assert.Equal(plot.Y + plot.Height / 4, a.Y, 3);
+                    Assert.Equal(plot.Y + plot.Height * 3 / 4, a.Bottom, 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void LineWithAHiddenPointStillDrawsTheMarkersAfterIt()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300) })
+            {
+                var line = new LineSeries { PointSize = new SizeF(8, 8) };
+                for (int i = 0; i < 5; i++)
+                    line.DataPoints.Add(new CategoricalDataPoint(i + 1, "c" + i));
+                chart.Series.Add(line);
+                ((DataPointElement)line.Children[1]).IsVisible = false;
+                using (var bitmap = Draw(chart))
+                {
+                    RadRect slot = line.DataPoints[3].LayoutSlot;
+                    Assert.Equal(((DataPointElement)line.Children[3]).BackColor.ToArgb(), bitmap.GetPixel((int)slot.X, (int)slot.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void FunnelPointWithoutAValueTakesNoRoom()
+        {
+            using (var chart = new RadChartView { Size = new Size(300, 300), AreaType = ChartAreaType.Funnel })
+            {
+                var funnel = new FunnelSeries();
+                funnel.DataPoints.Add(new FunnelDataPoint());
+                funnel.DataPoints.Add(new FunnelDataPoint(50, "b"));
+                funnel.DataPoints.Add(new FunnelDataPoint(30, "c"));
+                chart.Series.Add(funnel);
+                using (Draw(chart))
+                {
+                    var slots = funnel.DataPoints.Select(p => p.LayoutSlot).ToArray();
+                    Assert.Equal(0, slots[0].Height, 3);
+                    Assert.Equal(50.0 / 30, slots[1].Height / slots[2].Height, 3);
+                    Assert.Equal(slots[1].Bottom, slots[2].Y, 3);
+                }
+            }
+        }
     }
 }
