@@ -21,7 +21,7 @@ namespace Telerik.WinControls.UI
         public static RadProperty ImageKeyProperty = RadProperty.Register("ImageKey", typeof(string), typeof(ScatterAreaSeries), new RadPropertyMetadata(string.Empty));
         public static RadProperty ImageIndexProperty = RadProperty.Register("ImageIndex", typeof(int), typeof(ScatterAreaSeries), new RadPropertyMetadata(-1));
         /// <summary>
-        /// The registered default is None, while DefaultValue on ImageLayout says Center.
+        /// The registered default is None, and DefaultValue on ImageLayout says None too.
         /// </summary>
         public static RadProperty ImageLayoutProperty = RadProperty.Register("ImageLayout", typeof(ImageLayout), typeof(ScatterAreaSeries), new RadPropertyMetadata(ImageLayout.None));
         public static RadProperty ImageOpacityProperty = RadProperty.Register("ImageOpacity", typeof(float), typeof(ScatterAreaSeries), new RadPropertyMetadata(1.0f));
@@ -102,7 +102,7 @@ namespace Telerik.WinControls.UI
         }
 
 
-        [DefaultValue(ImageLayout.Center), Category(RadDesignCategory.AppearanceCategory)]
+        [DefaultValue(ImageLayout.None), Category(RadDesignCategory.AppearanceCategory)]
         public ImageLayout ImageLayout
         {
             get
