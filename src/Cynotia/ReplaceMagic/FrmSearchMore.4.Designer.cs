@@ -562,6 +562,7 @@ namespace Cynotia.ReplaceMagic
                         {
                             ProjectData.SetProjectError(ex);
                             Exception exc = ex;
+                            MMain.WriteToLog(ex.Message, "", "", "Search&Replace - Save Strings");
                             ProjectData.ClearProjectError();
                         }
                     }
