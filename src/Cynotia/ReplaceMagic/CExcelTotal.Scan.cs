@@ -61,14 +61,17 @@ namespace Cynotia.ReplaceMagic
                         return lo == null ? new Aspose.Cells.Workbook(fs) : new Aspose.Cells.Workbook(fs, lo);
                 });
                 ScanWorkbook(w, path, strFileName, strDirectoryName, lngFileSize, bolIsReadOnly, strLastModificationDate, strLastAccessedDate, strOwner, strExtension, "n.a");
-                if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
-                    fileChange.SetReadOnly(path);
                 MMain.ClearThread(gActiveDocument, path);
             }
             catch (Exception ex)
             {
                 MMain.ClearThread(gActiveDocument, path);
                 ReportScanFailure(path, ex, strOwner, false);
+            }
+            finally
+            {
+                if (MMain.ChangeReadOnlyDocuments & bolIsReadOnly)
+                    fileChange.SetReadOnly(path);
             }
         }
 
