@@ -699,8 +699,7 @@ namespace Telerik.WinControls.UI
 			{
 				// The saved file is loaded again from an in-memory copy, so the view shows what
 				// was saved and the file is not held open.
-				Stream stream2 = new MemoryStream(File.ReadAllBytes(fileName));
-				LoadDocument(stream2);
+				LoadDocument(new MemoryStream(File.ReadAllBytes(fileName)));
 			}
 			return result;
 		}
@@ -717,12 +716,11 @@ namespace Telerik.WinControls.UI
 			while (true)
 			{
 				int num = source.Read(buffer, 0, buffer.Length);
-				int num2 = num;
 				if (num == 0)
 				{
 					break;
 				}
-				destination.Write(buffer, 0, num2);
+				destination.Write(buffer, 0, num);
 			}
 		}
 
@@ -819,8 +817,7 @@ namespace Telerik.WinControls.UI
 			List<Bitmap> list = new List<Bitmap>(count);
 			for (int i = 1; i <= count; i++)
 			{
-				Bitmap item = ExportPage(i, aspectRatio, overrideFileIfAlreadyExist, imageFormat);
-				list.Add(item);
+				list.Add(ExportPage(i, aspectRatio, overrideFileIfAlreadyExist, imageFormat));
 			}
 			return list;
 		}
@@ -1627,12 +1624,9 @@ namespace Telerik.WinControls.UI
 			ScaleFactor = num6;
 			if (base.ViewElement.Children.Count > 0)
 			{
-				VirtualizedStackContainer<RadFixedPage> viewElement = base.ViewElement;
-				float width2 = 0f;
-				Padding padding = base.ViewElement.Children[0].Margin;
 				// Moves up by the first page's top margin so the page's top edge lines up with the
 				// view.
-				viewElement.ScrollOffset = new SizeF(width2, -padding.Top);
+				base.ViewElement.ScrollOffset = new SizeF(0f, -base.ViewElement.Children[0].Margin.Top);
 			}
 		}
 
@@ -1717,8 +1711,7 @@ namespace Telerik.WinControls.UI
 			double? x;
 			if (num.HasValue)
 			{
-				double valueOrDefault = num.GetValueOrDefault();
-				x = value + valueOrDefault;
+				x = value + num.GetValueOrDefault();
 			}
 			else
 			{
@@ -1729,8 +1722,7 @@ namespace Telerik.WinControls.UI
 			double? y;
 			if (num2.HasValue)
 			{
-				double valueOrDefault2 = num2.GetValueOrDefault();
-				y = value2 + valueOrDefault2;
+				y = value2 + num2.GetValueOrDefault();
 			}
 			else
 			{
@@ -1765,12 +1757,8 @@ namespace Telerik.WinControls.UI
 			page = ((radFixedPageElement != null) ? radFixedPageElement.Data : null);
 			if (radFixedPageElement != null)
 			{
-				int x = viewPoint.X;
-				Rectangle controlBoundingRectangle = radFixedPageElement.ControlBoundingRectangle;
-				int x2 = (int)((x - controlBoundingRectangle.X) / ScaleFactor);
-				int y = viewPoint.Y;
-				controlBoundingRectangle = radFixedPageElement.ControlBoundingRectangle;
-				int y2 = (int)((y - controlBoundingRectangle.Y) / ScaleFactor);
+				int x2 = (int)((viewPoint.X - radFixedPageElement.ControlBoundingRectangle.X) / ScaleFactor);
+				int y2 = (int)((viewPoint.Y - radFixedPageElement.ControlBoundingRectangle.Y) / ScaleFactor);
 				location = new Point(x2, y2);
 				switch (rotateAngle)
 				{
@@ -1832,31 +1820,21 @@ namespace Telerik.WinControls.UI
 			{
 				return;
 			}
-			Destination destination = dest;
-			Size size = Size;
-			double arrangedWidth = size.Width;
-			size = Size;
-			destination.TryGetHorizontalOffsetOnPage(new System.Windows.Size(arrangedWidth, size.Height), out double offset);
-			Destination destination2 = dest;
-			size = Size;
-			double arrangedWidth2 = size.Width;
-			size = Size;
-			destination2.TryGetVerticalOffsetOnPage(new System.Windows.Size(arrangedWidth2, size.Height), out double offset2);
+			dest.TryGetHorizontalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offset);
+			dest.TryGetVerticalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offset2);
 			// DefaulOffset adds 12 pixels to the page's offset.
 			double num = GetPageVerticalOffset(dest.Page) + DefaulOffset;
-			double num2 = offset;
-			double num3 = offset2;
 			// Only positive offsets are scaled by zoom; zero or negative offsets are used as they
 			// are.
-			if (num2 > 0.0)
+			if (offset > 0.0)
 			{
-				num2 *= ScaleFactor;
+				offset *= ScaleFactor;
 			}
-			if (num3 > 0.0)
+			if (offset2 > 0.0)
 			{
-				num3 *= ScaleFactor;
+				offset2 *= ScaleFactor;
 			}
-			ScrollTo(num2, num + num3);
+			ScrollTo(offset, num + offset2);
 		}
 
 		public void UpdatePresenterLayout()
@@ -1959,17 +1937,9 @@ namespace Telerik.WinControls.UI
 				// landscape angle.
 				if (rotate)
 				{
-					Graphics graphics2 = graphics;
-					RectangleF visibleClipBounds = graphics.VisibleClipBounds;
-					float dx = visibleClipBounds.Width / 2f;
-					RectangleF visibleClipBounds2 = graphics.VisibleClipBounds;
-					graphics2.TranslateTransform(dx, visibleClipBounds2.Height / 2f);
+					graphics.TranslateTransform(graphics.VisibleClipBounds.Width / 2f, graphics.VisibleClipBounds.Height / 2f);
 					graphics.RotateTransform(sender.PrinterSettings.LandscapeAngle);
-					Graphics graphics3 = graphics;
-					RectangleF visibleClipBounds3 = graphics.VisibleClipBounds;
-					float dx2 = (0f - visibleClipBounds3.Width) / 2f;
-					RectangleF visibleClipBounds4 = graphics.VisibleClipBounds;
-					graphics3.TranslateTransform(dx2, (0f - visibleClipBounds4.Height) / 2f);
+					graphics.TranslateTransform((0f - graphics.VisibleClipBounds.Width) / 2f, (0f - graphics.VisibleClipBounds.Height) / 2f);
 				}
 				fixedPageRenderer.DrawPage(radFixedPage.InternalRadFixedPage.Content, graphics, radFixedPage.InternalRadFixedPage.TransformMatrix, radFixedPage.InternalRadFixedPage.Annotations);
 				graphics.Restore(gstate);
@@ -1980,8 +1950,7 @@ namespace Telerik.WinControls.UI
 
 		Form IPrintable.GetSettingsDialog(RadPrintDocument document)
 		{
-			PdfPrintSettingsDialog pdfPrintSettingsDialog = new PdfPrintSettingsDialog(document);
-			return pdfPrintSettingsDialog;
+			return new PdfPrintSettingsDialog(document);
 		}
 
 		public virtual void Print()
@@ -2075,8 +2044,7 @@ namespace Telerik.WinControls.UI
 
 		private int CachedPagesComparer(KeyValuePair<RadFixedPage, long> A, KeyValuePair<RadFixedPage, long> B)
 		{
-			long value = A.Value;
-			return value.CompareTo(B.Value);
+			return A.Value.CompareTo(B.Value);
 		}
 
 		/// <summary>
@@ -2243,8 +2211,7 @@ namespace Telerik.WinControls.UI
 			RadPdfViewerContainer radPdfViewerContainer = this.FindAncestor<RadPdfViewerContainer>();
 			// Requires a RadPdfViewerContainer ancestor. The panel is shown only if the document
 			// has signatures.
-			bool flag = radPdfViewerContainer.SignatureElement.HasSignatures(Document);
-			if (flag)
+			if (radPdfViewerContainer.SignatureElement.HasSignatures(Document))
 			{
 				radPdfViewerContainer.SignatureElement.Visibility = ElementVisibility.Visible;
 			}
