@@ -483,13 +483,13 @@ namespace Telerik.WinControls.UI
 				// taken out before scaling and added back after. Example: on page 3 with
 				// ItemSpacing 20 the gap is 60; a scroll value of 1060 zoomed from 1 to 2 becomes
 				// (1060 - 60) * 2 + 60 = 2060.
-				int num = ((base.Scroller.Traverser.Current != null) ? (base.Scroller.Traverser.Current.InternalRadFixedPage.PublicPage.PageNo * ItemSpacing) : 0);
-				int num2 = (int)((base.VScrollBar.Value - num) * ((double)value / (double)scaleFactor)) + num;
+				int spacingAbove = ((base.Scroller.Traverser.Current != null) ? (base.Scroller.Traverser.Current.InternalRadFixedPage.PublicPage.PageNo * ItemSpacing) : 0);
+				int scrollValue = (int)((base.VScrollBar.Value - spacingAbove) * ((double)value / (double)scaleFactor)) + spacingAbove;
 				// In discrete mode the vertical scroll value is a page index, so zooming keeps it
 				// unchanged.
 				if (base.Scroller.ScrollMode == ItemScrollerScrollModes.Discrete)
 				{
-					num2 = base.VScrollBar.Value;
+					scrollValue = base.VScrollBar.Value;
 				}
 				scaleFactor = value;
 				base.Scroller.UpdateScrollRange();
@@ -499,8 +499,8 @@ namespace Telerik.WinControls.UI
 				OnScaleFactorChanged();
 				// Maximum - LargeChange + 1 is the highest value the scrollbar can reach. Example:
 				// Maximum 1000 and LargeChange 200 allow at most 801.
-				num2 = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, num2));
-				base.VScrollBar.Value = num2;
+				scrollValue = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, scrollValue));
+				base.VScrollBar.Value = scrollValue;
 			}
 		}
 
@@ -715,12 +715,12 @@ namespace Telerik.WinControls.UI
 			byte[] buffer = new byte[4096];
 			while (true)
 			{
-				int num = source.Read(buffer, 0, buffer.Length);
-				if (num == 0)
+				int bytesRead = source.Read(buffer, 0, buffer.Length);
+				if (bytesRead == 0)
 				{
 					break;
 				}
-				destination.Write(buffer, 0, num);
+				destination.Write(buffer, 0, bytesRead);
 			}
 		}
 
@@ -791,21 +791,21 @@ namespace Telerik.WinControls.UI
 
 		public bool ExportPages(string fileName, double aspectRatio, bool overrideFileIfAlreadyExist, ImageFormat imageFormat)
 		{
-			string text = Path.GetExtension(fileName);
+			string extension = Path.GetExtension(fileName);
 			// With no extension ".bmp" is used in the name; the encoding still follows
 			// imageFormat.
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(extension))
 			{
-				text = ".bmp";
+				extension = ".bmp";
 			}
-			string text2 = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
+			string basePath = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
 			int count = document.Pages.Count;
 			for (int i = 1; i <= count; i++)
 			{
 				// Files are numbered from 1 before the extension. Example: "out.png" gives
 				// "out1.png", "out2.png" and so on.
-				string fileName2 = $"{text2}{i}{text}";
-				ExportPage(i, fileName2, aspectRatio, overrideFileIfAlreadyExist, imageFormat);
+				string pageFileName = $"{basePath}{i}{extension}";
+				ExportPage(i, pageFileName, aspectRatio, overrideFileIfAlreadyExist, imageFormat);
 			}
 			// Per-page results are not collected; true is returned once the loop ends.
 			return true;
@@ -814,27 +814,27 @@ namespace Telerik.WinControls.UI
 		public IEnumerable<Bitmap> ExportPages(double aspectRatio, bool overrideFileIfAlreadyExist, ImageFormat imageFormat)
 		{
 			int count = document.Pages.Count;
-			List<Bitmap> list = new List<Bitmap>(count);
+			List<Bitmap> bitmaps = new List<Bitmap>(count);
 			for (int i = 1; i <= count; i++)
 			{
-				list.Add(ExportPage(i, aspectRatio, overrideFileIfAlreadyExist, imageFormat));
+				bitmaps.Add(ExportPage(i, aspectRatio, overrideFileIfAlreadyExist, imageFormat));
 			}
-			return list;
+			return bitmaps;
 		}
 
 		public int GetPageVerticalOffset(RadFixedPage page)
 		{
-			float num = 0f;
+			float offset = 0f;
 			foreach (RadFixedPage item in document.Pages)
 			{
 				if (item == page)
 				{
-					return (int)num;
+					return (int)offset;
 				}
 				// The offset is the sum of heights of earlier pages, each plus ItemSpacing.
 				// Example: pages 800 high with spacing 20 put page 3 at 1640. A page not in the
 				// document gives 0, the same as the first page.
-				num += base.ViewElement.ElementProvider.GetElementSize(item).Height + ItemSpacing;
+				offset += base.ViewElement.ElementProvider.GetElementSize(item).Height + ItemSpacing;
 			}
 			return 0;
 		}
@@ -1230,9 +1230,9 @@ namespace Telerik.WinControls.UI
 			{
 				// One wheel notch moves one page in discrete mode and 30 pixels otherwise. Only
 				// the sign of Delta is used, not its size.
-				int num = ((base.Scroller.ScrollMode != ItemScrollerScrollModes.Discrete) ? (base.VScrollBar.Value + Math.Sign(e.Delta) * -30) : (base.VScrollBar.Value - Math.Sign(e.Delta)));
-				num = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, num));
-				base.VScrollBar.Value = num;
+				int scrollValue = ((base.Scroller.ScrollMode != ItemScrollerScrollModes.Discrete) ? (base.VScrollBar.Value + Math.Sign(e.Delta) * -30) : (base.VScrollBar.Value - Math.Sign(e.Delta)));
+				scrollValue = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, scrollValue));
+				base.VScrollBar.Value = scrollValue;
 			}
 			return false;
 		}
@@ -1583,14 +1583,14 @@ namespace Telerik.WinControls.UI
 			// Space left for the page: control width minus the vertical scrollbar, both borders
 			// and 2 pixels. Example: width 800, scrollbar 17, border 1 gives 779; a page 612 wide
 			// then gets scale 779 / 612 ≈ 1.27.
-			float width2 = width - desiredSize.Width - base.BorderWidth * 2f - 2f;
-			float num2 = (float)((double)width2 / CurrentPage.ActualWidth);
+			float availableWidth = width - desiredSize.Width - base.BorderWidth * 2f - 2f;
+			float scale = (float)((double)availableWidth / CurrentPage.ActualWidth);
 			// At 90 or 270 degrees the page's height lies across the screen.
 			if (!IsVertivcal)
 			{
-				num2 = (float)((double)width2 / CurrentPage.ActualHeight);
+				scale = (float)((double)availableWidth / CurrentPage.ActualHeight);
 			}
-			ScaleFactor = num2;
+			ScaleFactor = scale;
 			base.Scroller.UpdateScrollRange();
 			base.Scroller.UpdateScrollStep();
 		}
@@ -1602,26 +1602,26 @@ namespace Telerik.WinControls.UI
 				return;
 			}
 			float width = Size.Width;
-			SizeF desiredSize = base.VScrollBar.DesiredSize;
-			double num2 = (width - desiredSize.Width - base.BorderWidth * 2f - 2f) / CurrentPage.ActualWidth;
-			float num3 = Size.Height;
-			SizeF desiredSize2 = base.HScrollBar.DesiredSize;
-			double num5 = (num3 - desiredSize2.Height - base.BorderWidth * 2f - 2f) / CurrentPage.ActualHeight;
+			SizeF vScrollBarSize = base.VScrollBar.DesiredSize;
+			double widthScale = (width - vScrollBarSize.Width - base.BorderWidth * 2f - 2f) / CurrentPage.ActualWidth;
+			float height = Size.Height;
+			SizeF hScrollBarSize = base.HScrollBar.DesiredSize;
+			double heightScale = (height - hScrollBarSize.Height - base.BorderWidth * 2f - 2f) / CurrentPage.ActualHeight;
 			// The smaller of the two scales makes the whole page fit. Example: an 800 x 600 view
 			// with 17-pixel scrollbars and border 1 gives 779 / 612 ≈ 1.27 and 579 / 792 ≈ 0.73,
 			// so 0.73 is used.
-			float num6 = (float)Math.Min(num2, num5);
+			float scale = (float)Math.Min(widthScale, heightScale);
 			if (!IsVertivcal)
 			{
 				width = Size.Width;
-				desiredSize = base.VScrollBar.DesiredSize;
-				num2 = (width - desiredSize.Width - base.BorderWidth * 2f - 2f) / CurrentPage.ActualHeight;
-				num3 = Size.Height;
-				desiredSize2 = base.HScrollBar.DesiredSize;
-				num5 = (num3 - desiredSize2.Height - base.BorderWidth * 2f - 2f) / CurrentPage.ActualWidth;
-				num6 = (float)Math.Min(num2, num5);
+				vScrollBarSize = base.VScrollBar.DesiredSize;
+				widthScale = (width - vScrollBarSize.Width - base.BorderWidth * 2f - 2f) / CurrentPage.ActualHeight;
+				height = Size.Height;
+				hScrollBarSize = base.HScrollBar.DesiredSize;
+				heightScale = (height - hScrollBarSize.Height - base.BorderWidth * 2f - 2f) / CurrentPage.ActualWidth;
+				scale = (float)Math.Min(widthScale, heightScale);
 			}
-			ScaleFactor = num6;
+			ScaleFactor = scale;
 			if (base.ViewElement.Children.Count > 0)
 			{
 				// Moves up by the first page's top margin so the page's top edge lines up with the
@@ -1705,24 +1705,24 @@ namespace Telerik.WinControls.UI
 
 		public void Scroll(double? offsetX, double? offsetY)
 		{
-			double value = base.HScrollBar.Value;
+			double currentX = base.HScrollBar.Value;
 			// A null offset counts as zero, so both axes are always set.
-			double? num = offsetX ?? 0.0;
+			double? dx = offsetX ?? 0.0;
 			double? x;
-			if (num.HasValue)
+			if (dx.HasValue)
 			{
-				x = value + num.GetValueOrDefault();
+				x = currentX + dx.GetValueOrDefault();
 			}
 			else
 			{
 				x = null;
 			}
-			double value2 = base.VScrollBar.Value;
-			double? num2 = offsetY ?? 0.0;
+			double currentY = base.VScrollBar.Value;
+			double? dy = offsetY ?? 0.0;
 			double? y;
-			if (num2.HasValue)
+			if (dy.HasValue)
 			{
-				y = value2 + num2.GetValueOrDefault();
+				y = currentY + dy.GetValueOrDefault();
 			}
 			else
 			{
@@ -1736,15 +1736,15 @@ namespace Telerik.WinControls.UI
 			if (x.HasValue)
 			{
 				// Fractions are cut off and values are clamped to the scrollbar's reachable range.
-				int value = (int)x.Value;
-				value = Math.Max(0, Math.Min(base.HScrollBar.Maximum - base.HScrollBar.LargeChange + 1, value));
-				base.HScrollBar.Value = value;
+				int horizontalValue = (int)x.Value;
+				horizontalValue = Math.Max(0, Math.Min(base.HScrollBar.Maximum - base.HScrollBar.LargeChange + 1, horizontalValue));
+				base.HScrollBar.Value = horizontalValue;
 			}
 			if (y.HasValue)
 			{
-				int value2 = (int)y.Value;
-				value2 = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, value2));
-				base.VScrollBar.Value = value2;
+				int verticalValue = (int)y.Value;
+				verticalValue = Math.Max(0, Math.Min(base.VScrollBar.Maximum - base.VScrollBar.LargeChange + 1, verticalValue));
+				base.VScrollBar.Value = verticalValue;
 			}
 		}
 
@@ -1757,21 +1757,21 @@ namespace Telerik.WinControls.UI
 			page = ((radFixedPageElement != null) ? radFixedPageElement.Data : null);
 			if (radFixedPageElement != null)
 			{
-				int x2 = (int)((viewPoint.X - radFixedPageElement.ControlBoundingRectangle.X) / ScaleFactor);
-				int y2 = (int)((viewPoint.Y - radFixedPageElement.ControlBoundingRectangle.Y) / ScaleFactor);
-				location = new Point(x2, y2);
+				int pageX = (int)((viewPoint.X - radFixedPageElement.ControlBoundingRectangle.X) / ScaleFactor);
+				int pageY = (int)((viewPoint.Y - radFixedPageElement.ControlBoundingRectangle.Y) / ScaleFactor);
+				location = new Point(pageX, pageY);
 				switch (rotateAngle)
 				{
 				case RotationAngle.Degrees90:
 					// Undoes the rotation by swapping and mirroring axes against the page
 					// element's width or height on screen.
-					location = new Point(y2, radFixedPageElement.ControlBoundingRectangle.Width - x2);
+					location = new Point(pageY, radFixedPageElement.ControlBoundingRectangle.Width - pageX);
 					break;
 				case RotationAngle.Degrees180:
-					location = new Point(radFixedPageElement.ControlBoundingRectangle.Width - x2, radFixedPageElement.ControlBoundingRectangle.Height - y2);
+					location = new Point(radFixedPageElement.ControlBoundingRectangle.Width - pageX, radFixedPageElement.ControlBoundingRectangle.Height - pageY);
 					break;
 				case RotationAngle.Degrees270:
-					location = new Point(radFixedPageElement.ControlBoundingRectangle.Height - y2, x2);
+					location = new Point(radFixedPageElement.ControlBoundingRectangle.Height - pageY, pageX);
 					break;
 				}
 			}
@@ -1820,21 +1820,21 @@ namespace Telerik.WinControls.UI
 			{
 				return;
 			}
-			dest.TryGetHorizontalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offset);
-			dest.TryGetVerticalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offset2);
+			dest.TryGetHorizontalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offsetX);
+			dest.TryGetVerticalOffsetOnPage(new System.Windows.Size(Size.Width, Size.Height), out double offsetY);
 			// DefaulOffset adds 12 pixels to the page's offset.
-			double num = GetPageVerticalOffset(dest.Page) + DefaulOffset;
+			double pageOffset = GetPageVerticalOffset(dest.Page) + DefaulOffset;
 			// Only positive offsets are scaled by zoom; zero or negative offsets are used as they
 			// are.
-			if (offset > 0.0)
+			if (offsetX > 0.0)
 			{
-				offset *= ScaleFactor;
+				offsetX *= ScaleFactor;
 			}
-			if (offset2 > 0.0)
+			if (offsetY > 0.0)
 			{
-				offset2 *= ScaleFactor;
+				offsetY *= ScaleFactor;
 			}
-			ScrollTo(offset, num + offset2);
+			ScrollTo(offsetX, pageOffset + offsetY);
 		}
 
 		public void UpdatePresenterLayout()
@@ -1895,10 +1895,10 @@ namespace Telerik.WinControls.UI
 			{
 				Margins margins = sender.DefaultPageSettings.Margins;
 				// Header and footer space is reserved only when any header or footer text is set.
-				int num = ((string.IsNullOrEmpty(sender.RightHeader) && string.IsNullOrEmpty(sender.LeftHeader) && string.IsNullOrEmpty(sender.MiddleHeader)) ? 0 : sender.HeaderHeight);
-				int num2 = ((string.IsNullOrEmpty(sender.RightFooter) && string.IsNullOrEmpty(sender.LeftFooter) && string.IsNullOrEmpty(sender.MiddleFooter)) ? 0 : sender.FooterHeight);
+				int headerHeight = ((string.IsNullOrEmpty(sender.RightHeader) && string.IsNullOrEmpty(sender.LeftHeader) && string.IsNullOrEmpty(sender.MiddleHeader)) ? 0 : sender.HeaderHeight);
+				int footerHeight = ((string.IsNullOrEmpty(sender.RightFooter) && string.IsNullOrEmpty(sender.LeftFooter) && string.IsNullOrEmpty(sender.MiddleFooter)) ? 0 : sender.FooterHeight);
 				int x = margins.Left;
-				int y = num + margins.Top;
+				int y = headerHeight + margins.Top;
 				bool isHorizontal = radFixedPage.ActualHeight < radFixedPage.ActualWidth;
 				RectangleF printableRect = ((!isPrintingToPreview) ? sender.DefaultPageSettings.PrintableArea : ((RectangleF)sender.DefaultPageSettings.Bounds));
 				if (!isPrintingToPreview && ((sender.AutoPortraitLandscape && isHorizontal) || sender.Landscape))
@@ -1908,31 +1908,31 @@ namespace Telerik.WinControls.UI
 					printableRect.Height = sender.DefaultPageSettings.PrintableArea.Width;
 				}
 				float height = printableRect.Height;
-				height -= (float)(num + num2 + margins.Top + margins.Bottom);
+				height -= (float)(headerHeight + footerHeight + margins.Top + margins.Bottom);
 				float width = printableRect.Width;
 				width -= (float)(margins.Left + margins.Right);
 				RectangleF bounds = new RectangleF(x, y, width, height);
 				bool rotate = isHorizontal && !isPrintingToPreview && sender.AutoPortraitLandscape && !sender.Landscape;
-				double num3 = bounds.Width / radFixedPage.ActualWidth;
-				double num4 = bounds.Height / radFixedPage.ActualHeight;
+				double scaleX = bounds.Width / radFixedPage.ActualWidth;
+				double scaleY = bounds.Height / radFixedPage.ActualHeight;
 				// Uses one scale for both axes to keep the aspect ratio, unless
 				// PrintScalePageToPaperSize stretches each axis apart.
-				double val = Math.Min(num3, num4);
+				double uniformScale = Math.Min(scaleX, scaleY);
 				if (!PrintScalePageToPaperSize)
 				{
-					num3 = val;
-					num4 = val;
+					scaleX = uniformScale;
+					scaleY = uniformScale;
 				}
 				Graphics graphics = args.Graphics;
 				// Centres the page in the slack. Example: 500 x 700 bounds and a 612 x 792 page
 				// give scale ≈ 0.817, so about 26.5 of empty height goes above the page.
-				float num5 = (float)Math.Abs(bounds.Width - radFixedPage.ActualWidth * num3) / 2f;
-				float num6 = (float)Math.Abs(bounds.Height - radFixedPage.ActualHeight * num4) / 2f;
+				float marginX = (float)Math.Abs(bounds.Width - radFixedPage.ActualWidth * scaleX) / 2f;
+				float marginY = (float)Math.Abs(bounds.Height - radFixedPage.ActualHeight * scaleY) / 2f;
 				// Saving and restoring the graphics state keeps this page's transforms off the
 				// next page.
 				GraphicsState gstate = graphics.Save();
-				graphics.TranslateTransform(bounds.X + num5, bounds.Y + num6);
-				graphics.ScaleTransform((float)num3, (float)num4);
+				graphics.TranslateTransform(bounds.X + marginX, bounds.Y + marginY);
+				graphics.ScaleTransform((float)scaleX, (float)scaleY);
 				// A wide page on portrait paper is turned about the clip centre by the printer's
 				// landscape angle.
 				if (rotate)
@@ -2065,18 +2065,18 @@ namespace Telerik.WinControls.UI
 			{
 				return;
 			}
-			List<KeyValuePair<RadFixedPage, long>> list = new List<KeyValuePair<RadFixedPage, long>>(pageUsage);
-			list.Sort(CachedPagesComparer);
+			List<KeyValuePair<RadFixedPage, long>> byAge = new List<KeyValuePair<RadFixedPage, long>>(pageUsage);
+			byAge.Sort(CachedPagesComparer);
 			// Removes only the overflow, oldest stamps first. Example: with capacity 16, a 17th
 			// store removes the single page with the lowest stamp, which may be any page but the
 			// one just stored.
-			int num3 = cachedPages.Count - cacheCapacity;
-			for (int i = 0; i < Math.Min(list.Count, num3); i++)
+			int excess = cachedPages.Count - cacheCapacity;
+			for (int i = 0; i < Math.Min(byAge.Count, excess); i++)
 			{
-				if (cachedPages.ContainsKey(list[i].Key))
+				if (cachedPages.ContainsKey(byAge[i].Key))
 				{
-					cachedPages.Remove(list[i].Key);
-					pageUsage.Remove(list[i].Key);
+					cachedPages.Remove(byAge[i].Key);
+					pageUsage.Remove(byAge[i].Key);
 				}
 			}
 		}
