@@ -366,21 +366,21 @@ namespace Telerik.WinControls.PdfViewer
                 // JPEG data is decoded by GDI+ and then re-encoded as PNG below for the cache.
                 if (source.ImageDataType == ImageDataType.Jpeg)
                 {                   
-                    var source2 = (JpegImageSource)source;
-                    stream = new MemoryStream(source2.Data);
+                    var jpegSource = (JpegImageSource)source;
+                    stream = new MemoryStream(jpegSource.Data);
 
                     output = (Bitmap)Image.FromStream(stream);
                 }
                 else
                 {
-                    var source2 = (DecodedImageSource)source;
-                    if (source2.Data.DataType == ImageDecodedDataType.Monochrome1)
+                    var decodedSource = (DecodedImageSource)source;
+                    if (decodedSource.Data.DataType == ImageDecodedDataType.Monochrome1)
                     {
                         // Monochrome and BGRA results return early and are never cached.
-                        output = BitmapTo1Bpp(source2);
+                        output = BitmapTo1Bpp(decodedSource);
                         return output;
                     }
-                    else if (source2.Data.DataType == ImageDecodedDataType.Bgra)
+                    else if (decodedSource.Data.DataType == ImageDecodedDataType.Bgra)
                     {
                         output = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
                         BitmapData data = output.LockBits(new Rectangle(0, 0, output.Width, output.Height), 
@@ -388,8 +388,8 @@ namespace Telerik.WinControls.PdfViewer
                                                           PixelFormat.Format32bppArgb);
                         // Bounded by both lengths, so a larger source array cannot write past the
                         // locked buffer. A shorter one leaves the remaining pixels unwritten.
-                        int copyLength = Math.Min(source2.Data.Array.Length, Math.Abs(data.Stride) * output.Height);
-                        Marshal.Copy(source2.Data.Array, 0, data.Scan0, copyLength);
+                        int copyLength = Math.Min(decodedSource.Data.Array.Length, Math.Abs(data.Stride) * output.Height);
+                        Marshal.Copy(decodedSource.Data.Array, 0, data.Scan0, copyLength);
                         output.UnlockBits(data);
                         return output;
                     }
@@ -402,7 +402,7 @@ namespace Telerik.WinControls.PdfViewer
                         // Example: width 3 gives stride 12. Pixel i=4 is x=1, y=1, index 12+4=16.
                         // Format32bppArgb is stored as B, G, R, A in memory.
                         byte[] bytes = new byte[data.Stride * output.Height];
-                        for (int i = 0; i < source2.Data.PixelCount; i++)
+                        for (int i = 0; i < decodedSource.Data.PixelCount; i++)
                         {
                             // On cancellation the loop stops and the remaining pixels stay zero,
                             // which is transparent black.
@@ -410,7 +410,7 @@ namespace Telerik.WinControls.PdfViewer
                             {
                                 break;
                             }
-                            var color = source2.Data.GetColorFromIndex(i);
+                            var color = decodedSource.Data.GetColorFromIndex(i);
                             var x = i % source.Width;
                             var y = i / source.Width;
                             var index = data.Stride * y + 4 * x;
