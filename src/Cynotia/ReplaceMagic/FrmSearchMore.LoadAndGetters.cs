@@ -298,7 +298,6 @@ namespace Cynotia.ReplaceMagic
                 // Any read error shows one message. Pairs read before the failure remain in the
                 // list.
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
 				Interaction.MsgBox("Import file is not correct or you do not have right to read from selected location!", MsgBoxStyle.Exclamation, "ReplaceMagic - Import File errors");
 				ProjectData.ClearProjectError();
 			}
@@ -354,9 +353,8 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
 				Interaction.MsgBox("Errors with export of search&&replace keypairs, please try again!", MsgBoxStyle.Exclamation, "ReplaceMagic - Export File errors");
-				MMain.WriteToLog(exc.Message, "", "", "ExportSearchReplaceStrings=>SearchMore");
+				MMain.WriteToLog(ex.Message, "", "", "ExportSearchReplaceStrings=>SearchMore");
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -397,9 +395,8 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
 				Interaction.MsgBox("Export file is not correct or you do not have right to save to the selected location!", MsgBoxStyle.Exclamation, "ReplaceMagic - Export File wrong format");
-				MMain.WriteToLog(exc.Message, "", "", "ExportSearchReplaceStrings => SearchMore");
+				MMain.WriteToLog(ex.Message, "", "", "ExportSearchReplaceStrings => SearchMore");
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -316,7 +316,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -382,7 +381,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exc = ex;
                                 Interaction.MsgBox("Problem to import data from database!", MsgBoxStyle.Exclamation, "ReplaceMagic - Import from database error");
                                 ProjectData.ClearProjectError();
                             }
@@ -397,7 +395,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
             txtSaveName.Focus();
@@ -432,7 +429,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exc = ex;
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -442,7 +438,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -469,7 +464,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception exc = ex;
                             ProjectData.ClearProjectError();
                         }
 
@@ -487,7 +481,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exc = ex;
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -497,7 +490,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -520,7 +512,6 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exc = ex;
                     ProjectData.ClearProjectError();
                 }
         
@@ -544,7 +535,6 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exc = ex;
                     ProjectData.ClearProjectError();
                 }
         
@@ -561,7 +551,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception exc = ex;
                             MMain.WriteToLog(ex.Message, "", "", "Search&Replace - Save Strings");
                             ProjectData.ClearProjectError();
                         }
