@@ -76,12 +76,11 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.myTSCActiveDocuments.Add(gActiveDocument);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
                 // SetProjectError and ClearProjectError keep VB's Err object in step, and the
                 // exception itself is dropped. Every catch in this class uses the same pattern.
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
 
@@ -174,7 +173,6 @@ namespace Cynotia.ReplaceMagic
                 catch (DiagramException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    DiagramException exc = ex;
                     DocProtected = false;
 
                     if (MMain.LongPathOpen)
@@ -185,7 +183,7 @@ namespace Cynotia.ReplaceMagic
 
                     // Spaces in the path become non-breaking spaces (char 160) before the path is
                     // recorded. Every BadFilesAdding call in this class does the same.
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), exc.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     MMain.ClearThread(gActiveDocument, path);
                     ProjectData.ClearProjectError();
                     return;
@@ -295,10 +293,9 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.ClearThread(gActiveDocument, path);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 MMain.ClearThread(gActiveDocument, path);
                 // If recording the error throws, recording is tried once more with that second
                 // error's message. A failure there leaves this method.
@@ -306,10 +303,9 @@ namespace Cynotia.ReplaceMagic
                 {
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                 }
-                catch (Exception exc2)
+                catch (Exception ex2)
                 {
-                    ProjectData.SetProjectError(exc2);
-                    Exception ex2 = exc2;
+                    ProjectData.SetProjectError(ex2);
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex2.Message, strOwner, "n.a");
                     ProjectData.ClearProjectError();
                 }
@@ -350,10 +346,9 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.myTSCActiveDocuments.Add(gActiveDocument);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
 
@@ -443,10 +438,9 @@ namespace Cynotia.ReplaceMagic
                 catch (DiagramException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    DiagramException exc = ex;
                     DocProtected = false;
 
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), exc.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
 
                     //release streams
                     fileInformation.Dispose();
@@ -560,20 +554,18 @@ namespace Cynotia.ReplaceMagic
                 //ClearThread in order to reduce number of parallel pooled threads
                 MMain.ClearThread(gActiveDocument, path);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 MMain.ClearThread(gActiveDocument, path);
                 try
                 {
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     MMain.sSharePointFilesClean.Remove(path);
                 }
-                catch (Exception exc2)
+                catch (Exception ex2)
                 {
-                    ProjectData.SetProjectError(exc2);
-                    Exception ex2 = exc2;
+                    ProjectData.SetProjectError(ex2);
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex2.Message, strOwner, "n.a");
                     MMain.sSharePointFilesClean.Remove(path);
                     ProjectData.ClearProjectError();
@@ -632,10 +624,9 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.myTSCActiveDocuments.Add(gActiveDocument);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
 
@@ -674,10 +665,9 @@ namespace Cynotia.ReplaceMagic
                 catch (DiagramException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    DiagramException aspEx = ex;
                     DocProtected = false;
 
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), aspEx.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
 
                     //release streams
                     fileInformation.Dispose();
@@ -731,10 +721,9 @@ namespace Cynotia.ReplaceMagic
                         mCC.ExecuteQuery();
                     }
                 }
-                catch (Exception exc)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
+                    ProjectData.SetProjectError(ex);
                     ProjectData.ClearProjectError();
                 }
 
@@ -755,10 +744,9 @@ namespace Cynotia.ReplaceMagic
                                 targetFile.UnPublish("ReplaceMagic unpublish major version");
                             }
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
 
@@ -793,10 +781,9 @@ namespace Cynotia.ReplaceMagic
                                             targetFile.UnPublish("ReplaceMagic unpublish major version");
                                         }
                                     }
-                                    catch (Exception exc)
+                                    catch (Exception ex)
                                     {
-                                        ProjectData.SetProjectError(exc);
-                                        Exception ex = exc;
+                                        ProjectData.SetProjectError(ex);
                                         ProjectData.ClearProjectError();
                                     }
 
@@ -828,10 +815,9 @@ namespace Cynotia.ReplaceMagic
                                 }
                             }
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -852,10 +838,9 @@ namespace Cynotia.ReplaceMagic
                                 mCC.ExecuteQuery();
                             }
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -1065,14 +1050,13 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception ex)
                     {
                         // On any failure the check-out is undone and the error is recorded. This
                         // UndoCheckOut sits outside a try, so if it fails too, the general catch
                         // at the end of the method handles it. The same applies to each block
                         // below.
-                        ProjectData.SetProjectError(exc);
-                        Exception ex = exc;
+                        ProjectData.SetProjectError(ex);
                         targetFile.UndoCheckOut();
                         mCC.ExecuteQuery();
 
@@ -1137,10 +1121,9 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(exc);
-                        Exception ex = exc;
+                        ProjectData.SetProjectError(ex);
                         targetFile.UndoCheckOut();
                         mCC.ExecuteQuery();
 
@@ -1217,10 +1200,9 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(exc);
-                        Exception ex = exc;
+                        ProjectData.SetProjectError(ex);
                         targetFile.UndoCheckOut();
                         mCC.ExecuteQuery();
 
@@ -1298,10 +1280,9 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(exc);
-                        Exception ex = exc;
+                        ProjectData.SetProjectError(ex);
                         targetFile.UndoCheckOut();
                         mCC.ExecuteQuery();
 
@@ -1331,10 +1312,9 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(exc);
-                        Exception ex = exc;
+                        ProjectData.SetProjectError(ex);
                         // Any failure here is reported as a roles problem, whatever the actual
                         // exception was.
                         MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), "Problem to change last modification date, check SharePoint roles!", strOwner, "n.a");
@@ -1352,10 +1332,9 @@ namespace Cynotia.ReplaceMagic
                 //ClearThread in order to reduce number of parallel pooled threads
                 MMain.ClearThread(gActiveDocument, path);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {   //general try to catch all possible problems.
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 // ClearThread runs before the message is built, so the active entry is released
                 // even if reporting fails.
                 MMain.ClearThread(gActiveDocument, path);
@@ -1418,10 +1397,9 @@ namespace Cynotia.ReplaceMagic
 
                 MMain.myTSCActiveDocuments.Add(gActiveDocument);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
 
@@ -1453,7 +1431,6 @@ namespace Cynotia.ReplaceMagic
                 catch (DiagramException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    DiagramException exc = ex;
                     DocProtected = false;
                     if (MMain.LongPathOpen)
                     {
@@ -1461,7 +1438,7 @@ namespace Cynotia.ReplaceMagic
                         fs = null;
                     }
                     MMain.ClearThread(gActiveDocument, path);
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), exc.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     ProjectData.ClearProjectError();
                     return;
                 }
@@ -1675,19 +1652,17 @@ namespace Cynotia.ReplaceMagic
                 //ClearThread in order to reduce number of parallel pooled threads
                 MMain.ClearThread(gActiveDocument, path);
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exc);
-                Exception ex = exc;
+                ProjectData.SetProjectError(ex);
                 MMain.ClearThread(gActiveDocument, path);
                 try
                 {
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                 }
-                catch (Exception exc2)
+                catch (Exception ex2)
                 {
-                    ProjectData.SetProjectError(exc2);
-                    Exception ex2 = exc2;
+                    ProjectData.SetProjectError(ex2);
                     MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex2.Message, strOwner, "n.a");
                     ProjectData.ClearProjectError();
                 }
@@ -1752,10 +1727,9 @@ namespace Cynotia.ReplaceMagic
                             // Address changes go to VisioHyperlinksCounter instead.
                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             // Errors are only collected in SearchReplaceProblem when TryCatchInfo
                             // is false; otherwise they are dropped.
                             if (MMain.TryCatchInfo == false)
@@ -1805,10 +1779,9 @@ namespace Cynotia.ReplaceMagic
                             gArraySearchReplace = null;
                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             if (MMain.TryCatchInfo == false)
                             {
                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -1856,10 +1829,9 @@ namespace Cynotia.ReplaceMagic
                             gArraySearchReplace = null;
                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             if (MMain.TryCatchInfo == false)
                             {
                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -1907,10 +1879,9 @@ namespace Cynotia.ReplaceMagic
                             gArraySearchReplace = null;
                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             if (MMain.TryCatchInfo == false)
                             {
                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -1959,10 +1930,9 @@ namespace Cynotia.ReplaceMagic
                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
 
                         }
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             if (MMain.TryCatchInfo == false)
                             {
                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2038,18 +2008,16 @@ namespace Cynotia.ReplaceMagic
                                         if (objText is Txt)
                                             tmpStr += (objText as Txt).Text.ToString();
                                     }
-                                    catch (Exception exc)
+                                    catch (Exception ex)
                                     {
-                                        ProjectData.SetProjectError(exc);
-                                        Exception ex = exc;
+                                        ProjectData.SetProjectError(ex);
                                         ProjectData.ClearProjectError();
                                     }
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 tmpStr = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2070,10 +2038,9 @@ namespace Cynotia.ReplaceMagic
                                             position = "Shape." + objShape.ID;
                                             locVisioPositionsH += 1;
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             position = "n.a";
                                             ProjectData.ClearProjectError();
                                         }
@@ -2089,19 +2056,17 @@ namespace Cynotia.ReplaceMagic
                                     {
                                         position = "Shape." + objShape.ID;
                                     }
-                                    catch (Exception exc)
+                                    catch (Exception ex)
                                     {
-                                        ProjectData.SetProjectError(exc);
-                                        Exception ex = exc;
+                                        ProjectData.SetProjectError(ex);
                                         position = "n.a";
                                         ProjectData.ClearProjectError();
                                     }
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 position = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2124,10 +2089,9 @@ namespace Cynotia.ReplaceMagic
                                 if (hpl == null)
                                 { hpl = "n.a"; }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 hpl = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2154,10 +2118,9 @@ namespace Cynotia.ReplaceMagic
                                                 NrBrokenLinksCounter += 1;
                                             }
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             ProjectData.ClearProjectError();
                                         }
 
@@ -2179,10 +2142,9 @@ namespace Cynotia.ReplaceMagic
                                             NrBrokenLinksCounter += 1;
                                         }
                                     }
-                                    catch (Exception exc)
+                                    catch (Exception ex)
                                     {
-                                        ProjectData.SetProjectError(exc);
-                                        Exception ex = exc;
+                                        ProjectData.SetProjectError(ex);
                                         ProjectData.ClearProjectError();
                                     }
                                 }
@@ -2207,10 +2169,9 @@ namespace Cynotia.ReplaceMagic
                             {
                                 MMain.myTSCHyperlinks.Enqueue(gHyperlink);
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 ProjectData.ClearProjectError();
                             }
 
@@ -2223,10 +2184,9 @@ namespace Cynotia.ReplaceMagic
                                     // are ignored.
                                     DBWork.InsertLink("HPL", Conversions.ToString(MMain.sha_1(strDirectoryName + slash + strFileName)), hpl, true);
                                 }
-                                catch (Exception exc)
+                                catch (Exception ex)
                                 {
-                                    ProjectData.SetProjectError(exc);
-                                    Exception ex = exc;
+                                    ProjectData.SetProjectError(ex);
                                     ProjectData.ClearProjectError();
                                 }
                             }
@@ -2280,10 +2240,9 @@ namespace Cynotia.ReplaceMagic
                                 gArraySearchReplace = null;
                                 MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 if (MMain.TryCatchInfo == false)
                                 {
                                     MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2333,10 +2292,9 @@ namespace Cynotia.ReplaceMagic
                                             position = "Shape." + objShape.ID;
                                             locVisioPositionsH += 1;
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             position = "n.a";
                                             ProjectData.ClearProjectError();
                                         }
@@ -2352,20 +2310,18 @@ namespace Cynotia.ReplaceMagic
                                     {
                                         position = "Shape." + objShape.ID;
                                     }
-                                    catch (Exception exc)
+                                    catch (Exception ex)
                                     {
-                                        ProjectData.SetProjectError(exc);
-                                        Exception ex = exc;
+                                        ProjectData.SetProjectError(ex);
                                         position = "n.a";
                                         ProjectData.ClearProjectError();
                                     }
 
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 position = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2485,10 +2441,9 @@ namespace Cynotia.ReplaceMagic
                                             }
                                             gArraySearchReplace = null;
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             if (MMain.TryCatchInfo == false)
                                             {
                                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2506,10 +2461,9 @@ namespace Cynotia.ReplaceMagic
                                     }
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 strOriginalString = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2597,10 +2551,9 @@ namespace Cynotia.ReplaceMagic
                                             }
                                             gArraySearchReplace = null;
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             if (MMain.TryCatchInfo == false)
                                             {
                                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2618,10 +2571,9 @@ namespace Cynotia.ReplaceMagic
                                     }
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 strOriginalString = "n.a";
                                 ProjectData.ClearProjectError();
                             }
@@ -2665,10 +2617,9 @@ namespace Cynotia.ReplaceMagic
 
                                                             gArraySearchReplace = null;
                                                         }
-                                                        catch (Exception exc)
+                                                        catch (Exception ex)
                                                         {
-                                                            ProjectData.SetProjectError(exc);
-                                                            Exception ex = exc;
+                                                            ProjectData.SetProjectError(ex);
                                                             if (MMain.TryCatchInfo == false)
                                                             {
                                                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2687,18 +2638,16 @@ namespace Cynotia.ReplaceMagic
                                                 }
                                             }
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             ProjectData.ClearProjectError();
                                         }
                                     }
                                 }
-                                catch (Exception exc)
+                                catch (Exception ex)
                                 {
-                                    ProjectData.SetProjectError(exc);
-                                    Exception ex = exc;
+                                    ProjectData.SetProjectError(ex);
                                     ProjectData.ClearProjectError();
                                 }
                             }
@@ -2751,10 +2700,9 @@ namespace Cynotia.ReplaceMagic
                                             gArraySearchReplace = null;
                                             MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception ex)
                                         {
-                                            ProjectData.SetProjectError(exc);
-                                            Exception ex = exc;
+                                            ProjectData.SetProjectError(ex);
                                             if (MMain.TryCatchInfo == false)
                                             {
                                                 MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
@@ -2777,10 +2725,9 @@ namespace Cynotia.ReplaceMagic
                             }
                         }
 
-                        catch (Exception exc)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exc);
-                            Exception ex = exc;
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -2827,10 +2774,9 @@ namespace Cynotia.ReplaceMagic
                                 gArraySearchReplace = null;
                                 MMain.VisioOtherChanges = MMain.VisioOtherChanges + 1;
                             }
-                            catch (Exception exc)
+                            catch (Exception ex)
                             {
-                                ProjectData.SetProjectError(exc);
-                                Exception ex = exc;
+                                ProjectData.SetProjectError(ex);
                                 if (MMain.TryCatchInfo == false)
                                 {
                                     MMain.SearchReplaceProblemCounter = MMain.SearchReplaceProblemCounter + 1;
