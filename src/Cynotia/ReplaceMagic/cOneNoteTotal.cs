@@ -101,7 +101,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -190,7 +189,6 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception oneNoteOpenEx = ex;
                     if (MMain.LongPathOpen)
                     {
                         // Closes the stream when it was opened but the document constructor threw.
@@ -199,7 +197,7 @@ namespace Cynotia.ReplaceMagic
                     }
                     // Every bad-file and problem entry in this class writes the path with spaces
                     // replaced by U+00A0. Keep that form in new entries.
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), oneNoteOpenEx.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     scanSuccess = false;
                     ProjectData.ClearProjectError();
                 }
@@ -305,9 +303,8 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception scanEx = ex;
                 MMain.ClearThread(gActiveDocument, path);
-                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), scanEx.Message, strOwner, "n.a");
+                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                 ProjectData.ClearProjectError();
             }
             finally
@@ -343,7 +340,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -424,8 +420,7 @@ namespace Cynotia.ReplaceMagic
                     // active-document entry are released. The file is also removed from
                     // MMain.sSharePointFilesClean.
                     ProjectData.SetProjectError(ex);
-                    Exception cex = ex;
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
 
                     MMain.sSharePointFilesClean.Remove(path);
                     scanSuccess = false;
@@ -522,9 +517,8 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception scanEx = ex;
                 MMain.ClearThread(gActiveDocument, path);
-                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), scanEx.Message, strOwner, "n.a");
+                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                 MMain.sSharePointFilesClean.Remove(path);
                 ProjectData.ClearProjectError();
             }
@@ -577,7 +571,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -611,9 +604,8 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception cex = ex;
                     DocProtected = false;
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     fileInformation?.Dispose();
                     fileInformation = null;
                     mem.Dispose();
@@ -670,7 +662,6 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex1 = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -697,7 +688,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex1 = ex;
                             ProjectData.ClearProjectError();
                         }
 
@@ -729,7 +719,6 @@ namespace Cynotia.ReplaceMagic
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception ex1 = ex;
                                         ProjectData.ClearProjectError();
                                     }
 
@@ -751,7 +740,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -769,7 +757,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -880,10 +867,9 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception cex = ex;
                         correctFile.UndoCheckOut();
                         _clientContext.ExecuteQuery();
-                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                         ProjectData.ClearProjectError();
                     }
 
@@ -947,10 +933,9 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception cex = ex;
                         correctFile.UndoCheckOut();
                         _clientContext.ExecuteQuery();
-                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                         ProjectData.ClearProjectError();
                     }
 
@@ -1025,10 +1010,9 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception cex = ex;
                         correctFile.UndoCheckOut();
                         _clientContext.ExecuteQuery();
-                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                         ProjectData.ClearProjectError();
                     }
 
@@ -1102,10 +1086,9 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception cex = ex;
                         correctFile.UndoCheckOut();
                         _clientContext.ExecuteQuery();
-                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), cex.Message, strOwner, "n.a");
+                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -1133,7 +1116,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex3 = ex;
                         MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), "Problem to change last modification date, check SharePoint roles!", strOwner, "n.a");
                         ProjectData.ClearProjectError();
                     }
@@ -1150,9 +1132,8 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception replaceEx = ex;
                 MMain.ClearThread(gActiveDocument, path);
-                string errorMessage = replaceEx.Message;
+                string errorMessage = ex.Message;
                 // The 409 mapping needs the exact message. The second test is a plain substring
                 // search for "500" anywhere in the message text.
                 if (Operators.CompareString(errorMessage, "The remote server returned an error: (409) Conflict.", false) == 0)
@@ -1206,7 +1187,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -1236,7 +1216,6 @@ namespace Cynotia.ReplaceMagic
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception oneNoteOpenEx = ex;
                     DocProtected = false;
                     if (MMain.LongPathOpen)
                     {
@@ -1245,7 +1224,7 @@ namespace Cynotia.ReplaceMagic
                     }
 
                     MMain.ClearThread(gActiveDocument, path);
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), oneNoteOpenEx.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     ProjectData.ClearProjectError();
                     return;
                 }
@@ -1305,9 +1284,8 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception replaceEx = ex;
                 MMain.ClearThread(gActiveDocument, path);
-                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), replaceEx.Message, strOwner, "n.a");
+                MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                 ProjectData.ClearProjectError();
             }
             finally
@@ -1383,14 +1361,13 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception cex = ex;
                                     // Problems are appended to SearchReplaceProblem with a running
                                     // number only while TryCatchInfo is false; otherwise they are
                                     // dropped.
                                     if (!MMain.TryCatchInfo)
                                     {
                                         MMain.SearchReplaceProblemCounter = checked(MMain.SearchReplaceProblemCounter + 1);
-                                        MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateText):" + cex.Message + "\r\n";
+                                        MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateText):" + ex.Message + "\r\n";
                                     }
 
                                     ProjectData.ClearProjectError();
@@ -1473,7 +1450,6 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception linkHyperlink3 = ex;
                                     NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                     ProjectData.ClearProjectError();
                                 }
@@ -1498,7 +1474,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception linkHyperlink3 = ex;
                                 NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                 ProjectData.ClearProjectError();
                             }
@@ -1521,7 +1496,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception linkHyperlink3 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1537,7 +1511,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception linkHyperlink3 = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -1596,7 +1569,6 @@ namespace Cynotia.ReplaceMagic
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception thisExcel = ex;
                                         NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                         ProjectData.ClearProjectError();
                                     }
@@ -1621,7 +1593,6 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception thisExcel = ex;
                                     NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                     ProjectData.ClearProjectError();
                                 }
@@ -1644,7 +1615,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception thisExcel = ex;
                             ProjectData.ClearProjectError();
                         }
 
@@ -1657,7 +1627,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception thisExcel = ex;
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -1808,11 +1777,10 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception cex = ex;
                             if (!MMain.TryCatchInfo)
                             {
                                 MMain.SearchReplaceProblemCounter = checked(MMain.SearchReplaceProblemCounter + 1);
-                                MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.Address):" + cex.Message + "\r\n";
+                                MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.Address):" + ex.Message + "\r\n";
                             }
 
                             ProjectData.ClearProjectError();
@@ -1918,11 +1886,10 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception cex = ex;
                                 if (!MMain.TryCatchInfo)
                                 {
                                     MMain.SearchReplaceProblemCounter = checked(MMain.SearchReplaceProblemCounter + 1);
-                                    MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.TextToDisplay):" + cex.Message + "\r\n";
+                                    MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.TextToDisplay):" + ex.Message + "\r\n";
                                 }
 
                                 ProjectData.ClearProjectError();
@@ -2011,11 +1978,10 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception cex = ex;
                             if (!MMain.TryCatchInfo)
                             {
                                 MMain.SearchReplaceProblemCounter = checked(MMain.SearchReplaceProblemCounter + 1);
-                                MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.Address):" + cex.Message + "\r\n";
+                                MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + MMain.SearchReplaceProblemCounter.ToString() + ". " + (strDirectoryName + slash + strFileName).Trim().Replace(" ", Conversions.ToString(Strings.Chr(160))) + " - Error (OneNote: updateHyperlink.Address):" + ex.Message + "\r\n";
                             }
 
                             ProjectData.ClearProjectError();
