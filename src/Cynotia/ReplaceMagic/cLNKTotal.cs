@@ -82,7 +82,6 @@ namespace Cynotia.ReplaceMagic
 				// SetProjectError and ClearProjectError only set and reset the VB Err state. The
 				// exception itself is dropped here.
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-				Exception errorLine = ex;
 				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
 
@@ -180,21 +179,19 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-				Exception errorLine2 = ex;
 				MMain.ClearThread(gActiveDocument, path);
 
 				// If recording the bad file throws, it is tried once more with the second error's
 				// message. A second failure escapes this catch.
 				try
 				{
-					MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), errorLine2.Message, strOwner, "n.a");
+					MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), ex.Message, strOwner, "n.a");
 
 				}
 				catch (Exception ex2)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex2);
-					Exception errorLine3 = ex2;
-					MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), errorLine3.Message, strOwner, "n.a");
+					MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), ex2.Message, strOwner, "n.a");
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -218,7 +215,6 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-				Exception errorLine = ex;
 				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
 
@@ -309,18 +305,16 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine2 = ex;
 					MMain.ClearThread(gActiveDocument, path);
 
 					try
 					{
-						MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), errorLine2.Message, strOwner, "n.a");
+						MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), ex.Message, strOwner, "n.a");
 					}
 					catch (Exception ex2)
 					{
 						Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex2);
-						Exception errorLine3 = ex2;
-						MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), errorLine3.Message, strOwner, "n.a");
+						MMain.BadFilesAdding(path.Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))), ex2.Message, strOwner, "n.a");
 						Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 					}
 
@@ -376,7 +370,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -385,7 +378,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -423,7 +415,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -432,7 +423,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -469,7 +459,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -478,7 +467,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -514,7 +502,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -523,7 +510,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -559,7 +545,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -568,7 +553,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -604,7 +588,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 						}
 					}
@@ -613,7 +596,6 @@ namespace Cynotia.ReplaceMagic
 				catch (Exception ex)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					Exception errorLine = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -670,7 +652,6 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							// Problems are appended as numbered lines. The counter is raised
 							// first, so the first entry reads "1. ". Spaces in the path become
@@ -678,7 +659,7 @@ namespace Cynotia.ReplaceMagic
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -740,12 +721,11 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -799,12 +779,11 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -860,12 +839,11 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -919,12 +897,11 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
@@ -978,12 +955,11 @@ namespace Cynotia.ReplaceMagic
 						catch (Exception ex)
 						{
 							Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-							Exception errorLine = ex;
 
 							if (!MMain.TryCatchInfo)
 							{
 								MMain.SearchReplaceProblemCounter += 1;
-								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + errorLine.Message + "\r\n";
+								MMain.SearchReplaceProblem = MMain.SearchReplaceProblem + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(MMain.SearchReplaceProblemCounter) + ". " + (strDirectoryName + "\\" + strFileName).Trim().Replace(" ", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.Strings.Chr(160))) + " - Error (Visio: updateText):" + ex.Message + "\r\n";
 							}
 
 							Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
