@@ -51,7 +51,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception erractivedoc = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -165,7 +164,6 @@ namespace Cynotia.ReplaceMagic
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception ex_pass_multi1 = ex;
                                         // After a failed attempt the stream is closed and
                                         // reopened, so each password is tried against a fresh
                                         // stream at position zero.
@@ -230,7 +228,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex_pass1 = ex;
                         if (MMain.LongPathOpen)
                         {
                             fs.Dispose();
@@ -345,7 +342,6 @@ namespace Cynotia.ReplaceMagic
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex_in = ex;
 
                 // The document leaves the active list before any reporting is done, so a failure
                 // below cannot leave it registered.
@@ -358,20 +354,19 @@ namespace Cynotia.ReplaceMagic
                     var fi = Aspose.Cells.FileFormatUtil.DetectFileFormat(path);
                     // This is an exact whole-message match. The load failure check above only
                     // tests that the message contains its text.
-                    if (Strings.StrComp(ex_in.Message, "This file's format is not supported or you don't specify a correct format.") == 0)
+                    if (Strings.StrComp(ex.Message, "This file's format is not supported or you don't specify a correct format.") == 0)
                     {
                         MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), "ReplaceMagic does not support format:" + fi.FileFormatType.ToString(), strOwner, "n.a");
                     }
                     else
                     {
-                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex_in.Message, strOwner, "n.a");
+                        MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex.Message, strOwner, "n.a");
                     }
                 }
                 catch (Exception ex2)
                 {
                     ProjectData.SetProjectError(ex2);
-                    Exception ex2_r = ex2;
-                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex2_r.Message, strOwner, "n.a");
+                    MMain.BadFilesAdding(path.Replace(" ", Conversions.ToString(Strings.Chr(160))), ex2.Message, strOwner, "n.a");
                     ProjectData.ClearProjectError();
                 }
                 // A failure during a long path load or save can leave the stream open, so it is
@@ -415,7 +410,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex_hyper1)
                     {
                         ProjectData.SetProjectError(ex_hyper1);
-                        Exception ex_hyper1a = ex_hyper1;
                         txt = "n.a";
                         ProjectData.ClearProjectError();
                     }
@@ -448,7 +442,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex_hyper2)
                     {
                         ProjectData.SetProjectError(ex_hyper2);
-                        Exception ex_hyper2a = ex_hyper2;
                         position = "n.a";
                         ProjectData.ClearProjectError();
                     }
@@ -464,7 +457,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex_hyper3)
                     {
                         ProjectData.SetProjectError(ex_hyper3);
-                        Exception ex_hyper3a = ex_hyper3;
                         adres = "n.a";
                         ProjectData.ClearProjectError();
                     }
@@ -494,7 +486,6 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception hyper_ex = ex;
                                     NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                     ProjectData.ClearProjectError();
                                 }
@@ -518,7 +509,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception hyper_ex2)
                             {
                                 ProjectData.SetProjectError(hyper_ex2);
-                                Exception ex = hyper_ex2;
                                 NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                 ProjectData.ClearProjectError();
                             }
@@ -545,7 +535,6 @@ namespace Cynotia.ReplaceMagic
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception tsc_ex = ex;
                         ProjectData.ClearProjectError();
                     }
                     // insert in database
@@ -561,7 +550,6 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception hpl_ex = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -613,7 +601,6 @@ namespace Cynotia.ReplaceMagic
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception hyper2_ex = ex;
                                         NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                         ProjectData.ClearProjectError();
                                     }
@@ -637,7 +624,6 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception h2_ex)
                                 {
                                     ProjectData.SetProjectError(h2_ex);
-                                    Exception ex = h2_ex;
                                     NrBrokenLinksCounter = checked(NrBrokenLinksCounter + 1);
                                     ProjectData.ClearProjectError();
                                 }
@@ -665,7 +651,6 @@ namespace Cynotia.ReplaceMagic
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception tsc2_ex = ex;
                                 ProjectData.ClearProjectError();
                             }
                             // insert in database
@@ -679,7 +664,6 @@ namespace Cynotia.ReplaceMagic
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception hpl2_ex = ex;
                                     ProjectData.ClearProjectError();
                                 }
                             }
