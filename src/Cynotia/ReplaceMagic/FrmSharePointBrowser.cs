@@ -1822,8 +1822,7 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception e1 = ex;
-                            Interaction.MsgBox(e1, MsgBoxStyle.OkOnly);
+                            Interaction.MsgBox(ex, MsgBoxStyle.OkOnly);
                             ProjectData.ClearProjectError();
                         }
                         using (IEnumerator<Web> webEnumerator = subWebs.GetEnumerator())
@@ -1990,8 +1989,7 @@ namespace Cynotia.ReplaceMagic
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception e1 = ex;
-                            Interaction.MsgBox(e1.Message);
+                            Interaction.MsgBox(ex.Message);
                             ProjectData.ClearProjectError();
                         }
                         pbLoadSharePoint.Maximum = rootFolder.Folders.Count;
