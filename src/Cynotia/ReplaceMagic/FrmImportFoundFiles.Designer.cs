@@ -444,8 +444,7 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception myErr = ex;
-				MMain.WriteToLog(myErr.Message, "", "", "Import Found Files - Set Path");
+				MMain.WriteToLog(ex.Message, "", "", "Import Found Files - Set Path");
 				ProjectData.ClearProjectError();
 			}
 			object setPath = default;
@@ -565,8 +564,7 @@ namespace Cynotia.ReplaceMagic
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception myErr = ex;
-				MMain.WriteToLog(myErr.Message, "", "", "Import Found Files");
+				MMain.WriteToLog(ex.Message, "", "", "Import Found Files");
 				ProjectData.ClearProjectError();
 			}
 			return null;
