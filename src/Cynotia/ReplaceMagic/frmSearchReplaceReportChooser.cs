@@ -276,10 +276,9 @@ namespace Cynotia.ReplaceMagic
 				// Sets the VB Err object for this exception, and ClearProjectError resets it
 				// afterwards.
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				{
 					Interaction.MsgBox("Problem with export!", MsgBoxStyle.Exclamation, "Export issues");
-					MMain.WriteToLog(ex2.Message, "", "", "Search&Replace tab - Export Grid");
+					MMain.WriteToLog(ex.Message, "", "", "Search&Replace tab - Export Grid");
 				}
 				ProjectData.ClearProjectError();
 			}
