@@ -251,9 +251,8 @@ namespace Cynotia.ReplaceMagic
 				// The VB error state is set and cleared around the handler. Only the message is
 				// logged.
 				ProjectData.SetProjectError(ex);
-				Exception oE = ex;
 				Interaction.MsgBox("Problem with export!", MsgBoxStyle.Exclamation, "Export issues");
-				MMain.WriteToLog(oE.Message, "", "", "Hyperinks tab - Export Grid");
+				MMain.WriteToLog(ex.Message, "", "", "Hyperinks tab - Export Grid");
 				ProjectData.ClearProjectError();
 			}
 		}
