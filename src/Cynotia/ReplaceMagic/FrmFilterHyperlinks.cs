@@ -654,21 +654,21 @@ namespace Cynotia.ReplaceMagic
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int num;
+            int oldCount;
             int iTem;
             // The shared collection is replaced rather than cleared, so nothing from an earlier
             // confirmation carries over into this one.
             this.m_savedExclude = MMain.bolExcludeHyperlinks;
             MMain.SF = new Microsoft.VisualBasic.Collection();
-            num = MMain.SF.Count;
-            for (iTem = 1; iTem <= num; iTem++)
+            oldCount = MMain.SF.Count;
+            for (iTem = 1; iTem <= oldCount; iTem++)
             {
                 MMain.SF.Remove(iTem);
             }
             if (this.lstFilterHyperlink.Items.Count > 0)
             {
-                int num2 = checked(this.lstFilterHyperlink.Items.Count - 1);
-                for (iTem = 0; iTem <= num2; iTem++)
+                int lastIndex = checked(this.lstFilterHyperlink.Items.Count - 1);
+                for (iTem = 0; iTem <= lastIndex; iTem++)
                 {
                     // Each entry is keyed by its zero-based list position as a string, so keys
                     // stay unique even when two entries share the same text. The values stored are
