@@ -69,7 +69,7 @@ namespace Cynotia.ReplaceMagic
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int num2 = 0;
+            int pairKey = 0;
             MMain.C = new Collection();
             m_wholeWordOnly = chkWholeWordOnly.Checked;
             m_matchCase = chkMatchCase.Checked;
@@ -140,22 +140,22 @@ namespace Cynotia.ReplaceMagic
                 }
                 else
                 {
-                    int num = lstSearchMore.Items.Count - 1;
-                    for (int i = 0; i <= num; i++)
+                    int lastIndex = lstSearchMore.Items.Count - 1;
+                    for (int i = 0; i <= lastIndex; i++)
                     {
                         if (i == 0)
                         {
-                            num2 = 1;
+                            pairKey = 1;
                         }
-                        MMain.C.Add(lstSearchMore.Items[i].Text, Conversions.ToString(num2), null, null);
-                        MMain.C.Add(lstSearchMore.Items[i].SubItems[1].Text, Conversions.ToString(num2 + 1), null, null);
-                        num2 += 2;
+                        MMain.C.Add(lstSearchMore.Items[i].Text, Conversions.ToString(pairKey), null, null);
+                        MMain.C.Add(lstSearchMore.Items[i].SubItems[1].Text, Conversions.ToString(pairKey + 1), null, null);
+                        pairKey += 2;
                     }
                     m_canceled = false;
                     if (!MMain.SuppressWarnings && !MMain.ReplacePreview)
                     {
-                        string[] textArray1 = new string[] { "Are you sure that you want to start replacements process?" + Environment.NewLine, Environment.NewLine, "To disable warning popups go to Configuration and select option \"Suppress Warnings\"." };
-                        if (Interaction.MsgBox(string.Concat(textArray1), MsgBoxStyle.Critical | MsgBoxStyle.Question | MsgBoxStyle.OkCancel, "ReplaceMagic - check before starting replacements") == MsgBoxResult.Cancel)
+                        string[] warningParts = new string[] { "Are you sure that you want to start replacements process?" + Environment.NewLine, Environment.NewLine, "To disable warning popups go to Configuration and select option \"Suppress Warnings\"." };
+                        if (Interaction.MsgBox(string.Concat(warningParts), MsgBoxStyle.Critical | MsgBoxStyle.Question | MsgBoxStyle.OkCancel, "ReplaceMagic - check before starting replacements") == MsgBoxResult.Cancel)
                         {
                             return;
                         }
