@@ -139,13 +139,13 @@ namespace Cynotia.ReplaceMagic
 			{
 				EventHandler val = new EventHandler(lstDrives_SelectedIndexChanged);
 				Microsoft.VisualBasic.Compatibility.VB6.DriveListBox driveListBox = _lstDrives;
-				if ((object) driveListBox != null)
+				if (driveListBox != null)
 				{
 					driveListBox.SelectedIndexChanged -= val;
 				}
 				_lstDrives = value;
 				driveListBox = _lstDrives;
-				if ((object) driveListBox != null)
+				if (driveListBox != null)
 				{
 					driveListBox.SelectedIndexChanged += val;
 				}
@@ -163,14 +163,14 @@ namespace Cynotia.ReplaceMagic
 				EventHandler val = new EventHandler(lstFolders_SelectedIndexChanged);
 				EventHandler val1 = new EventHandler(lstFolders_DoubleClick);
 				Microsoft.VisualBasic.Compatibility.VB6.DirListBox dirListBox = _lstFolders;
-				if ((object) dirListBox != null)
+				if (dirListBox != null)
 				{
 					dirListBox.SelectedIndexChanged -= val;
 					dirListBox.DoubleClick -= val1;
 				}
 				_lstFolders = value;
 				dirListBox = _lstFolders;
-				if ((object) dirListBox != null)
+				if (dirListBox != null)
 				{
 					dirListBox.SelectedIndexChanged += val;
 					dirListBox.DoubleClick += val1;
@@ -188,13 +188,13 @@ namespace Cynotia.ReplaceMagic
 			{
 				EventHandler val = new EventHandler(lstFiles_SelectedIndexChanged_1);
 				Microsoft.VisualBasic.Compatibility.VB6.FileListBox fileListBox = _lstFiles;
-				if ((object)fileListBox != null)
+				if (fileListBox != null)
 				{
 					fileListBox.SelectedIndexChanged -= val;
 				}
 				_lstFiles = value;
 				fileListBox = _lstFiles;
-				if ((object)fileListBox != null)
+				if (fileListBox != null)
 				{
 					fileListBox.SelectedIndexChanged += val;
 				}
