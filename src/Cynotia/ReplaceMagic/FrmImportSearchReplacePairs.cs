@@ -48,7 +48,7 @@ namespace Cynotia.ReplaceMagic
                 strDirectoryName = Alphaleonis.Win32.Filesystem.Path.GetDirectoryName(this.m_path);
                 // The lists move to the file's folder only when the path names an existing file. A
                 // folder or a missing path falls back to the executable's folder.
-                if (Alphaleonis.Win32.Filesystem.File.Exists((string)d.FullName))
+                if (Alphaleonis.Win32.Filesystem.File.Exists(d.FullName))
                 {
                     this.lstFolders.Path = strDirectoryName;
                     this.lstFiles.Path = strDirectoryName;
