@@ -182,7 +182,7 @@ namespace Cynotia.ReplaceMagic
                             // bar's Maximum.
                             gridcounter = checked((int)Math.Round(Conversion.Val(gridcounter) + 1d));
                             pbExport.Text = gridcounter.ToString() + " out of " + gridcount.ToString();
-                            pbExport.Value1 = Conversions.ToInteger(gridcounter);
+                            pbExport.Value1 = gridcounter;
                             // The message loop is pumped only every 50 rows to keep the form
                             // painting. For example, 1,000 rows give 20 pumps.
                             if ((gridcounter % 50) == 0)
