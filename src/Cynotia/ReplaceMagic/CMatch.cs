@@ -58,8 +58,7 @@ namespace Cynotia.ReplaceMagic
         public string getFilePath()
         {
             // Stays null until setFilePath is called, because the constructor never assigns it.
-            string getFilePath = m_filePath;
-            return getFilePath;
+            return m_filePath;
         }
 
 
@@ -69,8 +68,7 @@ namespace Cynotia.ReplaceMagic
         public long getFileSize()
         {
             // Stays 0 until setFileSize is called, so a 0 here does not prove the file is empty.
-            long getFileSize = m_fileSize;
-            return getFileSize;
+            return m_fileSize;
         }
 
 
@@ -107,8 +105,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getHeader()
         {
-            Microsoft.VisualBasic.Collection getHeader = m_collHeader;
-            return getHeader;
+            return m_collHeader;
         }
 
         /// <summary>
@@ -137,8 +134,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getFooter()
         {
-            Microsoft.VisualBasic.Collection getFooter = m_collFooter;
-            return getFooter;
+            return m_collFooter;
         }
 
         /// <summary>
@@ -171,8 +167,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getFieldCodes()
         {
-            Microsoft.VisualBasic.Collection getFieldCodes = m_collFieldCodes;
-            return getFieldCodes;
+            return m_collFieldCodes;
         }
 
         /// <summary>
@@ -203,8 +198,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getFootnote()
         {
-            Microsoft.VisualBasic.Collection getFootnote = m_collFootnote;
-            return getFootnote;
+            return m_collFootnote;
         }
 
         /// <summary>
@@ -232,8 +226,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getComment()
         {
-            Microsoft.VisualBasic.Collection getComment = m_collComment;
-            return getComment;
+            return m_collComment;
         }
 
         /// <summary>
@@ -261,8 +254,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getBookmark()
         {
-            Microsoft.VisualBasic.Collection getBookmark = m_collBookmark;
-            return getBookmark;
+            return m_collBookmark;
         }
 
         /// <summary>
@@ -291,8 +283,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getNote()
         {
-            Microsoft.VisualBasic.Collection getNote = m_collNote;
-            return getNote;
+            return m_collNote;
         }
 
         /// <summary>
@@ -318,8 +309,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getHyperlinks()
         {
-            Microsoft.VisualBasic.Collection getHyperlinks = m_collHyperlinks;
-            return getHyperlinks;
+            return m_collHyperlinks;
         }
 
         /// <summary>
@@ -362,8 +352,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getLinkSources()
         {
-            Microsoft.VisualBasic.Collection getLinkSources = m_collLinkSources;
-            return getLinkSources;
+            return m_collLinkSources;
         }
 
         /// <summary>
@@ -402,8 +391,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getOLELinks()
         {
-            Microsoft.VisualBasic.Collection getOLELinks = m_collOLELinks;
-            return getOLELinks;
+            return m_collOLELinks;
         }
 
         /// <summary>
@@ -442,8 +430,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getTables()
         {
-            Microsoft.VisualBasic.Collection getTables = m_collTables;
-            return getTables;
+            return m_collTables;
         }
 
         /// <summary>
@@ -472,8 +459,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public Microsoft.VisualBasic.Collection getText()
         {
-            Microsoft.VisualBasic.Collection getText = m_collText;
-            return getText;
+            return m_collText;
         }
 
         /// <summary>
