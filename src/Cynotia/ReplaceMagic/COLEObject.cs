@@ -30,8 +30,7 @@ namespace Cynotia.ReplaceMagic
         public string getExcelCell()
         {
 
-            String getExcelCell = m_ExcelCell;
-            return getExcelCell;
+            return m_ExcelCell;
 
         }
 
@@ -50,8 +49,7 @@ namespace Cynotia.ReplaceMagic
         public string getAddress()
         {
 
-            String getAddress = m_address;
-            return getAddress;
+            return m_address;
 
         }
 
@@ -70,8 +68,7 @@ namespace Cynotia.ReplaceMagic
         public string getCollType()
         {
 
-            String getType = m_CollType;
-            return getType;
+            return m_CollType;
 
         }
 
