@@ -18,8 +18,7 @@ namespace Cynotia.ReplaceMagic
 
 		public string getPath()
 		{
-            string a = m_path;
-            return a;
+            return m_path;
 		}
 
 		public void setPath(string myPath)
