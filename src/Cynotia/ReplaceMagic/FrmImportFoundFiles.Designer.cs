@@ -416,8 +416,7 @@ namespace Cynotia.ReplaceMagic
 
 		public string getPath()
 		{
-			string myPath_Renamed = m_FFpath;
-			return myPath_Renamed;
+			return m_FFpath;
 		}
 
 		public object setPath(string myPath)
