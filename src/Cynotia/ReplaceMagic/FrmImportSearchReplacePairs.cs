@@ -27,8 +27,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getPath()
         {
-            string getPath = this.m_path;
-            return getPath;
+            return this.m_path;
         }
 
         private void Me_Activated(object sender, EventArgs e)
