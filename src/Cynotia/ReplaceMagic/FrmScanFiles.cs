@@ -136,8 +136,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getSelectedFiles()
         {
-            string fileNames = m_fileSelectedFiles;
-            return fileNames;
+            return m_fileSelectedFiles;
         }
 
         /// <summary>
@@ -178,8 +177,7 @@ namespace Cynotia.ReplaceMagic
 
         public bool Canceled()
         {
-            bool returned = m_canceled;
-            return returned;
+            return m_canceled;
         }
 
         private void clearSelected()
