@@ -403,330 +403,275 @@ namespace Cynotia.ReplaceMagic
 
 		public string getFindWhat()
 		{
-			string tmpgetFindWhat = m_findWhat;
-			return tmpgetFindWhat;
+			return m_findWhat;
 		}
 
 		public string getReplaceWith()
 		{
-			string tmpgetReplaceWith = m_replaceWith;
-			return tmpgetReplaceWith;
+			return m_replaceWith;
 		}
 
 		public bool getWholeWordOnly()
 		{
-			bool tmpgetWholeWordOnly = m_wholeWordOnly;
-			return tmpgetWholeWordOnly;
+			return m_wholeWordOnly;
 		}
 
 		public bool getMatchCase()
 		{
-			bool tmpgetMatchCase = m_matchCase;
-			return tmpgetMatchCase;
+			return m_matchCase;
 		}
 
 		public bool getMatchWildCards()
 		{
-			bool tmpgetMatchWildCards = m_matchWildCards;
-			return tmpgetMatchWildCards;
+			return m_matchWildCards;
 		}
 
 		public bool getRegex()
 		{
-			bool tmpgetRegex = m_Regex;
-			return tmpgetRegex;
+			return m_Regex;
 		}
 		public string getRegexPatern()
 		{
-			string tmpgetRegexPatern = m_RegexPatern;
-			return tmpgetRegexPatern;
+			return m_RegexPatern;
 		}
 
 		public bool getLNKDescription()
 		{
-			bool tmpgetLNKDescription = m_inLNKDescription;
-			return tmpgetLNKDescription;
+			return m_inLNKDescription;
 		}
 
 		public bool getLNKHotkey()
 		{
-			bool tmpgetLNKHotkey = m_inLNKHotkey;
-			return tmpgetLNKHotkey;
+			return m_inLNKHotkey;
 		}
 
 		public bool getCustom()
 		{
-			bool tmpgetCustom = m_inCustom;
-			return tmpgetCustom;
+			return m_inCustom;
 		}
 
 		public bool getLNKArguments()
 		{
-			bool tmpgetLNKArguments = m_inLNKArguments;
-			return tmpgetLNKArguments;
+			return m_inLNKArguments;
 		}
 		public bool getLNKTargetPath()
 		{
-			bool tmpgetLNKTargetPath = m_inLNKTargetPath;
-			return tmpgetLNKTargetPath;
+			return m_inLNKTargetPath;
 		}
 
 		public bool getLNKWorkingDirectory()
 		{
-			bool tmpgetLNKWorkingDirectory = m_inLNKWorkingDirectory;
-			return tmpgetLNKWorkingDirectory;
+			return m_inLNKWorkingDirectory;
 		}
 
 		public bool getLNKIconLocation()
 		{
-			bool tmpgetLNKIconLocation = m_inLNKIconLocation;
-			return tmpgetLNKIconLocation;
+			return m_inLNKIconLocation;
 		}
 
 		public bool getEmailLinks()
 		{
-			bool tmpgetEmailLinks = m_inEmailLinks;
-			return tmpgetEmailLinks;
+			return m_inEmailLinks;
 		}
 
 		public bool getEmailText()
 		{
-			bool tmpgetEmailText = m_inEmailText;
-			return tmpgetEmailText;
+			return m_inEmailText;
 		}
 
 		public bool getEmailHeader()
 		{
-			bool tmpgetEmailHeader = m_inEmailHeader;
-			return tmpgetEmailHeader;
+			return m_inEmailHeader;
 		}
 
 		public bool getPDFLinks()
 		{
-			bool tmpgetPDFLinks = m_inPDFLinks;
-			return tmpgetPDFLinks;
+			return m_inPDFLinks;
 		}
 
 		public bool getPDFLaunchAction()
 		{
-			bool tmpgetPDFLaunchAction = m_inPDFLaunchAction;
-			return tmpgetPDFLaunchAction;
+			return m_inPDFLaunchAction;
 		}
 
 		public bool getPDFBookmarks()
 		{
-			bool tmpgetPDFBookmarks = m_inPDFBookmarks;
-			return tmpgetPDFBookmarks;
+			return m_inPDFBookmarks;
 		}
 
 		public bool getPDFAnnotations()
 		{
-			bool tmpgetPDFAnnotations = m_inPDFAnnotations;
-			return tmpgetPDFAnnotations;
+			return m_inPDFAnnotations;
 		}
 
 		public bool getPDFHeaderFooter()
 		{
-			bool tmpgetPDFHeaderFooter = m_inPDFHeaderFooter;
-			return tmpgetPDFHeaderFooter;
+			return m_inPDFHeaderFooter;
 		}
 
 		public bool getPDFText()
 		{
-			bool tmpgetPDFHeaderFooter = m_inPDFText;
-			return tmpgetPDFHeaderFooter;
+			return m_inPDFText;
 		}
 
 		public bool getPDFDocumentProperties()
 		{
-			bool tmpgetInPDFDocumentProperties = m_inPDFDocumentProperties;
-			return tmpgetInPDFDocumentProperties;
+			return m_inPDFDocumentProperties;
 		}
 
 		public bool getAuthor()
 		{
-			bool tmpgetInAuthor = m_inAuthor;
-			return tmpgetInAuthor;
+			return m_inAuthor;
 		}
 
 		public bool getTitle()
 		{
-			bool tmpgetInTitle = m_inTitle;
-			return tmpgetInTitle;
+			return m_inTitle;
 		}
 
 		public bool getSubject()
 		{
-			bool tmpgetInSubject = m_inSubject;
-			return tmpgetInSubject;
+			return m_inSubject;
 		}
 
 		public bool getKeywords()
 		{
-			bool tmpgetInKeywords = m_inKeywords;
-			return tmpgetInKeywords;
+			return m_inKeywords;
 		}
 
 		public bool getLastAuthor()
 		{
-			bool tmpgetInLastAuthor = m_inLastAuthor;
-			return tmpgetInLastAuthor;
+			return m_inLastAuthor;
 		}
 
 		public bool getDesc()
 		{
-			bool tmpgetInDesc = m_inDesc;
-			return tmpgetInDesc;
+			return m_inDesc;
 		}
 
 		public bool getComments()
 		{
-			bool tmpgetInComments = m_inComments;
-			return tmpgetInComments;
+			return m_inComments;
 		}
 
 		public bool getCompany()
 		{
-			bool tmpgetInCompany = m_inCompany;
-			return tmpgetInCompany;
+			return m_inCompany;
 		}
 
 		public bool getManager()
 		{
-			bool tmpgetInManager = m_inManager;
-			return tmpgetInManager;
+			return m_inManager;
 		}
 
 		public bool getLastSavedBy()
 		{
-			bool tmpgetInLastSavedBy = m_inLastSavedBy;
-			return tmpgetInLastSavedBy;
+			return m_inLastSavedBy;
 		}
 
 		public bool getCategory()
 		{
-			bool tmpgetInCategory = m_inCategory;
-			return tmpgetInCategory;
+			return m_inCategory;
 		}
 
 		public bool getCreator()
 		{
-			bool tmpgetInCreator = m_inCreator;
-			return tmpgetInCreator;
+			return m_inCreator;
 		}
 
 		public bool getOfficeHeader()
 		{
-			bool tmpgetOfficeHeader = m_inHeader;
-			return tmpgetOfficeHeader;
+			return m_inHeader;
 		}
 
 		public bool getOfficeFooter()
 		{
-			bool tmpgetOfficeFooter = m_inFooter;
-			return tmpgetOfficeFooter;
+			return m_inFooter;
 		}
 
 		public bool getOfficeFieldCodes()
 		{
-			bool tmpgetOfficeFieldCodes = m_inFieldCodes;
-			return tmpgetOfficeFieldCodes;
+			return m_inFieldCodes;
 		}
 
 		public bool getOfficeFootnote()
 		{
-			bool tmpgetOfficeFootnote = m_inFootnote;
-			return tmpgetOfficeFootnote;
+			return m_inFootnote;
 		}
 
 		public bool getOfficeComment()
 		{
-			bool tmpgetOfficeComment = m_inComment;
-			return tmpgetOfficeComment;
+			return m_inComment;
 		}
 
 		public bool getOfficeBookmark()
 		{
-			bool tmpgetOfficeBookmark = m_inBookmark;
-			return tmpgetOfficeBookmark;
+			return m_inBookmark;
 		}
 
 		public bool getOfficeFormulas()
 		{
-			bool tmpgetOfficeFormulas = m_inFormulas;
-			return tmpgetOfficeFormulas;
+			return m_inFormulas;
 		}
 
 		public bool getOfficeNote()
 		{
-			bool tmpgetOfficeNote = m_inNote;
-			return tmpgetOfficeNote;
+			return m_inNote;
 		}
 
 		public bool getOfficeHyperlinks()
 		{
-			bool tmpgetOfficeHyperlinks = m_inHyperlinks;
-			return tmpgetOfficeHyperlinks;
+			return m_inHyperlinks;
 		}
 
 		public bool getOfficeVBA()
 		{
-			bool tmpgetOfficeVBA = m_inVBA;
-			return tmpgetOfficeVBA;
+			return m_inVBA;
 		}
 
 		public bool getOfficeDocumentTemplate()
 		{
-			bool tmpgetOfficeDocumentTemplate = m_inDocumentTemplate;
-			return tmpgetOfficeDocumentTemplate;
+			return m_inDocumentTemplate;
 		}
 
 		public bool getOfficeText()
 		{
-			bool tmpgetOfficeText = m_inText;
-			return tmpgetOfficeText;
+			return m_inText;
 		}
 
 		public bool getOfficeOLEObjects()
 		{
-			bool tmpgetOfficeOLEObjects = m_inOLEObjects;
-			return tmpgetOfficeOLEObjects;
+			return m_inOLEObjects;
 		}
 
 		public bool getOfficeLinkSources()
 		{
-			bool tmpgetOfficeLinkSources = m_inLinkSources;
-			return tmpgetOfficeLinkSources;
+			return m_inLinkSources;
 		}
 
 		public bool getOfficeTables()
 		{
-			bool tmpgetOfficeTables = m_inTables;
-			return tmpgetOfficeTables;
+			return m_inTables;
 		}
 
 		public bool getOfficeDocumentProperties()
 		{
-			bool tmpgetOfficeDocumentProperties = m_inDocumentProperties;
-			return tmpgetOfficeDocumentProperties;
+			return m_inDocumentProperties;
 		}
 
 		public bool Canceled()
 		{
-			bool tmpCanceled = m_canceled;
-			return tmpCanceled;
+			return m_canceled;
 		}
 
 		public bool getCreateBackup()
 		{
-			bool tmpgetPerformBackup = m_createBackup;
-			return tmpgetPerformBackup;
+			return m_createBackup;
 		}
 
 		public bool getBackupOnlyChangedDocs()
 		{
-			bool tmpgetBackupOnlyChangedDocs = m_BackupOnlyChangedDocs;
-			return tmpgetBackupOnlyChangedDocs;
+			return m_BackupOnlyChangedDocs;
 		}
 		/// <summary>
 		/// This returns the stored extension, which changes only when Cancel is clicked with a
@@ -734,8 +679,7 @@ namespace Cynotia.ReplaceMagic
 		/// </summary>
 		public string getBackupExtension()
 		{
-			string tmpgetBackupExtension = MMain.strBackupExtension;
-			return tmpgetBackupExtension;
+			return MMain.strBackupExtension;
 		}
 
 		/// <summary>
@@ -744,38 +688,32 @@ namespace Cynotia.ReplaceMagic
 		/// </summary>
 		public string getHyperlinksOnly()
 		{
-			string tmpgetHyperlinksOnly = Conversions.ToString(m_HyperlinksOnly);
-			return tmpgetHyperlinksOnly;
+			return Conversions.ToString(m_HyperlinksOnly);
 		}
 
 		public string getSkipEmptyHyperlinks()
 		{
-			string tmpgetSkipEmptyHyperlinks = Conversions.ToString(m_SkipEmptyHyperlinks);
-			return tmpgetSkipEmptyHyperlinks;
+			return Conversions.ToString(m_SkipEmptyHyperlinks);
 		}
 
 		public string getAllLinks()
 		{
-			string tmpgetAllLinks = Conversions.ToString(m_AllLinks);
-			return tmpgetAllLinks;
+			return Conversions.ToString(m_AllLinks);
 		}
 
 		public string getOnlyFileLinks()
 		{
-			string tmpgetOnlyFileLinks = Conversions.ToString(m_OnlyFileLinks);
-			return tmpgetOnlyFileLinks;
+			return Conversions.ToString(m_OnlyFileLinks);
 		}
 
 		public string getOnlyHyperlinks()
 		{
-			string tmpgetOnlyHyperlinks = Conversions.ToString(m_OnlyHyperlinks);
-			return tmpgetOnlyHyperlinks;
+			return Conversions.ToString(m_OnlyHyperlinks);
 		}
 
 		public string getRemovePathFromHyperlinls()
 		{
-			string tmpRemovePathFromHyperlinks = Conversions.ToString(m_RemovePathFromHyperlinks);
-			return tmpRemovePathFromHyperlinks;
+			return Conversions.ToString(m_RemovePathFromHyperlinks);
 		}
 
 		private void btnClearList_Click(System.Object eventSender, System.EventArgs eventArgs)
