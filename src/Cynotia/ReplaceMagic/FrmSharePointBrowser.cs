@@ -2450,8 +2450,7 @@ namespace Cynotia.ReplaceMagic
         /// </summary>
         public bool Canceled()
         {
-            bool sReturn = m_canceled;
-            return sReturn;
+            return m_canceled;
         }
 
         private void clearSelected()
@@ -2462,8 +2461,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getPath()
         {
-            string sReturn = m_path;
-            return sReturn;
+            return m_path;
         }
 
         /// <summary>
@@ -2504,8 +2502,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getSelectedFolders()
         {
-            string sReturn = m_fileSelectedFolders;
-            return sReturn;
+            return m_fileSelectedFolders;
         }
 
         /// <summary>
