@@ -118,8 +118,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getSelectedFolders()
         {
-            string result = m_fileSelectedFolders;
-            return result;
+            return m_fileSelectedFolders;
         }
 
         private string getMySelectedFolders()
@@ -202,8 +201,7 @@ namespace Cynotia.ReplaceMagic
 
         public bool Canceled()
         {
-            bool result = m_canceled;
-            return result;
+            return m_canceled;
         }
 
         private void clearSelected()
@@ -267,8 +265,7 @@ namespace Cynotia.ReplaceMagic
 
         public string getPath()
         {
-            string result = m_path;
-            return result;
+            return m_path;
         }
 
         public object setPath(string myPath)
