@@ -269,26 +269,26 @@ namespace Cynotia.ReplaceMagic
 
 			lblProcessedDocuments.Text = "Processed docs: " + goodFilesCounter.ToString();
 			lblFoundDocuments.Text = "Total docs: " + MMain.TotalDocumentsFound.ToString();
-			string iDefaultTime = "";
+			string timeUnit = "";
 			// An unknown DashboardTime falls back to seconds and leaves the stored time unchanged.
 			switch (MMain.DashboardTime)
 			{
 				case 1:
-					iDefaultTime = "seconds";
+					timeUnit = "seconds";
 					break;
 				case 2:
-					iDefaultTime = "minutes";
+					timeUnit = "minutes";
 					// This overwrites the shared MMain.TotalProcessingTime with the converted
 					// value, so each Load divides again. For example, 5400 seconds becomes 90
 					// minutes, and a second load turns that into 1.5.
 					MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 60, 2).ToString();
 					break;
 				case 3:
-					iDefaultTime = "hours";
+					timeUnit = "hours";
 					MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 3600, 2).ToString();
 					break;
 				default:
-					iDefaultTime = "seconds";
+					timeUnit = "seconds";
 					break;
 			}
 			// A null TotalProcessingTime makes ToString throw here, and the label then reads
@@ -296,7 +296,7 @@ namespace Cynotia.ReplaceMagic
 			// outside this try.
 			try
 			{
-				lblProcessingTime.Text = "Processing time: " + MMain.TotalProcessingTime.ToString() + " " + iDefaultTime;
+				lblProcessingTime.Text = "Processing time: " + MMain.TotalProcessingTime.ToString() + " " + timeUnit;
 			}
 			catch (Exception)
 			{
