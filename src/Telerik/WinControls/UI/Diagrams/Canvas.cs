@@ -61,32 +61,32 @@ namespace Telerik.WinControls.UI.Diagrams
 					// Left wins over Right, and Top over Bottom. Right is used only when Left is
 					// NaN. For example, width 200, desired width 50 and Right 10 give x = 140. If
 					// both are NaN, x = 0.
-					float num = GetLeft(element);
+					float left = GetLeft(element);
 
-					if (!float.IsNaN(num))
+					if (!float.IsNaN(left))
 					{
-						x = num;
+						x = left;
 					}
 					else
 					{
-						float num2 = GetRight(element);
-						if (!float.IsNaN(num2))
+						float right = GetRight(element);
+						if (!float.IsNaN(right))
 						{
-							x = arrangeSize.Width - element.DesiredSize.Width - num2;
+							x = arrangeSize.Width - element.DesiredSize.Width - right;
 						}
 					}
-					float num3 = GetTop(element);
+					float top = GetTop(element);
 
-					if (!float.IsNaN(num3))
+					if (!float.IsNaN(top))
 					{
-						y = num3;
+						y = top;
 					}
 					else
 					{
-						float num4 = GetBottom(element);
-						if (!float.IsNaN(num4))
+						float bottom = GetBottom(element);
+						if (!float.IsNaN(bottom))
 						{
-							y = arrangeSize.Height - element.DesiredSize.Height - num4;
+							y = arrangeSize.Height - element.DesiredSize.Height - bottom;
 						}
 					}
 
