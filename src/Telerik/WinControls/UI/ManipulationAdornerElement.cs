@@ -48,7 +48,7 @@ namespace Telerik.WinControls.UI
             if (this.adornerPoint.BackgroundImage == null && Visibility == Telerik.WinControls.ElementVisibility.Visible)
             {
                 // Requires RadGdiGraphics; any other IGraphics type makes this cast throw.
-                var gdi = ((RadGdiGraphics)(object)graphics).Graphics;
+                var gdi = ((RadGdiGraphics)graphics).Graphics;
                 gdi.SmoothingMode = SmoothingMode.HighQuality;
                 gdi.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 gdi.CompositingQuality = CompositingQuality.HighQuality;

@@ -412,7 +412,7 @@ namespace Telerik.WinControls.UI
             else if (value != null)
             {
                 int index = diagram.SelectedIndex;
-                if (index > -1 && index < diagram.Items.Count && (object)diagram.Items[index] == value)
+                if (index > -1 && index < diagram.Items.Count && diagram.Items[index] == value)
                 {
                     // there is no need to search the item if it's in the same place 
                     return value;

@@ -407,7 +407,7 @@ namespace Telerik.Windows.Diagrams.Core
 
     void IContainerGeneratorInternal.MapItemToContainer(object item, IDiagramItem container)
     {
-      this.MapItemToContainer(item, (T)(object)container);
+      this.MapItemToContainer(item, (T)container);
     }
 
     object IContainerGenerator.ItemFromContainer(object container)
@@ -417,7 +417,7 @@ namespace Telerik.Windows.Diagrams.Core
 
     void IContainerGeneratorInternal.MapItemToRecycledContainer(object item, IDiagramItem container)
     {
-      this.MapItemToRecycledContainer(item, (T)(object)container);
+      this.MapItemToRecycledContainer(item, (T)container);
     }
 
     /// <summary>
