@@ -19,14 +19,14 @@ namespace Telerik.Windows.Diagrams.Core
       if (collection == null)
         throw new ArgumentNullException(nameof(collection), Format.ExtensionUsed("AddRange"));
       // A List<T> takes the bulk AddRange; any other collection gets one Add per item.
-      List<T> collection1 = collection as List<T>;
-      if (collection1 == null)
+      List<T> list = collection as List<T>;
+      if (list == null)
       {
         foreach (T newItem in newItems)
           collection.Add(newItem);
       }
       else
-        collection1.AddRange(newItems);
+        list.AddRange(newItems);
     }
 
     /// <summary>
@@ -103,8 +103,8 @@ namespace Telerik.Windows.Diagrams.Core
         // AtLeast returned false, so Count >= count here; equal means nothing to do.
         if (list.Count <= count)
           return false;
-        List<T> list1 = list as List<T>;
-        if (list1 == null)
+        List<T> concreteList = list as List<T>;
+        if (concreteList == null)
         {
           // Removing from the end keeps the remaining indices valid: count 5 on 8 items removes 7,
           // 6 and then 5.
@@ -112,7 +112,7 @@ namespace Telerik.Windows.Diagrams.Core
             list.RemoveAt(index);
         }
         else
-          list1.RemoveRange(count, list.Count - count);
+          concreteList.RemoveRange(count, list.Count - count);
         return true;
       }
       return true;
@@ -182,9 +182,9 @@ namespace Telerik.Windows.Diagrams.Core
 
     public static Rect GetActualBoundsWithoutTransform(this IDiagramItem item)
     {
-      IShape shape1 = item as IShape;
-      if (shape1 != null)
-        return shape1.Bounds;
+      IShape shape = item as IShape;
+      if (shape != null)
+        return shape.Bounds;
       RadDiagramConnection connection = item as RadDiagramConnection;
       // An item that is neither a shape nor a connection yields Rect.Empty.
       return connection != null ? connection.BoundsWithoutTransform : Rect.Empty;
@@ -230,9 +230,9 @@ namespace Telerik.Windows.Diagrams.Core
       foreach (IDiagramItem diagramItem in items.Where(s => s.IsVisible(isGraphVirtualized)))
       {
         // With useControlBoundingRectangle every item must be a RadElement, or the cast throws.
-        Rect rect1 = useControlBoundingRectangle ? new Rect(((RadElement)diagramItem).ControlBoundingRectangle) : diagramItem.GetActualBounds(isShapeActualBounds);
-        if (rect1.X != 0.0 || rect1.Y != 0.0 || (rect1.Width != 0.0 || rect1.Height != 0.0))
-          rect.Union(rect1);
+        Rect itemBounds = useControlBoundingRectangle ? new Rect(((RadElement)diagramItem).ControlBoundingRectangle) : diagramItem.GetActualBounds(isShapeActualBounds);
+        if (itemBounds.X != 0.0 || itemBounds.Y != 0.0 || (itemBounds.Width != 0.0 || itemBounds.Height != 0.0))
+          rect.Union(itemBounds);
       }
       return rect;
     }

@@ -9,9 +9,9 @@ namespace Telerik.Windows.Diagrams.Core
   {
     public static Rect CalculateEnclosingBoundsWithoutTransform(this IGraph graph)
     {
-      Rect boundsWithoutTransform1 = graph.Shapes.GetEnclosingBoundsWithoutTransform();
-      Rect boundsWithoutTransform2 = graph.Connections.GetEnclosingBoundsWithoutTransform();
-      return Utils.Union(boundsWithoutTransform1, boundsWithoutTransform2);
+      Rect shapesBounds = graph.Shapes.GetEnclosingBoundsWithoutTransform();
+      Rect connectionsBounds = graph.Connections.GetEnclosingBoundsWithoutTransform();
+      return Utils.Union(shapesBounds, connectionsBounds);
     }
 
     public static Rect CalculateEnclosingBounds(
@@ -20,15 +20,15 @@ namespace Telerik.Windows.Diagrams.Core
       bool includeConnections = true,
       bool useControlBoundingRectangle = false)
     {
-      Rect rect1 = Rect.Empty;
-      Rect rect2 = Rect.Empty;
+      Rect shapesBounds = Rect.Empty;
+      Rect connectionsBounds = Rect.Empty;
       // Read once so shapes and connections are filtered the same way.
       bool isGraphVirtualized = graph.IsVirtualizing;
       if (includeShapes)
-        rect1 = graph.Shapes.GetEnclosingBounds(isGraphVirtualized, useControlBoundingRectangle: useControlBoundingRectangle);
+        shapesBounds = graph.Shapes.GetEnclosingBounds(isGraphVirtualized, useControlBoundingRectangle: useControlBoundingRectangle);
       if (includeConnections)
-        rect2 = graph.Connections.GetEnclosingBounds(isGraphVirtualized, true, useControlBoundingRectangle);
-      return Utils.Union(rect1, rect2);
+        connectionsBounds = graph.Connections.GetEnclosingBounds(isGraphVirtualized, true, useControlBoundingRectangle);
+      return Utils.Union(shapesBounds, connectionsBounds);
     }
 
     public static IEnumerable<IDiagramItem> DiagramItems(this IGraph graph)

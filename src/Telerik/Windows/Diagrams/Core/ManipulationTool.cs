@@ -344,10 +344,10 @@ namespace Telerik.Windows.Diagrams.Core
 
             var shapes = this.SelectionService.SelectedShapes.Select(s =>
                 new ShapeInfo(s.Position, s.Bounds.ToSize(), s.RotationAngle)).OfType<object>();
-            var connections1 = this.SelectionService.SelectedConnections.Select(c => ConnectionUtilities.AllPoints(c));
+            var connectionPoints = this.SelectionService.SelectedConnections.Select(c => ConnectionUtilities.AllPoints(c));
             // This state snapshot is taken before any Resize or Rotate call. It must keep the
             // shapes-then-connections order of the commands added above.
-            this.UndoRedoService.ExecuteCommand(this.compositeCommand, shapes.Union(connections1));
+            this.UndoRedoService.ExecuteCommand(this.compositeCommand, shapes.Union(connectionPoints));
         }
 
         private bool StartResize(Point currentPoint)
