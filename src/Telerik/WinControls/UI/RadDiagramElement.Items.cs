@@ -503,10 +503,8 @@ namespace Telerik.WinControls.UI
                 // own size. A hidden tip is arranged to an empty rectangle.
                 float left1 = Canvas.GetLeft(this.itemInformationAdorner);
                 float top = Canvas.GetTop(this.itemInformationAdorner);
-                System.Drawing.Size size1 = this.itemInformationAdorner.Size;
-                float width = size1.Width;
-                System.Drawing.Size size2 = this.itemInformationAdorner.Size;
-                RectangleF finalRect = new RectangleF(left1, top, width, size2.Height);
+                float width = this.itemInformationAdorner.Size.Width;
+                RectangleF finalRect = new RectangleF(left1, top, width, this.itemInformationAdorner.Size.Height);
                 this.itemInformationAdorner.Arrange(finalRect);
             }
             else
