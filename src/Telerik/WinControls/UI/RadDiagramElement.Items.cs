@@ -501,10 +501,10 @@ namespace Telerik.WinControls.UI
             {
                 // A visible information tip is placed at its attached Canvas Left and Top with its
                 // own size. A hidden tip is arranged to an empty rectangle.
-                float left1 = Canvas.GetLeft(this.itemInformationAdorner);
-                float top = Canvas.GetTop(this.itemInformationAdorner);
+                float tipLeft = Canvas.GetLeft(this.itemInformationAdorner);
+                float tipTop = Canvas.GetTop(this.itemInformationAdorner);
                 float width = this.itemInformationAdorner.Size.Width;
-                RectangleF finalRect = new RectangleF(left1, top, width, this.itemInformationAdorner.Size.Height);
+                RectangleF finalRect = new RectangleF(tipLeft, tipTop, width, this.itemInformationAdorner.Size.Height);
                 this.itemInformationAdorner.Arrange(finalRect);
             }
             else

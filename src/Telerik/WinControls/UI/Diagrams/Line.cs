@@ -219,14 +219,14 @@ namespace Telerik.WinControls.UI.Diagrams
             return true;
         }
 
-        private void DrawHalftoneLine(System.Windows.Forms.Control canvasControl, System.Drawing.Rectangle rectangle1)
+        private void DrawHalftoneLine(System.Windows.Forms.Control canvasControl, System.Drawing.Rectangle rectangle)
         {
             IntPtr windowHandle = canvasControl.Handle;
-            DrawHalftoneLine(windowHandle, rectangle1, canvasControl);
+            DrawHalftoneLine(windowHandle, rectangle, canvasControl);
         }
 
         [System.Security.Permissions.UIPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Window = System.Security.Permissions.UIPermissionWindow.AllWindows)]
-        private void DrawHalftoneLine(IntPtr windowHandle, System.Drawing.Rectangle rectangle1, System.Windows.Forms.Control managedBase)
+        private void DrawHalftoneLine(IntPtr windowHandle, System.Drawing.Rectangle rectangle, System.Windows.Forms.Control managedBase)
         {
             IntPtr dc = NativeMethods.GetDCEx(new HandleRef(managedBase, windowHandle), NativeMethods.NullHandleRef, NativeMethods.DCX_CACHE | NativeMethods.DCX_LOCKWINDOWUPDATE);
             IntPtr hbr = CreateHalftoneBrush();
@@ -234,7 +234,7 @@ namespace Telerik.WinControls.UI.Diagrams
             // object should not be deleted while it is selected into a DC. The DC is released
             // last.
             IntPtr prev = NativeMethods.SelectObject(new HandleRef(managedBase, dc), new HandleRef(null, hbr));
-            NativeMethods.PatBlt(new HandleRef(managedBase, dc), rectangle1.X, rectangle1.Y, rectangle1.Width, rectangle1.Height, NativeMethods.PATINVERT);
+            NativeMethods.PatBlt(new HandleRef(managedBase, dc), rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height, NativeMethods.PATINVERT);
             NativeMethods.SelectObject(new HandleRef(managedBase, dc), new HandleRef(null, prev));
             NativeMethods.DeleteObject(new HandleRef(null, hbr));
             NativeMethods.ReleaseDC(new HandleRef(managedBase, windowHandle), new HandleRef(null, dc));

@@ -416,25 +416,25 @@ namespace Telerik.Windows.Diagrams.Core
                         var oks = sink;
                         while (oks.ParentContainer != leastCommonAncestor.Container)
                             oks = oks.ParentContainer;
-                        var on3 = Map(osc);
-                        var sn3 = Map(oks);
-                        if (on3 == null || sn3 == null)
+                        var liftedSourceNode = Map(osc);
+                        var liftedSinkNode = Map(oks);
+                        if (liftedSourceNode == null || liftedSinkNode == null)
                             throw new InvalidOperationException("A shape was not mapped to a node.");
-                        if (!leastCommonAncestor.Graph.Nodes.Contains(on3) ||
-                            !leastCommonAncestor.Graph.Nodes.Contains(sn3))
+                        if (!leastCommonAncestor.Graph.Nodes.Contains(liftedSourceNode) ||
+                            !leastCommonAncestor.Graph.Nodes.Contains(liftedSinkNode))
                             throw new InvalidOperationException(
                                 "The aliasing leads to nodes not being part of the same graph" +
                                 " and hypernode.");
 
-                        var indirectEdge = GetEdge(on3, sn3);
+                        var indirectEdge = GetEdge(liftedSourceNode, liftedSinkNode);
                         if (indirectEdge == null)
                         {
                             // Create edge through the control
                             var eee = new Edge<TNodeData, TLinkData>(
-                                (on3 == sourceNode && sn3 == sinkNode) ? conn : null)
+                                (liftedSourceNode == sourceNode && liftedSinkNode == sinkNode) ? conn : null)
                             {
-                                Source = on3,
-                                Sink = sn3
+                                Source = liftedSourceNode,
+                                Sink = liftedSinkNode
                             };
                             edges.Add(eee);
                             edgeMap.Add(eee, new List<IConnection> {conn});
@@ -610,7 +610,7 @@ namespace Telerik.Windows.Diagrams.Core
         /// <summary>
         /// Depth-first walk. The action receives every child shape, ignorable ones included, but
         /// the walk descends only into containers that are not ignorable. In the non-layout mode
-        /// node1 stays null, and the callback ignores it.
+        /// childNode stays null, and the callback ignores it.
         /// </summary>
         void VisitContainer(IContainerShape container,
             Node<ContainerGraph<TNodeData, TLinkData>, object> hyperNode,
@@ -632,10 +632,10 @@ namespace Telerik.Windows.Diagrams.Core
             foreach (var item in container.ChildrenItems.OfType<IShape>())
             {
                 action(item, hyperNode);
-                var container1 = item as IContainerShape;
-                if (container1 != null && !IsIgnorableItem(item))
+                var childContainer = item as IContainerShape;
+                if (childContainer != null && !IsIgnorableItem(item))
                 {
-                    Node<ContainerGraph<TNodeData, TLinkData>, object> node1 = null;
+                    Node<ContainerGraph<TNodeData, TLinkData>, object> childNode = null;
                     if (settings.LayoutContainerChildren)
                     {
                         // Map must find the node that action just created for item, so the action
@@ -645,22 +645,22 @@ namespace Telerik.Windows.Diagrams.Core
                             throw new InvalidOperationException("A container has not been mapped.");
                         var containerGraph = new ContainerGraph<TNodeData, TLinkData>(DiagramControl)
                         {
-                            Container = container1,
+                            Container = childContainer,
                             ContainerNode = node
                         };
-                        node1 = new Node<ContainerGraph<TNodeData, TLinkData>, object>
+                        childNode = new Node<ContainerGraph<TNodeData, TLinkData>, object>
                         {
                             Data = containerGraph
                         };
-                        hyperTree.AddNode(node1);
+                        hyperTree.AddNode(childNode);
                         var link = new Edge<ContainerGraph<TNodeData, TLinkData>, object>
                         {
                             Source = hyperNode,
-                            Sink = node1
+                            Sink = childNode
                         };
                         hyperTree.AddLink(link);
                     }
-                    VisitContainer(container1, node1, action, false);
+                    VisitContainer(childContainer, childNode, action, false);
                 }
             }
         }

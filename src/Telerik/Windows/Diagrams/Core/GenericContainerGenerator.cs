@@ -60,28 +60,28 @@ namespace Telerik.Windows.Diagrams.Core
       {
         // Lock-free add. Delegate.Combine builds a new delegate, and the loop retries until no
         // other thread swapped the field between the read and the CompareExchange.
-        var handler2 = this.statusChanged;
+        var current = this.statusChanged;
         EventHandler comparand;
         do
         {
-          comparand = handler2;
-          var handler3 = (EventHandler)Delegate.Combine(comparand, value);
-          handler2 = Interlocked.CompareExchange(ref this.statusChanged, handler3, comparand);
+          comparand = current;
+          var updated = (EventHandler)Delegate.Combine(comparand, value);
+          current = Interlocked.CompareExchange(ref this.statusChanged, updated, comparand);
         }
-        while (handler2 != comparand);
+        while (current != comparand);
       }
 
       remove
       {
-        var handler2 = this.statusChanged;
+        var current = this.statusChanged;
         EventHandler comparand;
         do
         {
-          comparand = handler2;
-          var handler3 = (EventHandler)Delegate.Remove(comparand, value);
-          handler2 = Interlocked.CompareExchange(ref this.statusChanged, handler3, comparand);
+          comparand = current;
+          var updated = (EventHandler)Delegate.Remove(comparand, value);
+          current = Interlocked.CompareExchange(ref this.statusChanged, updated, comparand);
         }
-        while (handler2 != comparand);
+        while (current != comparand);
       }
     }
 
