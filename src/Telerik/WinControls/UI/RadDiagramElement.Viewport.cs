@@ -501,8 +501,7 @@ namespace Telerik.WinControls.UI
             var matrix = this.mainPanel.TotalTransform;
             matrix.Invert();
             var point = matrix.TransformPoint((PointF)newZoomPoint);
-            var nullablePoint = (Point)point;
-            return nullablePoint;
+            return (Point)point;
         }
 
         private CollectionChangedWeakEventListener ItemsListener

@@ -20,8 +20,7 @@ namespace Telerik.Windows.Diagrams.Core
                 return false;
             }
 
-            var success = base.MouseDown(e);
-            return success;
+            return base.MouseDown(e);
         }
 
         public override bool MouseDoubleClick(PointerArgs e)
