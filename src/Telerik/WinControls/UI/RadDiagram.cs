@@ -2656,7 +2656,7 @@ namespace Telerik.WinControls.UI
             {
                 // Each page image is drawn at its natural size at the top-left of the printable
                 // area. It sits below the printer's top margin plus the document's header height.
-                args.Graphics.DrawImage(image, new System.Drawing.Point((int)left, (int)top));
+                args.Graphics.DrawImage(image, new System.Drawing.Point(left, top));
             }
             finally
             {

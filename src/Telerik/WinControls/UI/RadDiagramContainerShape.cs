@@ -997,7 +997,7 @@ namespace Telerik.WinControls.UI
 
             if (this.ParentContainer != null)
             {
-                ((IContainerShape)this.ParentContainer).RefreshBounds();
+                this.ParentContainer.RefreshBounds();
             }
         }
 

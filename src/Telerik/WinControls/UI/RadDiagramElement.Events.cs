@@ -129,7 +129,7 @@ namespace Telerik.WinControls.UI
         /// InvalidCastException. The segmentation service is read on every access and not cached
         /// here.
         /// </summary>
-        ISegmentationService IGraphInternal.Segmentation => (ServiceLocator as IGraphServiceLocator).SegmentationService;
+        ISegmentationService IGraphInternal.Segmentation => ServiceLocator.SegmentationService;
 
         /// <summary>
         /// There is no setter, so the interface sees whatever the activeConnector field holds. That

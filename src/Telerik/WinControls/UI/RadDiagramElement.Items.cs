@@ -579,7 +579,7 @@ namespace Telerik.WinControls.UI
         {
             // This throws if the locator is not an IGraphServiceLocator or has no
             // DataTransferService. No shape is created in either case.
-            IGraphServiceLocator graphServiceLocator = this.ServiceLocator as IGraphServiceLocator;
+            IGraphServiceLocator graphServiceLocator = this.ServiceLocator;
             if (graphServiceLocator == null)
             {
                 throw new InvalidOperationException("The service locator is null.");

@@ -616,7 +616,7 @@ namespace Telerik.WinControls.UI
 
         public IRoutingService RoutingService
         {
-            get { return (this.ServiceLocator as IGraphServiceLocator).RoutingService; }
+            get { return this.ServiceLocator.RoutingService; }
         }
 
         /// <summary>

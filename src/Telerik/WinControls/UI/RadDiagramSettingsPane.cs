@@ -677,7 +677,7 @@ namespace Telerik.WinControls.UI
                 // here.
                 var ff = new FontFamily(this.radDropDownListFontFamily.SelectedItem.Text);
                 // Style comes from the Bold and Italic toggles; both checked gives Bold | Italic.
-                var fs = (FontStyle)((this.radButtonBold.IsChecked ? FontStyle.Bold : FontStyle.Regular) | (this.radButtonItalic.IsChecked ? FontStyle.Italic : FontStyle.Regular));
+                var fs = (this.radButtonBold.IsChecked ? FontStyle.Bold : FontStyle.Regular) | (this.radButtonItalic.IsChecked ? FontStyle.Italic : FontStyle.Regular);
                 // Creating a Font in a style the family lacks throws, so the first style the
                 // family supports is used instead. Styles are tried in enum order: Regular, Bold,
                 // Italic, Underline, Strikeout. Example: a family with only Bold gets Bold when
@@ -719,7 +719,7 @@ namespace Telerik.WinControls.UI
                 if (item is VisualElement)
                 {
                     var ff = new FontFamily(this.radDropDownListFontFamily.SelectedItem.Text);
-                    var fs = (FontStyle)((this.radButtonBold.IsChecked ? FontStyle.Bold : FontStyle.Regular) | (this.radButtonItalic.IsChecked ? FontStyle.Italic : FontStyle.Regular));
+                    var fs = (this.radButtonBold.IsChecked ? FontStyle.Bold : FontStyle.Regular) | (this.radButtonItalic.IsChecked ? FontStyle.Italic : FontStyle.Regular);
                     if (!ff.IsStyleAvailable(fs))
                     {
                         foreach (FontStyle fontStyle in Enum.GetValues(typeof(FontStyle)))

@@ -23,7 +23,7 @@ namespace Telerik.WinControls.UI.Diagrams
 	{
 		public static readonly RadProperty RenderTransformProperty = RadProperty.Register(
 			"RenderTransform", typeof(Transform), typeof(FrameworkElement),
-			new RadPropertyMetadata((PropertyChangedCallback)null));
+			new RadPropertyMetadata(null));
 
 		private bool isTemplateApplied;
 
@@ -34,7 +34,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
 		public static readonly RadProperty RenderTransformOriginProperty = RadProperty.Register(
 			"RenderTransformOrigin", typeof(PointF), typeof(FrameworkElement),
-			new RadPropertyMetadata((PropertyChangedCallback)null));
+			new RadPropertyMetadata(null));
 		/// <summary>
 		/// Defaults to (0.5, 0.5). The RenderTransformOrigin property reads and writes this field,
 		/// not RenderTransformOriginProperty.
@@ -73,7 +73,7 @@ namespace Telerik.WinControls.UI.Diagrams
 			this.UseCenteredAngleTransform = true;
 			// Background painting goes through the Background brush in PaintElement, so the
 			// inherited BackColor is kept transparent.
-			this.BackColor = (Color)Colors.Transparent;
+			this.BackColor = Colors.Transparent;
 		}
 
 		public virtual FlowDirection FlowDirection
@@ -358,7 +358,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		{
 			// Expects a RadGdiGraphics whose underlay is a GDI+ Graphics. The background fills the
 			// whole bounds from the origin, before the content is painted.
-			var g = (Graphics)graphics.UnderlayGraphics;
+			var g = graphics.UnderlayGraphics;
 
 			if (this.Background != null)
 			{
@@ -377,7 +377,7 @@ namespace Telerik.WinControls.UI.Diagrams
 
 			if (this.BorderBrush != null)
 			{
-				var g = (Graphics)graphics.UnderlayGraphics;
+				var g = graphics.UnderlayGraphics;
 				// The four rectangles are the left, right, top and bottom strips, each spanning
 				// the full edge, so the corners are filled twice.
 				var topLeft = new RectangleF(PointF.Empty, new SizeF(this.BorderThickness.Left, this.Bounds.Height));

@@ -60,7 +60,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		/// </summary>
 		public static readonly RadProperty EditTemplateProperty = RadProperty.Register(
 			"EditTemplate", typeof(Telerik.Windows.Diagrams.Core.DataTemplate), typeof(RadDiagramItem), new RadPropertyMetadata(
-			(PropertyChangedCallback)null));
+			null));
 
 		/// <summary>
 		/// Identifies the <see cref="Stroke"/> property.
@@ -264,7 +264,7 @@ namespace Telerik.WinControls.UI.Diagrams
 		{
 			// Only locally set values are added to the core info. Defaults and inherited values
 			// are not written, so on load they fall back to the reset branches.
-			SerializationInfo info = Telerik.Windows.Diagrams.Core.SerializationExtensions.GetSerializationInfo((IDiagramItem)this);
+			SerializationInfo info = Telerik.Windows.Diagrams.Core.SerializationExtensions.GetSerializationInfo(this);
 			// Content that is a RadElement is not serialized. Any other non-null content is stored
 			// as its ToString text.
 			if (!(this.Content is RadElement) && this.Content != null)
@@ -744,7 +744,7 @@ namespace Telerik.WinControls.UI.Diagrams
 			{
 				if (this.Diagram != null)
 				{
-					return this.Diagram.ServiceLocator as IGraphServiceLocator;
+					return this.Diagram.ServiceLocator;
 				}
 
 				return null;

@@ -41,9 +41,8 @@ namespace Telerik.Windows.Diagrams.Core {
         /// to miss at the call site. The receiver owns it and has to dispose it.
         /// </summary>
         public static implicit operator Brush(ColorExtension color) {
-            // Two steps: first to the diagram Color above, then to the GDI+ Color. This struct has
-            // no direct conversion to System.Drawing.Color.
-            return new SolidBrush((System.Drawing.Color)(Color)color);
+            // Goes through the implicit conversion to Color above.
+            return new SolidBrush((Color)color);
         }
 
         /// <summary>
@@ -51,7 +50,7 @@ namespace Telerik.Windows.Diagrams.Core {
         /// disposal rule applies.
         /// </summary>
         public static Brush ToBrush(ColorExtension color) {
-            return new SolidBrush((System.Drawing.Color)(Color)color);
+            return new SolidBrush((Color)color);
         }
 
         /// <summary>

@@ -1218,7 +1218,7 @@ namespace Telerik.Windows.Diagrams.Core
         public void SendToBack(IEnumerable<IDiagramItem> itemsToSend, bool isUndoable = true)
         {
             var items = itemsToSend as IDiagramItem[] ?? itemsToSend.ToArray();
-            IEnumerable<IDiagramItem> otherItems = IGraphExtensions.DiagramItems(this.graph).Except((IEnumerable<IDiagramItem>)items);
+            IEnumerable<IDiagramItem> otherItems = IGraphExtensions.DiagramItems(this.graph).Except(items);
             var itemsArray = otherItems as IDiagramItem[] ?? otherItems.ToArray();
 
             if (!itemsArray.Any())

@@ -256,7 +256,7 @@ namespace Telerik.Windows.Diagrams.Core
             }
 
             // The first and last points are the endpoints; UpdateConnection relies on that order.
-            IList<Point> points = ((IEnumerable<Point>)ConnectionUtilities.AllPoints(connection)).Clone();
+            IList<Point> points = ConnectionUtilities.AllPoints(connection).Clone();
 
             double angleDifference = newAngle - oldAngle;
             for (int i = 0; i < points.Count; i++)

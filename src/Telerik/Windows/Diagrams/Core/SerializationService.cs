@@ -597,7 +597,7 @@ namespace Telerik.Windows.Diagrams.Core
                     items = items.Union(groupsMap[group.Name]);
                 }
 
-                ((IGraph)this.Graph).Group(group.Name, false, items.ToArray());
+                this.Graph.Group(group.Name, false, items.ToArray());
             }
         }
 
@@ -667,7 +667,7 @@ namespace Telerik.Windows.Diagrams.Core
 
                 if (groupsMap.ContainsKey(copyGroup))
                 {
-                    groupsMap[copyGroup].Add(shape as IGroupable);
+                    groupsMap[copyGroup].Add(shape);
                 }
                 else
                 {
