@@ -98,22 +98,15 @@ namespace Telerik.WinControls.UI
             double num3 = num1 * dp1.layoutSlot.X + num2 * dp1.layoutSlot.Y;
             double x1 = 0;
             double x2 = 11;
-            double num4 = x2;
-            double num5 = num4 * (indicator.Point.Y - 40f);
+            double num5 = x2 * (indicator.Point.Y - 40f);
             double num6 = num1 * x2 - x1 * num2;
             // num6 is zero when both points share a Y. Such a segment cannot meet the horizontal
             // indicator line once, so this throws instead of returning null.
             if (num6 == 0)
                 throw new ArgumentException("Lines are parallel");
             double num7 = (x2 * num3 - num2 * num5) / num6;
-            var ca = dp1.Value;
-            double num11 = ca.Value;
-            var ca2 = dp2.Value;
-            double tmpMin = Math.Min(num11, ca2.Value);
-            var ca3 = dp1.Value;
-            double num12 = ca3.Value;
-            var ca4 = dp2.Value;
-            double tmpMax = Math.Max(num12, ca4.Value);
+            double tmpMin = Math.Min(dp1.Value.Value, dp2.Value.Value);
+            double tmpMax = Math.Max(dp1.Value.Value, dp2.Value.Value);
             double num9 = Math.Min(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
             double num10 = Math.Max(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
             double num13 = tmpMax - tmpMin;
@@ -152,20 +145,13 @@ namespace Telerik.WinControls.UI
             double num3 = num1 * dp1.layoutSlot.X + num2 * dp1.layoutSlot.Y;
             double x2 = 11;
             double x1 = 0;
-            double num4 = x2;
-            double num5 = num4 * (indicator.Point.X - 40f);
+            double num5 = x2 * (indicator.Point.X - 40f);
             double num6 = num1 * x1 - x2 * num2;
             if (num6 == 0)
                 throw new ArgumentException("Lines are parallel");
             double num8 = (num1 * num5 - x2 * num3) / num6;
-            var ca = dp1.Value;
-            double num11 = ca.Value;
-            var ca2 = dp2.Value;
-            double tmpMin = Math.Min(num11, ca2.Value);
-            var ca3 = dp1.Value;
-            double num12 = ca3.Value;
-            var ca4 = dp2.Value;
-            double tmpMax = Math.Max(num12, ca4.Value);
+            double tmpMin = Math.Min(dp1.Value.Value, dp2.Value.Value);
+            double tmpMax = Math.Max(dp1.Value.Value, dp2.Value.Value);
             double num9 = Math.Min(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
             double num10 = Math.Max(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
             double num13 = tmpMax - tmpMin;
