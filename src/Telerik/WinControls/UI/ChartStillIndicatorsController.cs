@@ -90,33 +90,33 @@ namespace Telerik.WinControls.UI
             // Returns null when the indicator lies before the first point, past the last, or on an
             // empty point.
             if (dp1 == null || dp2 == null || (dp1.CheckIsEmpty() || dp2.CheckIsEmpty())) return null;
-            // The segment line is num1*x + num2*y = num3, and the indicator line is 0*x + 11*y =
-            // 11*(Y - 40). Cramer's rule gives num7, the x where they meet. The factor 11 cancels,
-            // so any nonzero value gives the same result.
-            double num1 = dp2.layoutSlot.Y - dp1.layoutSlot.Y;
-            double num2 = dp1.layoutSlot.X - dp2.layoutSlot.X;
-            double num3 = num1 * dp1.layoutSlot.X + num2 * dp1.layoutSlot.Y;
-            double x1 = 0;
-            double x2 = 11;
-            double num5 = x2 * (indicator.Point.Y - 40f);
-            double num6 = num1 * x2 - x1 * num2;
-            // num6 is zero when both points share a Y. Such a segment cannot meet the horizontal
-            // indicator line once, so this throws instead of returning null.
-            if (num6 == 0)
+            // The segment line is segmentA*x + segmentB*y = segmentC, and the indicator line is
+            // 0*x + 11*y = 11*(Y - 40). Cramer's rule gives crossX, the x where they meet. The
+            // factor 11 cancels, so any nonzero value gives the same result.
+            double segmentA = dp2.layoutSlot.Y - dp1.layoutSlot.Y;
+            double segmentB = dp1.layoutSlot.X - dp2.layoutSlot.X;
+            double segmentC = segmentA * dp1.layoutSlot.X + segmentB * dp1.layoutSlot.Y;
+            double lineA = 0;
+            double lineB = 11;
+            double lineC = lineB * (indicator.Point.Y - 40f);
+            double determinant = segmentA * lineB - lineA * segmentB;
+            // determinant is zero when both points share a Y. Such a segment cannot meet the
+            // horizontal indicator line once, so this throws instead of returning null.
+            if (determinant == 0)
                 throw new ArgumentException("Lines are parallel");
-            double num7 = (x2 * num3 - num2 * num5) / num6;
-            double tmpMin = Math.Min(dp1.Value.Value, dp2.Value.Value);
-            double tmpMax = Math.Max(dp1.Value.Value, dp2.Value.Value);
-            double num9 = Math.Min(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
-            double num10 = Math.Max(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
-            double num13 = tmpMax - tmpMin;
-            double num14 = num10 - num7;
-            double num15 = num10 - num9;
+            double crossX = (lineB * segmentC - segmentB * lineC) / determinant;
+            double minValue = Math.Min(dp1.Value.Value, dp2.Value.Value);
+            double maxValue = Math.Max(dp1.Value.Value, dp2.Value.Value);
+            double minX = Math.Min(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
+            double maxX = Math.Max(dp1.LayoutSlot.X, dp2.LayoutSlot.X);
+            double valueSpan = maxValue - minValue;
+            double distanceFromMax = maxX - crossX;
+            double xSpan = maxX - minX;
             // Maps the intersection x linearly onto the two values, with the larger x taking the
             // larger value. Example: X 100 and 200, values 10 and 30, x = 150 gives 30 - 20*50/100
             // = 20.
-            double num16 = num15 == 0 ? tmpMax : tmpMax - num13 * num14 / num15;
-            return new double?(num16);
+            double value = xSpan == 0 ? maxValue : maxValue - valueSpan * distanceFromMax / xSpan;
+            return new double?(value);
         }
 
         private double? GetVerticalIndicatorValue(ChartStillIndicator indicator, LineSeriesBase series)
@@ -138,29 +138,29 @@ namespace Telerik.WinControls.UI
             }
 
             if (dp1 == null || dp2 == null || (dp1.CheckIsEmpty() || dp2.CheckIsEmpty())) return null;
-            // The indicator line here is 11*x + 0*y = 11*(X - 40), and num8 is the y where the
-            // segment crosses it. num6 is zero when both points share an X.
-            double num1 = dp2.layoutSlot.Y - dp1.layoutSlot.Y;
-            double num2 = dp1.layoutSlot.X - dp2.layoutSlot.X;
-            double num3 = num1 * dp1.layoutSlot.X + num2 * dp1.layoutSlot.Y;
-            double x2 = 11;
-            double x1 = 0;
-            double num5 = x2 * (indicator.Point.X - 40f);
-            double num6 = num1 * x1 - x2 * num2;
-            if (num6 == 0)
+            // The indicator line here is 11*x + 0*y = 11*(X - 40), and crossY is the y where the
+            // segment crosses it. determinant is zero when both points share an X.
+            double segmentA = dp2.layoutSlot.Y - dp1.layoutSlot.Y;
+            double segmentB = dp1.layoutSlot.X - dp2.layoutSlot.X;
+            double segmentC = segmentA * dp1.layoutSlot.X + segmentB * dp1.layoutSlot.Y;
+            double lineA = 11;
+            double lineB = 0;
+            double lineC = lineA * (indicator.Point.X - 40f);
+            double determinant = segmentA * lineB - lineA * segmentB;
+            if (determinant == 0)
                 throw new ArgumentException("Lines are parallel");
-            double num8 = (num1 * num5 - x2 * num3) / num6;
-            double tmpMin = Math.Min(dp1.Value.Value, dp2.Value.Value);
-            double tmpMax = Math.Max(dp1.Value.Value, dp2.Value.Value);
-            double num9 = Math.Min(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
-            double num10 = Math.Max(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
-            double num13 = tmpMax - tmpMin;
-            double num14 = num10 - num8;
-            double num15 = num10 - num9;
+            double crossY = (segmentA * lineC - lineA * segmentC) / determinant;
+            double minValue = Math.Min(dp1.Value.Value, dp2.Value.Value);
+            double maxValue = Math.Max(dp1.Value.Value, dp2.Value.Value);
+            double minY = Math.Min(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
+            double maxY = Math.Max(dp1.LayoutSlot.Y, dp2.LayoutSlot.Y);
+            double valueSpan = maxValue - minValue;
+            double distanceFromMax = maxY - crossY;
+            double ySpan = maxY - minY;
             // A larger y maps to the smaller value. Example: Y 100 and 300, values 10 and 30, y =
             // 200 gives 20*(300-200)/200 + 10 = 20.
-            double num16 = num15 == 0 ? tmpMin : num13 * num14 / num15 + tmpMin;
-            return new double?(num16);
+            double value = ySpan == 0 ? minValue : valueSpan * distanceFromMax / ySpan + minValue;
+            return new double?(value);
         }
 
         protected internal override void ControllerAdded(ChartView view)
@@ -205,10 +205,10 @@ namespace Telerik.WinControls.UI
                     // Point is stored relative to the plot origin, so the origin is added back to
                     // compare with the mouse. The band extends AdditionalHitTestArea beyond each
                     // side of the pen: width 2 with 3 extra gives an 8 px band.
-                    RectangleF result = new RectangleF(indicator.Point.X - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginX, clipBounds.Y,
+                    RectangleF hitBand = new RectangleF(indicator.Point.X - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginX, clipBounds.Y,
                         indicator.Width + 2 * AdditionalHitTestArea, clipBounds.Height);
 
-                    if (result.Contains(e.Location))
+                    if (hitBand.Contains(e.Location))
                     {
                         this.draggedIndicator = indicator;
                         this.ProcessNext = false;
@@ -217,10 +217,10 @@ namespace Telerik.WinControls.UI
                 }
                 else
                 {
-                    RectangleF result = new RectangleF(clipBounds.X, indicator.Point.Y - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginY,
+                    RectangleF hitBand = new RectangleF(clipBounds.X, indicator.Point.Y - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginY,
                         clipBounds.Width, indicator.Width + AdditionalHitTestArea * 2);
 
-                    if (result.Contains(e.Location))
+                    if (hitBand.Contains(e.Location))
                     {
                         this.draggedIndicator = indicator;
                         this.ProcessNext = false;
@@ -285,31 +285,31 @@ namespace Telerik.WinControls.UI
         {
             add
             {
-                StillIndicatorEventHandler stillIndicatorMovingHandler = null;
+                StillIndicatorEventHandler current = null;
                 StillIndicatorEventHandler comparand = null;
 
                 // Retries until no other thread replaced the delegate between the read and the
                 // swap, so concurrent subscribers are not lost.
                 do
                 {
-                    stillIndicatorMovingHandler = this.stillIndicatorMovingHandler;
-                    StillIndicatorEventHandler handler3 = (StillIndicatorEventHandler)Delegate.Combine(stillIndicatorMovingHandler, value);
-                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovingHandler, handler3, stillIndicatorMovingHandler);
+                    current = this.stillIndicatorMovingHandler;
+                    StillIndicatorEventHandler updated = (StillIndicatorEventHandler)Delegate.Combine(current, value);
+                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovingHandler, updated, current);
                 }
-                while (comparand != stillIndicatorMovingHandler);
+                while (comparand != current);
             }
             remove
             {
-                StillIndicatorEventHandler stillIndicatorMovingHandler = null;
+                StillIndicatorEventHandler current = null;
                 StillIndicatorEventHandler comparand = null;
                 // Same retry loop as add, using Delegate.Remove.
                 do
                 {
-                    stillIndicatorMovingHandler = this.stillIndicatorMovingHandler;
-                    StillIndicatorEventHandler handler3 = (StillIndicatorEventHandler)Delegate.Remove(stillIndicatorMovingHandler, value);
-                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovingHandler, handler3, stillIndicatorMovingHandler);
+                    current = this.stillIndicatorMovingHandler;
+                    StillIndicatorEventHandler updated = (StillIndicatorEventHandler)Delegate.Remove(current, value);
+                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovingHandler, updated, current);
                 }
-                while (comparand != stillIndicatorMovingHandler);
+                while (comparand != current);
             }
         }
 
@@ -325,28 +325,28 @@ namespace Telerik.WinControls.UI
         {
             add
             {
-                StillIndicatorEventHandler stillIndicatorMovedHandler = null;
+                StillIndicatorEventHandler current = null;
                 StillIndicatorEventHandler comparand = null;
 
                 do
                 {
-                    stillIndicatorMovedHandler = this.stillIndicatorMovedHandler;
-                    StillIndicatorEventHandler handler3 = (StillIndicatorEventHandler)Delegate.Combine(stillIndicatorMovedHandler, value);
-                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovedHandler, handler3, stillIndicatorMovedHandler);
+                    current = this.stillIndicatorMovedHandler;
+                    StillIndicatorEventHandler updated = (StillIndicatorEventHandler)Delegate.Combine(current, value);
+                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovedHandler, updated, current);
                 }
-                while (comparand != stillIndicatorMovedHandler);
+                while (comparand != current);
             }
             remove
             {
-                StillIndicatorEventHandler stillIndicatorMovedHandler = null;
+                StillIndicatorEventHandler current = null;
                 StillIndicatorEventHandler comparand = null;
                 do
                 {
-                    stillIndicatorMovedHandler = this.stillIndicatorMovedHandler;
-                    StillIndicatorEventHandler handler3 = (StillIndicatorEventHandler)Delegate.Remove(stillIndicatorMovedHandler, value);
-                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovedHandler, handler3, stillIndicatorMovedHandler);
+                    current = this.stillIndicatorMovedHandler;
+                    StillIndicatorEventHandler updated = (StillIndicatorEventHandler)Delegate.Remove(current, value);
+                    comparand = System.Threading.Interlocked.CompareExchange<StillIndicatorEventHandler>(ref this.stillIndicatorMovedHandler, updated, current);
                 }
-                while (comparand != stillIndicatorMovedHandler);
+                while (comparand != current);
             }
         }
 
