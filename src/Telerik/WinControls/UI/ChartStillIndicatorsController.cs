@@ -72,11 +72,11 @@ namespace Telerik.WinControls.UI
             // The series must hold CategoricalDataPoint items, or the foreach cast throws. dp1
             // becomes the last point that passes the test and dp2 the first that fails it, so the
             // pair should bracket the indicator when points are ordered along the axis.
-            foreach (CategoricalDataPoint dp in (IEnumerable<DataPoint>)series.DataPoints)
+            foreach (CategoricalDataPoint dp in series.DataPoints)
             {
                 // The same 40 offset is subtracted from the indicator coordinate below. Both must
                 // stay equal or the bracket and the intersection disagree.
-                if (dp.LayoutSlot.Y + 40d > (double)indicator.Point.Y)
+                if (dp.LayoutSlot.Y + 40d > indicator.Point.Y)
                 {
                     dp1 = dp;
                 }
@@ -124,9 +124,9 @@ namespace Telerik.WinControls.UI
             CategoricalDataPoint dp1 = null, dp2 = null;
             // Same bracketing as the horizontal case, along X, with the same 40 offset applied
             // below.
-            foreach (CategoricalDataPoint dp in (IEnumerable<DataPoint>)series.DataPoints)
+            foreach (CategoricalDataPoint dp in series.DataPoints)
             {
-                if (dp.LayoutSlot.X + 40d < (double)indicator.Point.X)
+                if (dp.LayoutSlot.X + 40d < indicator.Point.X)
                 {
                     dp1 = dp;
                 }
@@ -205,7 +205,7 @@ namespace Telerik.WinControls.UI
                     // Point is stored relative to the plot origin, so the origin is added back to
                     // compare with the mouse. The band extends AdditionalHitTestArea beyond each
                     // side of the pen: width 2 with 3 extra gives an 8 px band.
-                    RectangleF hitBand = new RectangleF(indicator.Point.X - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginX, clipBounds.Y,
+                    RectangleF hitBand = new RectangleF(indicator.Point.X - (indicator.Width / 2 + AdditionalHitTestArea) + (float)area.View.PlotOriginX, clipBounds.Y,
                         indicator.Width + 2 * AdditionalHitTestArea, clipBounds.Height);
 
                     if (hitBand.Contains(e.Location))
@@ -217,7 +217,7 @@ namespace Telerik.WinControls.UI
                 }
                 else
                 {
-                    RectangleF hitBand = new RectangleF(clipBounds.X, indicator.Point.Y - (indicator.Width / 2 + AdditionalHitTestArea) + (float)((IChartView)area.View).PlotOriginY,
+                    RectangleF hitBand = new RectangleF(clipBounds.X, indicator.Point.Y - (indicator.Width / 2 + AdditionalHitTestArea) + (float)area.View.PlotOriginY,
                         clipBounds.Width, indicator.Width + AdditionalHitTestArea * 2);
 
                     if (hitBand.Contains(e.Location))
@@ -246,7 +246,7 @@ namespace Telerik.WinControls.UI
             }
 
             // Stored relative to the plot origin, the inverse of Render and the hit test.
-            this.draggedIndicator.Point = new PointF(e.Location.X - (float)((IChartView)this.Area.View).PlotOriginX, e.Location.Y - (float)((IChartView)this.Area.View).PlotOriginY);
+            this.draggedIndicator.Point = new PointF(e.Location.X - (float)this.Area.View.PlotOriginX, e.Location.Y - (float)this.Area.View.PlotOriginY);
             this.OnStillIndicatorMoving(new StillIndicatorEventArgs(this.draggedIndicator));
             
             this.ProcessNext = false;
