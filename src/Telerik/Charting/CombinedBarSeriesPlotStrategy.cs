@@ -10,45 +10,44 @@ namespace Telerik.Charting
     {
         public override void Plot(CombinedSeries series, int combinedSeriesCount)
         {
-            using (List<CombineGroup>.Enumerator enumerator = series.Groups.GetEnumerator())
+            using (List<CombineGroup>.Enumerator groupEnumerator = series.Groups.GetEnumerator())
             {
-                while (enumerator.MoveNext())
+                while (groupEnumerator.MoveNext())
                 {
-                    CombineGroup current = enumerator.Current;
+                    CombineGroup group = groupEnumerator.Current;
                     // The group's slot is read from its first point, so a group needs a non-empty
                     // first stack; empty Stacks or Points throws.
-                    CategoricalAxisPlotInfo categoricalPlot = (current.Stacks[0].Points[0] as CategoricalDataPointBase).categoricalPlot;
+                    CategoricalAxisPlotInfo categoricalPlot = (group.Stacks[0].Points[0] as CategoricalDataPointBase).categoricalPlot;
                     if (categoricalPlot != null)
                     {
                         // Each series gets an equal share of the slot; e.g. length 0.8 with 4
                         // series gives 0.2 each.
-                        var num = categoricalPlot.Length/combinedSeriesCount;
+                        var seriesLength = categoricalPlot.Length/combinedSeriesCount;
                         // Series with CombineIndex 2 starts at Position + 0.4 in that example.
-                        var num2 = categoricalPlot.Position + series.CombineIndex*num;
+                        var position = categoricalPlot.Position + series.CombineIndex*seriesLength;
                         // Stacks split the series band equally; 0.2 over 2 stacks gives 0.1 per
                         // stack.
-                        var num3 = num/current.Stacks.Count;
-                        var position = num2;
-                        using (List<CombineStack>.Enumerator enumerator2 = current.Stacks.GetEnumerator())
+                        var stackLength = seriesLength/group.Stacks.Count;
+                        using (List<CombineStack>.Enumerator stackEnumerator = group.Stacks.GetEnumerator())
                         {
-                            while (enumerator2.MoveNext())
+                            while (stackEnumerator.MoveNext())
                             {
-                                CombineStack current2 = enumerator2.Current;
-                                using (List<DataPoint>.Enumerator enumerator3 = current2.Points.GetEnumerator())
+                                CombineStack stack = stackEnumerator.Current;
+                                using (List<DataPoint>.Enumerator pointEnumerator = stack.Points.GetEnumerator())
                                 {
-                                    while (enumerator3.MoveNext())
+                                    while (pointEnumerator.MoveNext())
                                     {
-                                        CategoricalAxisPlotInfo categoricalPlot2 = ((CategoricalDataPointBase) enumerator3.Current).categoricalPlot;
-                                        if (categoricalPlot2 != null)
+                                        CategoricalAxisPlotInfo pointPlot = ((CategoricalDataPointBase) pointEnumerator.Current).categoricalPlot;
+                                        if (pointPlot != null)
                                         {
-                                            categoricalPlot2.Position = position;
-                                            categoricalPlot2.Length = num3;
+                                            pointPlot.Position = position;
+                                            pointPlot.Length = stackLength;
                                         }
                                     }
                                 }
                                 // Advanced once per stack, not per point, so all points in a stack
                                 // share one band.
-                                position += num3;
+                                position += stackLength;
                             }
                         }
                     }
