@@ -287,12 +287,12 @@ namespace Telerik.WinControls.UI
                 IStylableNode node = this.Parent as IStylableNode;
                 while (node != null)
                 {
-                    RadObject obj2 = (RadObject)node;
-                    ValueSource source2 = obj2.GetValueSource(property);
+                    RadObject ancestor = (RadObject)node;
+                    ValueSource ancestorSource = ancestor.GetValueSource(property);
                     // The ancestor's value must beat this element's own source and also be
                     // stronger than Style. Ancestors that were only styled are never inherited
                     // from.
-                    if ((source2 > valueSource) && (source2 > ValueSource.Style))
+                    if ((ancestorSource > valueSource) && (ancestorSource > ValueSource.Style))
                     {
                         // The read goes through the direct parent, not the node found, so the
                         // parent repeats its own lookup from there.
