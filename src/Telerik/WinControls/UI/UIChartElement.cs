@@ -302,9 +302,7 @@ namespace Telerik.WinControls.UI
                 }
             }
 
-            object obj3 = localPropertyEntry.GetCurrentValue(true);
-
-            return obj3;
+            return localPropertyEntry.GetCurrentValue(true);
         }
 
         [Browsable(false)]
