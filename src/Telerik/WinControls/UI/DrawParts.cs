@@ -183,11 +183,11 @@ namespace Telerik.WinControls.UI
             for (int i = 0; i < this.Element.DataPoints.Count; i++)
             {
                 RadRect layoutSlot = this.Element.DataPoints[i].LayoutSlot;
-                float num2 = this.Element.PointSize.Width / 2f;
-                float num3 = this.Element.PointSize.Height / 2f;
+                float halfWidth = this.Element.PointSize.Width / 2f;
+                float halfHeight = this.Element.PointSize.Height / 2f;
                 // The hit rectangle is centred on the offset slot. A slot at (100,50) with an 8x8
                 // point and zero offset gives (96,46,8,8).
-                RectangleF rect = new RectangleF((float)((this.OffsetX + layoutSlot.X) - num2), (float)((this.OffsetY + layoutSlot.Y) - num3), this.Element.PointSize.Width, this.Element.PointSize.Height);
+                RectangleF rect = new RectangleF((float)((this.OffsetX + layoutSlot.X) - halfWidth), (float)((this.OffsetY + layoutSlot.Y) - halfHeight), this.Element.PointSize.Width, this.Element.PointSize.Height);
                 if (rect.Contains((float)location.X, (float)location.Y))
                 {
                     // Points are tested in collection order, so where markers overlap, the lower
@@ -243,24 +243,24 @@ namespace Telerik.WinControls.UI
                 {
                     // In vertical orientation, points order by ascending X. Ties fall back to
                     // ascending collection index.
-                    int num = x.DataPoint.LayoutSlot.X.CompareTo(y.DataPoint.LayoutSlot.X);
-                    if (num == 0)
+                    int comparison = x.DataPoint.LayoutSlot.X.CompareTo(y.DataPoint.LayoutSlot.X);
+                    if (comparison == 0)
                     {
                         int index = this.collection.IndexOf(x.DataPoint);
-                        num = index.CompareTo(this.collection.IndexOf(y.DataPoint));
+                        comparison = index.CompareTo(this.collection.IndexOf(y.DataPoint));
                     }
-                    return num;
+                    return comparison;
                 }
                 else
                 {
                     // In the horizontal orientation, the order of points in the layout slots is reversed.
-                    int num = y.DataPoint.LayoutSlot.Y.CompareTo(x.DataPoint.LayoutSlot.Y);
-                    if (num == 0)
+                    int comparison = y.DataPoint.LayoutSlot.Y.CompareTo(x.DataPoint.LayoutSlot.Y);
+                    if (comparison == 0)
                     {
                         int index = this.collection.IndexOf(y.DataPoint);
-                        num = index.CompareTo(this.collection.IndexOf(x.DataPoint));
+                        comparison = index.CompareTo(this.collection.IndexOf(x.DataPoint));
                     }
-                    return num;
+                    return comparison;
                 }
             }
         }
@@ -301,24 +301,24 @@ namespace Telerik.WinControls.UI
             {
                 if (this.Vertical)
                 {
-                    int num = x.LayoutSlot.X.CompareTo(y.LayoutSlot.X);
-                    if (num == 0)
+                    int comparison = x.LayoutSlot.X.CompareTo(y.LayoutSlot.X);
+                    if (comparison == 0)
                     {
                         int index = this.collection.IndexOf(x);
-                        num = index.CompareTo(this.collection.IndexOf(y));
+                        comparison = index.CompareTo(this.collection.IndexOf(y));
                     }
-                    return num;
+                    return comparison;
                 }
                 else
                 {
                     // In the horizontal orientation, the order of points in the layout slots is reversed.
-                    int num = y.LayoutSlot.Y.CompareTo(x.LayoutSlot.Y);
-                    if (num == 0)
+                    int comparison = y.LayoutSlot.Y.CompareTo(x.LayoutSlot.Y);
+                    if (comparison == 0)
                     {
                         int index = this.collection.IndexOf(y);
-                        num = index.CompareTo(this.collection.IndexOf(x));
+                        comparison = index.CompareTo(this.collection.IndexOf(x));
                     }
-                    return num;
+                    return comparison;
                 }
             }
         }
