@@ -33,8 +33,8 @@ namespace Telerik.WinControls.UI
 		{
 			// The annotation's own slot, shifted into surface coordinates by the viewport offset,
 			// the same shift the plot-area clip gets below.
-			RectangleF plotAreaRectangleF = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
-			plotAreaRectangleF.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
+			RectangleF annotationRectangle = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
+			annotationRectangle.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
 
 			Graphics itemGraphics = this.Renderer.Surface as Graphics;
 			RadGdiGraphics rgGraphics = new RadGdiGraphics(itemGraphics);
@@ -50,20 +50,20 @@ namespace Telerik.WinControls.UI
 			// The line runs from the slot's top-left to its bottom-right corner, so it is straight
 			// only when the slot has zero width or zero height. A slot with both sizes nonzero
 			// gives a diagonal.
-			path.AddLine(plotAreaRectangleF.Location, new PointF(plotAreaRectangleF.Right, plotAreaRectangleF.Bottom));
+			path.AddLine(annotationRectangle.Location, new PointF(annotationRectangle.Right, annotationRectangle.Bottom));
 			BorderPrimitiveImpl borderPrimitive = new BorderPrimitiveImpl(this.Element, null);
-			borderPrimitive.PaintBorder(rgGraphics, null, path, plotAreaRectangleF);
+			borderPrimitive.PaintBorder(rgGraphics, null, path, annotationRectangle);
 
 			//Draw Text
-			plotAreaRectangleF.Size = itemGraphics.MeasureString(this.Element.Label, Element.Font);
+			annotationRectangle.Size = itemGraphics.MeasureString(this.Element.Label, Element.Font);
 			// The slot was resized to the measured caption with its location kept, so the caption
 			// is anchored at the line's start. The extra pixel on each side nudges it off the
 			// line. For example, PositonOffset (5, -20) moves it 6 right and 19 up.
-			plotAreaRectangleF.Offset(this.Element.PositonOffset.Width + 1f, this.Element.PositonOffset.Height + 1f);
+			annotationRectangle.Offset(this.Element.PositonOffset.Width + 1f, this.Element.PositonOffset.Height + 1f);
 			TextParams textParams = new TextParams();
 			textParams.font = this.Element.Font;
 			textParams.foreColor = this.Element.ForeColor;
-			textParams.paintingRectangle = plotAreaRectangleF;
+			textParams.paintingRectangle = annotationRectangle;
 			textParams.text = this.Element.Label;
 
 			TextPrimitiveHtmlImpl textPrimitive = new TextPrimitiveHtmlImpl();
@@ -108,16 +108,16 @@ namespace Telerik.WinControls.UI
 
             // One rectangle and one path feed both fill and border, so the outline matches the
             // shaded area exactly.
-            RectangleF plotAreaRectangleF2 = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
-            plotAreaRectangleF2.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
+            RectangleF annotationRectangle = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
+            annotationRectangle.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
 
             GraphicsPath path = new GraphicsPath();
-            path.AddRectangle(plotAreaRectangleF2);
+            path.AddRectangle(annotationRectangle);
             // The fill is painted before the border so the border is not covered by it.
             FillPrimitiveImpl fillPrimitive = new FillPrimitiveImpl(this.Element, null);
-            fillPrimitive.PaintFill(rgGraphics, path, plotAreaRectangleF2);
+            fillPrimitive.PaintFill(rgGraphics, path, annotationRectangle);
             BorderPrimitiveImpl borderPrimitive = new BorderPrimitiveImpl(this.Element, null);
-            borderPrimitive.PaintBorder(rgGraphics, null, path, plotAreaRectangleF2);
+            borderPrimitive.PaintBorder(rgGraphics, null, path, annotationRectangle);
 
             // The clip is reset only when this method replaced it. With clipping off, whatever
             // clip the surface already had is left in place.
@@ -158,14 +158,14 @@ namespace Telerik.WinControls.UI
             }
 
 			//Draw Fill
-			RectangleF plotAreaRectangleF = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
-			plotAreaRectangleF.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
+			RectangleF annotationRectangle = ChartRenderer.ToRectangleF(this.Element.Model.LayoutSlot);
+			annotationRectangle.Offset(this.ViewportOffsetX, this.ViewportOffsetY);
 
 			// The fill covers the whole band, but only two of its edges are stroked below.
 			GraphicsPath path = new GraphicsPath();
-			path.AddRectangle(plotAreaRectangleF);
+			path.AddRectangle(annotationRectangle);
 			FillPrimitiveImpl fillPrimitive = new FillPrimitiveImpl(this.Element, null);
-			fillPrimitive.PaintFill(rgGraphics, path, plotAreaRectangleF);
+			fillPrimitive.PaintFill(rgGraphics, path, annotationRectangle);
 
 			//Draw Border
 			CartesianArea area = this.Element.View.GetArea<CartesianArea>();
@@ -178,32 +178,32 @@ namespace Telerik.WinControls.UI
 			if ((area.Orientation == Orientation.Vertical && this.Element.Axis.AxisType == AxisType.First)
 				|| (area.Orientation == Orientation.Horizontal && this.Element.Axis.AxisType == AxisType.Second))
 			{
-				path.AddLine(plotAreaRectangleF.X, plotAreaRectangleF.Y, plotAreaRectangleF.X, plotAreaRectangleF.Bottom);
+				path.AddLine(annotationRectangle.X, annotationRectangle.Y, annotationRectangle.X, annotationRectangle.Bottom);
 				// Closing each figure keeps the two edges as separate figures, so no connecting
 				// segment is stroked between them.
 				path.CloseFigure();
 
-				path.AddLine(plotAreaRectangleF.Right, plotAreaRectangleF.Y, plotAreaRectangleF.Right, plotAreaRectangleF.Bottom);
+				path.AddLine(annotationRectangle.Right, annotationRectangle.Y, annotationRectangle.Right, annotationRectangle.Bottom);
 				path.CloseFigure();
 			}
 			else
 			{
-				path.AddLine(plotAreaRectangleF.X, plotAreaRectangleF.Y, plotAreaRectangleF.Right, plotAreaRectangleF.Y);
+				path.AddLine(annotationRectangle.X, annotationRectangle.Y, annotationRectangle.Right, annotationRectangle.Y);
 				path.CloseFigure();
 
-				path.AddLine(plotAreaRectangleF.X, plotAreaRectangleF.Bottom, plotAreaRectangleF.Right, plotAreaRectangleF.Bottom);
+				path.AddLine(annotationRectangle.X, annotationRectangle.Bottom, annotationRectangle.Right, annotationRectangle.Bottom);
 				path.CloseFigure();
 			}
 			
 			BorderPrimitiveImpl borderPrimitive = new BorderPrimitiveImpl(this.Element, null);
-			borderPrimitive.PaintBorder(rgGraphics, null, path, plotAreaRectangleF);
+			borderPrimitive.PaintBorder(rgGraphics, null, path, annotationRectangle);
 
             //Draw Text
-            plotAreaRectangleF.Offset(this.Element.PositonOffset.Width, this.Element.PositonOffset.Height);
+            annotationRectangle.Offset(this.Element.PositonOffset.Width, this.Element.PositonOffset.Height);
             TextParams textParams = new TextParams();
             textParams.font = this.Element.Font;
             textParams.foreColor = this.Element.ForeColor;
-            textParams.paintingRectangle = plotAreaRectangleF;
+            textParams.paintingRectangle = annotationRectangle;
             textParams.text = this.Element.Label;
             TextPrimitiveHtmlImpl textPrimitive = new TextPrimitiveHtmlImpl();
             textPrimitive.PaintPrimitive(rgGraphics, 0, new SizeF(1, 1), textParams);
