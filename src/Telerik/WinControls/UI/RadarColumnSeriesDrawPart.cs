@@ -50,9 +50,9 @@ namespace Telerik.WinControls.UI
             Telerik.WinControls.Paint.RadGdiGraphics graphics = new Telerik.WinControls.Paint.RadGdiGraphics(rend.Graphics);
             Graphics g = graphics.Graphics;
             PointF[] positions = this.GetPointsPositionsArray();
-            RadarColumnSeries series1 = this.Element as RadarColumnSeries;
+            RadarColumnSeries columnSeries = this.Element as RadarColumnSeries;
 
-            RadRect area = series1.Model.LayoutSlot;
+            RadRect area = columnSeries.Model.LayoutSlot;
             Point center = new Point((int)(area.X + area.Width / 2), (int)(area.Y + area.Height / 2));
 
             float startAngle = 0;
