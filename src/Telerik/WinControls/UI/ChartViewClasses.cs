@@ -403,13 +403,13 @@ namespace Telerik.WinControls.UI
         private const float DefaultRadiusFactor = 1.0f;
 
         public static readonly RadProperty RadiusFactorProperty = RadProperty.Register(
-            "RadiusFactor", typeof(float), typeof(PieSeries), new RadPropertyMetadata((object)DefaultRadiusFactor));
+            "RadiusFactor", typeof(float), typeof(PieSeries), new RadPropertyMetadata(DefaultRadiusFactor));
 
         public static readonly RadProperty LabelModeProperty = RadProperty.Register(
-            "LabelMode", typeof(PieLabelModes), typeof(PieSeries), new RadPropertyMetadata((object)PieLabelModes.Horizontal));
+            "LabelMode", typeof(PieLabelModes), typeof(PieSeries), new RadPropertyMetadata(PieLabelModes.Horizontal));
 
         public static readonly RadProperty LabelsOffsetFromCenterProperty = RadProperty.Register(
-            "LabelsOffsetFromCenter", typeof(float), typeof(PieSeries), new RadPropertyMetadata((object)DefaultRadiusFactor));
+            "LabelsOffsetFromCenter", typeof(float), typeof(PieSeries), new RadPropertyMetadata(DefaultRadiusFactor));
 
         private PieArea area;
         private PieSeriesModel model;
@@ -705,7 +705,7 @@ namespace Telerik.WinControls.UI
         private const float DefaultInnerRadiusFactor = 0.5f;
 
         public static readonly RadProperty InnerRadiusFactorProperty = RadProperty.Register(
-            "InnerRadiusFactor", typeof(float), typeof(DonutSeries), new RadPropertyMetadata((object)DefaultInnerRadiusFactor));
+            "InnerRadiusFactor", typeof(float), typeof(DonutSeries), new RadPropertyMetadata(DefaultInnerRadiusFactor));
 
         [DefaultValue(DefaultInnerRadiusFactor)]
         public float InnerRadiusFactor

@@ -23,12 +23,12 @@ namespace Telerik.WinControls.UI
         static PiePointElement()
         {
             RadiusAspectRatioProperty = RadProperty.Register(
-                "RadiusAspectRatio", typeof(float), typeof(PiePointElement), new RadPropertyMetadata((object)1F));
+                "RadiusAspectRatio", typeof(float), typeof(PiePointElement), new RadPropertyMetadata(1F));
 
             OffsetFromCenterProperty = RadProperty.Register(
-                "OffsetFromCenter", typeof(double), typeof(PiePointElement), new RadPropertyMetadata((object)0.0));
+                "OffsetFromCenter", typeof(double), typeof(PiePointElement), new RadPropertyMetadata(0.0));
 
-            IsVisibleInLegendProperty = RadProperty.Register("IsVisibleInLegend", typeof(bool), typeof(PiePointElement), new RadPropertyMetadata((object)true));
+            IsVisibleInLegendProperty = RadProperty.Register("IsVisibleInLegend", typeof(bool), typeof(PiePointElement), new RadPropertyMetadata(true));
 
             Bind(PieDataPoint.OffsetFromCenterPropertyKey, OffsetFromCenterProperty);
             Bind(PieDataPoint.RadiusAspectRatioPropertyKey, RadiusAspectRatioProperty);
