@@ -43,9 +43,7 @@ namespace Telerik.WinControls.UI
 
             // Horizontal shift of the rotated corner, plus x. When y is 0, x/y gives positive
             // infinity and Atan returns π/2.
-            double result = Math.Sin(alpha - Math.Atan(x/y)) * Math.Sqrt(Math.Pow(y, 2) + Math.Pow(x, 2)) + x;
-
-            return result;
+            return Math.Sin(alpha - Math.Atan(x/y)) * Math.Sqrt(Math.Pow(y, 2) + Math.Pow(x, 2)) + x;
         }
     }   
 }

@@ -646,8 +646,7 @@ namespace Telerik.WinControls.UI
 
         protected override DataPointElement CreatePointElement(DataPoint point)
         {
-            PiePointElement element = new PiePointElement(point as PieDataPoint);
-            return element;
+            return new PiePointElement(point as PieDataPoint);
         }
 
         /// <summary>
@@ -675,8 +674,7 @@ namespace Telerik.WinControls.UI
         /// </summary>
         internal override DataPoint CreateDataPoint(params double[] value)
         {
-            PieDataPoint item = new PieDataPoint(value[0]);
-            return item;
+            return new PieDataPoint(value[0]);
         }
 
         /// <summary>
@@ -731,8 +729,7 @@ namespace Telerik.WinControls.UI
 
         protected override DataPointElement CreatePointElement(DataPoint point)
         {
-            DonutPointElement element = new DonutPointElement(point as PieDataPoint);
-            return element;
+            return new DonutPointElement(point as PieDataPoint);
         }
     }
 }

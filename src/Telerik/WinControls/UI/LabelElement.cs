@@ -347,9 +347,7 @@ namespace Telerik.WinControls.UI
             labelPoint.X += this.PositionOffset.X;
             labelPoint.Y += this.PositionOffset.Y;
 
-            var rect = new RadRect(labelPoint.X, labelPoint.Y, measure.Width, measure.Height);
-
-            return rect;
+            return new RadRect(labelPoint.X, labelPoint.Y, measure.Width, measure.Height);
         }
     }
 
