@@ -198,12 +198,12 @@ namespace Telerik.Charting
       var intersectionPolarAxis = this.presenter as PolarAxisPlotBandAnnotation;
       // Requires the first axis to produce a NumericalAxisPlotInfo. Any other type leaves the cast
       // null and the member access throws.
-      var polarFromPlotValue = (double)(this.polarFromPlot as NumericalAxisPlotInfo).NormalizedValue;
+      var polarFromPlotValue = (this.polarFromPlot as NumericalAxisPlotInfo).NormalizedValue;
       // When the presenter clips to the plot area, values above 1 are capped. For example, 1.3
       // with radius 200 draws at 200, not 260. Values below 0 are not clamped.
       var value = intersectionPolarAxis != null && intersectionPolarAxis.ClipToPlotArea ? Math.Min(1d, polarFromPlotValue) : polarFromPlotValue;
       this.circle1 = new RadCircle(center, value * radius);
-      var polarToPlotValue = (double)(this.polarToPlot as NumericalAxisPlotInfo).NormalizedValue;
+      var polarToPlotValue = (this.polarToPlot as NumericalAxisPlotInfo).NormalizedValue;
       value = intersectionPolarAxis != null && intersectionPolarAxis.ClipToPlotArea ? Math.Min(1d, polarToPlotValue) : polarToPlotValue;
       this.circle2 = new RadCircle(center, value * radius);
 

@@ -173,7 +173,7 @@ namespace Telerik.WinControls.UI
                         // forward, so the pair sits side by side. The direction flips on an
                         // inverse axis. For example, with width 40 on a non-inverse first axis,
                         // this label moves 20 left and the next 20 right.
-                        if (nextElement != null && RadMath.AreClose((double)element.LabelModel.normalizedPosition, (double)nextElement.LabelModel.normalizedPosition))
+                        if (nextElement != null && RadMath.AreClose(element.LabelModel.normalizedPosition, nextElement.LabelModel.normalizedPosition))
                         {
                             if (cartesianAxis.AxisType == AxisType.First)
                             {
@@ -215,7 +215,7 @@ namespace Telerik.WinControls.UI
                     {
                         // The background shape goes on the underlay graphics before the fill and
                         // border.
-                        element.BackgroundShape.Paint((Graphics)rgGraphics.UnderlayGraphics, displayRect);
+                        element.BackgroundShape.Paint(rgGraphics.UnderlayGraphics, displayRect);
                     }
 
                     FillPrimitiveImpl fillPrimitive = new FillPrimitiveImpl(element, null);
@@ -399,7 +399,7 @@ namespace Telerik.WinControls.UI
 			itemGraphics.ResetClip();
 			if (this.Element.LastLabelVisibility == AxisLastLabelVisibility.Clip && isLastLabel)
 			{
-				RectangleF clipRegion = new RectangleF(this.OffsetX, this.OffsetY, (float)this.Element.View.Viewport.Width, (float)this.Element.View.Viewport.Height);
+				RectangleF clipRegion = new RectangleF(this.OffsetX, this.OffsetY, this.Element.View.Viewport.Width, this.Element.View.Viewport.Height);
 
 				CartesianRenderer cartRenderer = this.Renderer as CartesianRenderer;
 				if (cartRenderer != null)

@@ -45,7 +45,7 @@ namespace Telerik.WinControls.UI
 					// Default is never returned: clustered bars label at Center, every other
 					// combine mode labels at InsideBase. This reads model.CombineMode, so it needs
 					// CreateModel to have run first.
-					labelModes = (BarLabelModes) (this.model.CombineMode == ChartSeriesCombineMode.Cluster ? BarLabelModes.Center :
+					labelModes = (this.model.CombineMode == ChartSeriesCombineMode.Cluster ? BarLabelModes.Center :
 						BarLabelModes.InsideBase);
 				}
 				return labelModes;

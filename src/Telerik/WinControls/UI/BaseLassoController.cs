@@ -193,7 +193,7 @@ namespace Telerik.WinControls.UI
 
             // The pixel X values are converted to percentages of the viewport width. For example,
             // with a width of 800, from 200 and to 400 become 25 and 50.
-            this.ZoomAndPan((float)from.X / (float)this.Area.View.Viewport.Width * 100F, (float)to.X / (float)this.Area.View.Viewport.Width * 100F);
+            this.ZoomAndPan((float)from.X / this.Area.View.Viewport.Width * 100F, (float)to.X / this.Area.View.Viewport.Width * 100F);
         }
 
         /// <summary>

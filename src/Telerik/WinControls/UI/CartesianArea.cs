@@ -249,8 +249,8 @@ namespace Telerik.WinControls.UI
 
             // The +1 keeps both edge pixels; for example, left 50 and right 450 give a width of
             // 401.
-            RectangleF cartesianClip = new RectangleF((float)this.View.Viewport.X + left,
-                (float)this.View.Viewport.Y + bottom,
+            RectangleF cartesianClip = new RectangleF(this.View.Viewport.X + left,
+                this.View.Viewport.Y + bottom,
                 (right - left + 1), (top - bottom + 1));
             return cartesianClip;
         }

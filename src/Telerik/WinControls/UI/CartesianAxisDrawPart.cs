@@ -27,7 +27,7 @@ namespace Telerik.WinControls.UI
         /// </summary>
         protected override void DrawAxis()
         {
-            AxisModel model = this.Element.Model as AxisModel;
+            AxisModel model = this.Element.Model;
             RadRect rect = model.layoutSlot;
             float x1, y1,x2, y2;
 
@@ -92,7 +92,7 @@ namespace Telerik.WinControls.UI
         /// </summary>
         protected override void DrawTicks()
         {
-            AxisModel model = this.Element.Model as AxisModel;
+            AxisModel model = this.Element.Model;
             CartesianAxis element = this.Element as CartesianAxis;
             SizeF offset = ((CartesianRenderer)this.Renderer).GetAxisOffset((CartesianAxis)this.Element);
 
@@ -147,14 +147,14 @@ namespace Telerik.WinControls.UI
                     // break. The first of the pair moves down by half the break size, rounded away
                     // from zero: a ScaleBreakSize of 5 gives 2.5, which becomes 3, where default
                     // banker's rounding would give 2.
-                    if (tick.next != null && RadMath.AreClose((double)tick.normalizedValue, (double)tick.next.normalizedValue))
+                    if (tick.next != null && RadMath.AreClose(tick.normalizedValue, tick.next.normalizedValue))
                     {
                         tickRectangle.Y += (float)Math.Round(element.ScaleBreakSize / 2d, MidpointRounding.AwayFromZero);
                     }
 
                     // The second tick of a pair moves up by the same rounded half. A tick that
                     // sits in two pairs gets both shifts, and they cancel.
-                    if (tick.previous != null && RadMath.AreClose((double)tick.normalizedValue, (double)tick.previous.normalizedValue))
+                    if (tick.previous != null && RadMath.AreClose(tick.normalizedValue, tick.previous.normalizedValue))
                     {
                         tickRectangle.Y -= 
                             (float)Math.Round(element.ScaleBreakSize / 2d, MidpointRounding.AwayFromZero);
@@ -237,7 +237,7 @@ namespace Telerik.WinControls.UI
                         tickRectangle.X += 1;
                     }
 
-                    if (tick.next != null && RadMath.AreClose((double)tick.normalizedValue, (double)tick.next.normalizedValue))
+                    if (tick.next != null && RadMath.AreClose(tick.normalizedValue, tick.next.normalizedValue))
                     {
                         // The band is ScaleBreakSize wide. It starts at the area's top and is as
                         // tall as the area minus the axis slot plus one tick. Its left edge is the
@@ -262,7 +262,7 @@ namespace Telerik.WinControls.UI
                         tickRectangle.X += 1;
                     }
 
-                    if (tick.next != null && RadMath.AreClose((double)tick.normalizedValue, (double)tick.next.normalizedValue))
+                    if (tick.next != null && RadMath.AreClose(tick.normalizedValue, tick.next.normalizedValue))
                     {
                         // On a vertical axis the band starts at the tick's right edge and runs for
                         // the area width minus the axis slot's right edge. It begins at the tick Y

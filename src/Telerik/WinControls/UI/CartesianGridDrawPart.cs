@@ -31,7 +31,7 @@ namespace Telerik.WinControls.UI
                 return;
             }
 
-            CartesianChartGridModel model = this.Element.Model as CartesianChartGridModel;
+            CartesianChartGridModel model = this.Element.Model;
             CartesianRenderer renderer = (CartesianRenderer)this.Renderer;
             Graphics g = renderer.Graphics;
 

@@ -83,7 +83,7 @@ namespace Telerik.WinControls.UI
                     {
                         // The background shape goes onto the underlay graphics before fill and
                         // border, so it always sits beneath the marker.
-                        element.BackgroundShape.Paint((Graphics)graphics.UnderlayGraphics, innerRect);
+                        element.BackgroundShape.Paint(graphics.UnderlayGraphics, innerRect);
                     }
 
                     GraphicsPath pointShape = null;
@@ -440,7 +440,7 @@ namespace Telerik.WinControls.UI
 
                     if (element.BackgroundShape != null)
                     {
-                        element.BackgroundShape.Paint((Graphics)graphics.UnderlayGraphics, innerRect);
+                        element.BackgroundShape.Paint(graphics.UnderlayGraphics, innerRect);
                     }
 
                     GraphicsPath pointShape = null;
@@ -1065,7 +1065,7 @@ namespace Telerik.WinControls.UI
 
             if (element.BackgroundShape != null)
             {
-                element.BackgroundShape.Paint((Graphics)graphics.UnderlayGraphics, rect);
+                element.BackgroundShape.Paint(graphics.UnderlayGraphics, rect);
             }
             FillPrimitiveImpl fillImpl = new FillPrimitiveImpl(element, null);
             fillImpl.PaintFill(graphics, 0, SizeF.Empty, rect);

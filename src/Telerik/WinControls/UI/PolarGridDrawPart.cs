@@ -25,7 +25,7 @@ namespace Telerik.WinControls.UI
                 return;
             }
 
-            PolarChartGridModel model = this.Element.Model as PolarChartGridModel;
+            PolarChartGridModel model = this.Element.Model;
             PolarRenderer renderer = (PolarRenderer)this.Renderer;
             System.Drawing.Graphics graphics = renderer.Graphics;
             RadGdiGraphics grp = new RadGdiGraphics(graphics);

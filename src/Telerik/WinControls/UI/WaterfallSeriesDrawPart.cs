@@ -30,7 +30,7 @@ namespace Telerik.WinControls.UI
         {
             // The renderer must be a ChartRenderer whose surface is a Graphics; another renderer
             // type fails the cast, and a null graphics fails at the first paint call.
-            Graphics graphics = (Graphics)((ChartRenderer)this.Renderer).Graphics;
+            Graphics graphics = ((ChartRenderer)this.Renderer).Graphics;
             RadGdiGraphics radGdiGraphics = new RadGdiGraphics(graphics);
             // PointF.Empty means "no earlier bar". A real connection point at exactly (0,0) also
             // equals Empty, so no line would be drawn to the bar after it.
