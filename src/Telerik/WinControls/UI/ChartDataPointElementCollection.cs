@@ -13,7 +13,7 @@ namespace Telerik.WinControls.UI
         /// </summary>
         /// <param name="owner">The owner of the collection.</param>
         public ChartDataPointElementCollection(UIChartElement owner)
-            : base(owner, new DataPointElementLazyList(owner as ChartSeries) as System.Collections.Generic.IList<UIChartElement>)
+            : base(owner, new DataPointElementLazyList(owner as ChartSeries))
         {
         }
 

@@ -203,7 +203,7 @@ namespace Telerik.WinControls.UI
             {
                 if (this.chartElement.View.Series.Count > 0)
                 {
-                    this.Provider = this.chartElement.View.Series[0] as ILegendInfoProvider;
+                    this.Provider = this.chartElement.View.Series[0];
                     return;
                 }
             }

@@ -112,7 +112,7 @@ namespace Telerik.WinControls.UI
             {
                 if (graphics != null)
                 {
-                    ((IDisposable)graphics).Dispose();
+                    graphics.Dispose();
                 }
             }
             return new RadSize(size.Width, size.Height);

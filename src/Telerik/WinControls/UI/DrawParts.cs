@@ -1000,7 +1000,7 @@ namespace Telerik.WinControls.UI
             {
                 return;
             }
-            AxisTitleElement element = ((Axis)this.Element).TitleElement;
+            AxisTitleElement element = this.Element.TitleElement;
             // A missing, empty or hidden title draws nothing.
             if (element == null || string.IsNullOrEmpty(element.Text) || !element.IsVisible)
             {

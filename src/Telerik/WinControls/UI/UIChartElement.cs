@@ -1605,7 +1605,7 @@ namespace Telerik.WinControls.UI
         {
             get
             {
-                IBoxElement box = (IBoxElement)this;
+                IBoxElement box = this;
                 return new SizeF(box.HorizontalWidth, box.VerticalWidth);
             }
         }

@@ -235,7 +235,7 @@ namespace Telerik.WinControls.UI
                 {
                     if (pen != null)
                     {
-                        ((IDisposable)pen).Dispose();
+                        pen.Dispose();
                     }
                 }   
             }
