@@ -371,7 +371,7 @@ namespace Telerik.WinControls.UI
             // If Max equals Min, delta is zero and the decimal division below throws.
             decimal delta = model.PlotInformation.Max - model.PlotInformation.Min;
             decimal extent = model.PlotInformation.Extend / 2;
-            decimal ticks = (decimal)dateTime.Ticks;
+            decimal ticks = dateTime.Ticks;
             // Relative position = (ticks - Min + Extend/2) / (Max - Min); for example, Min 0, Max
             // 100, Extend 20, ticks 40 gives 0.5.
             decimal result = (ticks - model.PlotInformation.Min + extent) / delta;

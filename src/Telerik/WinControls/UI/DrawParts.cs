@@ -188,7 +188,7 @@ namespace Telerik.WinControls.UI
                 // The hit rectangle is centred on the offset slot. A slot at (100,50) with an 8x8
                 // point and zero offset gives (96,46,8,8).
                 RectangleF rect = new RectangleF((float)((this.OffsetX + layoutSlot.X) - halfWidth), (float)((this.OffsetY + layoutSlot.Y) - halfHeight), this.Element.PointSize.Width, this.Element.PointSize.Height);
-                if (rect.Contains((float)location.X, (float)location.Y))
+                if (rect.Contains(location.X, location.Y))
                 {
                     // Points are tested in collection order, so where markers overlap, the lower
                     // index wins.

@@ -107,7 +107,7 @@ namespace Telerik.WinControls.UI
                 float xAsLocation = (float)(slot.X - this.Element.PointSize.Width / 2);
                 float yAsLocation = (float)(slot.Y - this.Element.PointSize.Height / 2);
                 System.Drawing.RectangleF pointRect = new System.Drawing.RectangleF(xAsLocation, yAsLocation, this.Element.PointSize.Width, this.Element.PointSize.Height);
-                if (pointRect.Contains((float)location.X, (float)location.Y))
+                if (pointRect.Contains(location.X, location.Y))
                 {
                     return this.Element.DataPoints[i];
                 }

@@ -898,7 +898,7 @@ namespace Telerik.WinControls.UI
             // image, first tracks the space left beside the title, and then becomes the legend's
             // slot. viewRect is the plot rectangle handed to View.Layout.
             RadRect title = new RadRect(0, 0, textRect.Width, textRect.Height);
-            RadRect photo = new RadRect(0, 0, (double)size.Width, (double)size.Height);
+            RadRect photo = new RadRect(0, 0, size.Width, size.Height);
             RadRect viewRect = photo;
 
             title.X += this.chartElement.TitleElement.PositionOffset.Width;
