@@ -126,7 +126,6 @@ namespace Telerik.WinControls.UI
         protected override string GetDefaultVisualState(ChartSeries series, int index)
         {
             string vsName = "FunnelSegment";
-            Telerik.Charting.DataPoint p = this.DataPoint;
             // The index is appended as text, so index 3 gives "FunnelSegment.3".
             vsName += "." + index.ToString();
             return vsName;

@@ -139,7 +139,6 @@ namespace Telerik.WinControls.UI
             PointF linePos = Point.Empty;
             float diameter = this.CalculateDiameter();
             diameter = diameter * ((PiePointElement)point).RadiusAspectRatio;
-            RectangleF plotRegion = ChartRenderer.ToRectangleF(this.Element.Model.chartArea.plotArea.layoutSlot);
             float angle = this.GetNormalizedAngle(label);
             Telerik.Charting.RadPoint p = Telerik.Charting.RadMath.GetArcPoint(angle, this.Element.Model.chartArea.plotArea.layoutSlot.Center, diameter / 2);
             linePos.X = (float)p.X;

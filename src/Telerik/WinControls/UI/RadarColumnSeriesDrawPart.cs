@@ -48,7 +48,6 @@ namespace Telerik.WinControls.UI
 
 
             Telerik.WinControls.Paint.RadGdiGraphics graphics = new Telerik.WinControls.Paint.RadGdiGraphics(rend.Graphics);
-            Graphics g = graphics.Graphics;
             PointF[] positions = this.GetPointsPositionsArray();
             RadarColumnSeries columnSeries = this.Element as RadarColumnSeries;
 
