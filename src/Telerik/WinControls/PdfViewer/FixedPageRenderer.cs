@@ -409,7 +409,6 @@ namespace Telerik.WinControls.PdfViewer
                     // The image fills the unit square. Its transform matrix maps that square onto the
                     // page.
                     graphics.DrawImage(gdiImage, new System.Drawing.Rectangle(0, 0, 1, 1));
-                    graphics.Transform = originalMatrix;
 
                     gdiImage.Dispose();
                 }
