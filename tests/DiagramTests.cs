@@ -537,5 +537,28 @@ namespace Tests
                 Assert.Equal(new[] { new DPoint(350, 200) }, longOne.ConnectionPoints.ToArray());
             }
         }
+
+        [Fact]
+        public void RedoOfAMovedConnectionPointMovesItAgain()
+        {
+            using (var diagram = NewDiagram())
+            {
+                IConnection connection = diagram.AddConnection(Shape(diagram, "a", 0, 0), Shape(diagram, "b", 300, 0));
+                connection.ConnectionType = ConnectionType.Polyline;
+                connection.ConnectionPoints = new[] { new DPoint(200, 200) };
+                var point = connection.ManipulationPoints.First(p => p.Type == ManipulationPointType.Intermediate);
+                diagram.DiagramElement.Services.ManipulationPointService.InitializeManipulation(point);
+                ((RadDiagramConnection)connection).ActivateManipulationPoint(point);
+                var input = diagram.DiagramElement.InputBehavior;
+                Mouse(diagram, 200, 200, input.HandleMouseDown);
+                Mouse(diagram, 240, 240, input.HandleMouseMove, 0);
+                Mouse(diagram, 240, 240, input.HandleMouseUp);
+
+                diagram.Undo();
+                Assert.Equal(new DPoint(200, 200), connection.ConnectionPoints.Single());
+                diagram.Redo();
+                Assert.Equal(new DPoint(240, 240), connection.ConnectionPoints.Single());
+            }
+        }
     }
 }

@@ -246,13 +246,13 @@ namespace Telerik.Windows.Diagrams.Core
       {
         case ManipulationPointType.Intermediate:
           var oldPoints = connection.ConnectionPoints.ToList();
+          // Read when the command is built, so redo after an undo restores the moved points.
+          var points = connection.ManipulationPoints.Where(c => c.Type == ManipulationPointType.Intermediate).Select(c => c.Position).ToList();
 
           command = new UndoableDelegateCommand(
             "Modify Connection",
             (x) =>
             {
-              // Reads the intermediate points when the command runs, not when it is built.
-              var points = connection.ManipulationPoints.Where(c => c.Type == ManipulationPointType.Intermediate).Select(c => c.Position);
               ConnectionUtilities.SetConnectionPoints(connection, points);
               connection.IsModified = true;
               connection.Update(false);
