@@ -560,5 +560,30 @@ namespace Tests
                 Assert.Equal(new DPoint(240, 240), connection.ConnectionPoints.Single());
             }
         }
+
+        [Fact]
+        public void DraggingServiceWithoutALeaveHandlerForgetsAShapeTheItemsLeft()
+        {
+            using (var diagram = NewDiagram())
+            {
+                var shape = Shape(diagram, "s", 0, 0);
+                var container = new RadDiagramContainerShape { Width = 200, Height = 200, Position = new DPoint(300, 0) };
+                diagram.AddShape(container);
+                var service = new DraggingService(diagram.DiagramElement);
+                int drops = 0;
+                service.Drop += (sender, e) => drops++;
+
+                service.InitializeDrag(new DPoint(50, 30));
+                service.StartDrag(new IDiagramItem[] { shape }, new DPoint(50, 30));
+                foreach (var x in new[] { 400, 420, 600, 620 })
+                {
+                    service.Drag(new DPoint(x, 30));
+                }
+
+                Assert.Null(service.DragOverShape);
+                service.CompleteDrag();
+                Assert.Equal(0, drops);
+            }
+        }
     }
 }

@@ -344,8 +344,9 @@ namespace Telerik.Windows.Diagrams.Core
             {
                 args.DragOverShape = this.lastDragOverShape;
                 this.DragLeave( this, args );
-                this.lastDragOverShape = null;
             }
+
+            this.lastDragOverShape = null;
         }
 
         /// <summary>
