@@ -167,6 +167,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Databases_ASettingThatCannotBeSavedSaysSo()
+        {
+            MMain.Initialize();
+            var db = new cDBWork();
+            db.InsertUpdateConfiguration("Theme", "Dark", "1", "Password=" + MMain.ProcessingStarter);
+            Assert.Equal("Dark", db.ReadSettings("Theme", "Password=" + MMain.ProcessingStarter).SettingText);
+            Assert.ThrowsAny<Exception>(() => db.InsertUpdateConfiguration("Theme", "Light", "1", "Password=wrong"));
+        }
+
+        [Fact]
         public void SetDBPassword_EncryptsAPlainDatabase()
         {
             string file = Path.Combine(dir, "plain.db");

@@ -725,6 +725,7 @@ namespace Cynotia.ReplaceMagic
                     }
                     catch (Exception ex)
                     {
+                        throw;
                     }
                 }
             }
