@@ -111,6 +111,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedDocumentPasswords_AreNotInTheFileInPlainTextAndAreReadBack()
+        {
+            var form = Open();
+            form.txtPasswordOpen.Text = "open-pw";
+            form.txtPasswordUnprotect.Text = "unprotect-pw";
+            form.btnSave.PerformClick();
+            Application.DoEvents();
+            string text = File.ReadAllText(Directory.GetFiles(dir, "*Configuration.dat").Single());
+            Assert.DoesNotContain("open-pw", text);
+            Assert.DoesNotContain("unprotect-pw", text);
+
+            RestoreMMain("LocalFolderOverride");
+            MMain.Initialize();
+            Assert.Equal("open-pw", MMain.PasswordOpen);
+            Assert.Equal("unprotect-pw", MMain.PasswordUnprotect);
+        }
+
+        [Fact]
         public void SaveWithATimeoutAbove32767_KeepsItAndTheSettingsAfterIt()
         {
             var form = Open();

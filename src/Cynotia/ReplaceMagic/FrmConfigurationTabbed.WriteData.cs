@@ -73,7 +73,7 @@ namespace Cynotia.ReplaceMagic
 
                 using (StreamWriter writer = File.CreateText(configFile))
                 {
-                    writer.WriteLine("PasswordUnprotect=" + txtPasswordUnprotect.Text.Replace("=", ""));
+                    writer.WriteLine("PasswordUnprotect=" + MMain.ProtectText(txtPasswordUnprotect.Text.Replace("=", "")));
                     MMain.ChangeReadOnlyDocuments = WriteSetting(writer, "ChangeReadOnlyDocuments", chkChangeReadOnlyDocuments.ToggleState == ToggleState.On);
                     MMain.SkipEmptyHyperlinks = WriteSetting(writer, "SkipEmptyHyperlinks", chkSkipEmptyHyperlinks.ToggleState == ToggleState.On);
                     MMain.SkipOfflineDocuments = WriteSetting(writer, "SkipOfflineDocuments", chkSkipOfflineDocuments.ToggleState == ToggleState.On);
@@ -160,7 +160,7 @@ namespace Cynotia.ReplaceMagic
                         MMain.SPVersioningType = 2;
                     writer.WriteLine("SPVersioningType=" + MMain.SPVersioningType);
 
-                    writer.WriteLine("PasswordOpen=" + txtPasswordOpen.Text.Replace("=", ""));
+                    writer.WriteLine("PasswordOpen=" + MMain.ProtectText(txtPasswordOpen.Text.Replace("=", "")));
                     MMain.CreateLogFile = WriteSetting(writer, "CreateLogFile", chkCreateLogFile.ToggleState == ToggleState.On);
                     MMain.ExtraLogInfo = WriteSetting(writer, "ExtraLogInfo", chkExtraLogInfo.Checked);
                     WriteSetting(writer, "CheckForUpdates", MMain.CheckForUpdates);

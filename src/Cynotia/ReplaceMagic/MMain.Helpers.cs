@@ -178,6 +178,25 @@ namespace Cynotia.ReplaceMagic
             }
         }
 
+        /// <summary>The text protected for this machine (DPAPI), as base64: how a password is kept in the all-users folder.</summary>
+        public static string ProtectText(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.LocalMachine));
+        }
+
+        /// <summary>The text that ProtectText kept; a value it did not write (a password saved in plain text before) is taken as it is.</summary>
+        public static string UnprotectText(string text)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.LocalMachine));
+            }
+            catch (Exception)
+            {
+                return text;
+            }
+        }
+
         /// <summary>Copies the document beside itself, named with the backup extension added to its name.</summary>
         public static void BackupDocument(string backupExtension, string path)
         {

@@ -94,8 +94,9 @@ namespace Cynotia.ReplaceMagic
 
         /// <summary>
         /// Reads ReplaceMagicConfiguration.dat (Key=Value lines, as the configuration window writes
-        /// them) into the settings. A missing file or key keeps the default; the Standard edition's
-        /// limits apply whatever the file says.
+        /// them; the two document passwords protected, or plain from an older file) into the settings.
+        /// A missing file or key keeps the default; the Standard edition's limits apply whatever the
+        /// file says.
         /// </summary>
         public static void LoadConfiguration()
         {
@@ -104,6 +105,8 @@ namespace Cynotia.ReplaceMagic
             {
                 if (!values.TryGetValue(name, out string text))
                     continue;
+                if (name == "PasswordUnprotect" || name == "PasswordOpen")
+                    text = UnprotectText(text);
                 FieldInfo field = typeof(MMain).GetField(name, BindingFlags.Public | BindingFlags.Static);
                 try
                 {
