@@ -149,7 +149,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DatabaseWizard_SQLServerPathWritesTheServerSettingsAsTyped()
+        public void DatabaseWizard_SQLServerPathWritesTheServerSettingsWithThePasswordProtected()
         {
             var form = Open(new frmDBWizard());
             var wizard = form.rwDBConfiguration;
@@ -164,8 +164,12 @@ namespace Tests
             wizard.NextButton.PerformClick();
             Assert.Same(wizard.Pages[4], wizard.SelectedPage);
             form.btnCreateDatabase.PerformClick();
-            Assert.Equal(new[] { "DBType=1", "DBServer=nohost", "DBAuthentication=2", "DBUsername=user", "DBPassword=pw", "DBName=ReplaceMagicDatabase", "DBCreated=True" },
-                File.ReadAllLines(Path.Combine(dir, "ReplaceMagicDBConfiguration.dat")));
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "ReplaceMagicDBConfiguration.dat"));
+            Assert.Equal(new[] { "DBType=1", "DBServer=nohost", "DBAuthentication=2", "DBUsername=user", "DBName=ReplaceMagicDatabase", "DBCreated=True" },
+                lines.Where((line, i) => i != 4));
+            // The password is kept protected, not as typed.
+            Assert.NotEqual("DBPassword=pw", lines[4]);
+            Assert.Equal("pw", MMain.UnprotectText(lines[4].Substring("DBPassword=".Length)));
         }
 
         [Fact]

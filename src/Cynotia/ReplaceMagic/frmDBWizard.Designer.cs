@@ -1366,7 +1366,7 @@ namespace Cynotia.ReplaceMagic
                         ConfigFile.WriteLine("DBServer=" + DBServer.ToString());
                         ConfigFile.WriteLine("DBAuthentication=" + DBAuthentication.ToString());
                         ConfigFile.WriteLine("DBUsername=" + DBUsername.ToString());
-                        ConfigFile.WriteLine("DBPassword=" + DBPassword.ToString());
+                        ConfigFile.WriteLine("DBPassword=" + MMain.ProtectText(DBPassword));
                     }
                     ConfigFile.WriteLine("DBName=" + DBName.ToString());
                     ConfigFile.WriteLine("DBCreated=" + DBCreated.ToString());
