@@ -184,6 +184,25 @@ namespace Tests
         }
 
         [Fact]
+        public void InverseHorizontalBarsDrawTheLineToTheFarEdgeOfTheLabel()
+        {
+            using (var chart = new RadChartView { Size = new Size(400, 300), AreaDesign = new CartesianArea { Orientation = Orientation.Horizontal } })
+            {
+                var series = new BarSeries { ShowLabels = true, DrawLinesToLabels = true, LinesToLabelsColor = Color.Red };
+                series.DataPoints.Add(new CategoricalDataPoint(10, "A"));
+                chart.Series.Add(series);
+                series.HorizontalAxis.IsInverse = true;
+                // The label's left side is named; on an inverse axis the line ends on its right edge, past the text.
+                chart.LabelFormatting += (sender, e) => { e.LabelElement.LineSide = LineSide.Left; e.LabelElement.Padding = new Padding(0, 0, 20, 0); e.LabelElement.BackColor = Color.Transparent; };
+                using (var bitmap = Draw(chart))
+                {
+                    RadRect label = series.Children.Cast<DataPointElement>().Single().Children.OfType<LabelElement>().Single().GetLayoutSlot();
+                    Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel((int)label.Right - 3, (int)label.Center.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void PaletteColoursTheSlicesInTurn()
         {
             using (var chart = new RadChartView { Size = new Size(300, 300), AreaType = ChartAreaType.Pie })

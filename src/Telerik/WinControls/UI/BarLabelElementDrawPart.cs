@@ -78,8 +78,9 @@ namespace Telerik.WinControls.UI
             {
                 labelRect = ChartRenderer.ToRectangleF(label.GetLayoutSlot());
             }
-            // With an inverse vertical axis the end moves to the opposite edge: Bottom uses the
-            // label's top edge and Top uses its bottom edge.
+            // With an inverse axis of the bars' direction the end moves to the opposite edge:
+            // Bottom uses the label's top edge and Top its bottom edge, Left uses the label's right
+            // edge and Right its left edge.
             if (area.Orientation == System.Windows.Forms.Orientation.Vertical)
             {
                 if (series.VerticalAxis.IsInverse)
@@ -104,10 +105,10 @@ namespace Telerik.WinControls.UI
                     switch (lineSide)
                     {
                         case LineSide.Left:
-                            linePos = new PointF(labelRect.X, labelRect.Y + labelRect.Height / 2);
+                            linePos = new PointF(labelRect.Right, labelRect.Y + labelRect.Height / 2);
                             break;
                         case LineSide.Right:
-                            linePos = new PointF(labelRect.Right, labelRect.Y + labelRect.Height / 2);
+                            linePos = new PointF(labelRect.X, labelRect.Y + labelRect.Height / 2);
                             break;
                     }
                 }
