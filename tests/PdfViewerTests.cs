@@ -228,6 +228,22 @@ namespace Tests
         }
 
         [Fact]
+        public void PageWiderThanTheViewKeepsItsWidthWhenScrolled()
+        {
+            using (var form = new System.Windows.Forms.Form { Width = 500, Height = 380 })
+            {
+                RadPdfViewer viewer = ShowAndLoad(form, MakePdf());
+                RadPdfViewerElement element = viewer.PdfViewerElement;
+                element.HScrollBar.Value = 100;
+                System.Windows.Forms.Application.DoEvents();
+                // The 612-point first page is wider than the view: scrolled by 100, it still reaches past the view's right edge.
+                System.Drawing.RectangleF page = element.GetElement(viewer.Document.Pages[0]).Bounds;
+                Assert.Equal(-100, page.X);
+                Assert.Equal(612 * element.ScaleFactor, page.Width);
+            }
+        }
+
+        [Fact]
         public void BookmarksPaneListsTheOutlineAndGoesToTheChosenPage()
         {
             using (var form = new System.Windows.Forms.Form { Width = 700, Height = 380 })

@@ -30,7 +30,7 @@ namespace Telerik.WinControls.PdfViewer
             arrangeRect.X = scrollOffset.Width;
             var location = arrangeRect.Width > finalSize.Width ? arrangeRect.Location : new PointF((finalSize.Width - arrangeRect.Width) / 2, arrangeRect.Y);
             
-            arrangeRect = new RectangleF(location, new SizeF(finalSize.Width, arrangeRect.Height));
+            arrangeRect = new RectangleF(location, arrangeRect.Size);
 
             // In right-to-left layout the rectangle is mirrored within the client area.
             if (this.RightToLeft)
