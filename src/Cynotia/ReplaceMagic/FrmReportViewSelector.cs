@@ -1667,9 +1667,9 @@ namespace Cynotia.ReplaceMagic
             foreach (var i in MMain.myTSCFindDocuments)
             {
                 // The column order is Col0 Extension, Col1 Filename, Col2 FileSize, Col3 Folder,
-                // and so on. The number fields are concatenated directly inside quotes, without
-                // SqlText.
-                sqlOut = sqlOut + "INSERT INTO [gridScanDocuments] (FolderID, DocumentID, Col0, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9, Col10, Col11, Col12, Col13)  VALUES (" + folderID + ", " + counter + ", '" + SqlText(i.Extension) + "', '" + SqlText(i.Filename) + "', '" + SqlText(i.FileSize) + "', '" + SqlText(i.Folder) + "', '" + SqlText(i.IsReadOnly) + "', '" + SqlText(i.LastAccessDate) + "', '" + SqlText(i.LastModificationDate) + "', '" + i.NumberOfHyperlinks + "', '" + i.NumberOfOLELinks + "', '" + i.NumberOfLinkSources + "', '" + i.NumberOfPivotTables + "', '" + i.BrokenLinksCounter + "', '" + SqlText(i.Owner) + "', '" + SqlText(i.TemplateName) + "', '" + SqlText(i.TemplatePath) + "');";
+                // and so on to Col13 TemplatePath, whose last part is the template's name. The
+                // number fields are concatenated directly inside quotes, without SqlText.
+                sqlOut = sqlOut + "INSERT INTO [gridScanDocuments] (FolderID, DocumentID, Col0, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9, Col10, Col11, Col12, Col13)  VALUES (" + folderID + ", " + counter + ", '" + SqlText(i.Extension) + "', '" + SqlText(i.Filename) + "', '" + SqlText(i.FileSize) + "', '" + SqlText(i.Folder) + "', '" + SqlText(i.IsReadOnly) + "', '" + SqlText(i.LastAccessDate) + "', '" + SqlText(i.LastModificationDate) + "', '" + i.NumberOfHyperlinks + "', '" + i.NumberOfOLELinks + "', '" + i.NumberOfLinkSources + "', '" + i.NumberOfPivotTables + "', '" + i.BrokenLinksCounter + "', '" + SqlText(i.Owner) + "', '" + SqlText(i.TemplatePath) + "');";
 
                 // The text is written before the increment, so it starts at "0 from N".
                 pbExport.Text = exportCounter.ToString() + " from  " + decorator.ToString() + " records inserted";
