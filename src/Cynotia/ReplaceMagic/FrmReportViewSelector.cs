@@ -1689,7 +1689,7 @@ namespace Cynotia.ReplaceMagic
             foreach (var i in MMain.myTSCHyperlinks)
             {
                 // Each statement ends with ';' so the whole batch can be sent in one call.
-                sqlOut = sqlOut + "INSERT INTO [gridHyperlinks] (FolderID, DocumentID, Col0, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9, Col10, Col11, Col12, Col13)  VALUES (" + folderID + ", " + counter + ", '" + SqlText(i.Filename) + "', '" + SqlText(i.Folder) + "', '" + SqlText(i.Hyperlink) + "', '" + SqlText(i.HyperlinkExists) + "', '" + SqlText(i.LastAccessDate) + "', '" + SqlText(i.LastModificationDate) + "', '" + SqlText(i.LinkTitle) + "', '" + SqlText(i.Owner) + "', '" + SqlText(i.Position) + "', '', '', '');";
+                sqlOut = sqlOut + "INSERT INTO [gridHyperlinks] (FolderID, DocumentID, Col0, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9, Col10, Col11, Col12, Col13)  VALUES (" + folderID + ", " + counter + ", '" + SqlText(i.Filename) + "', '" + SqlText(i.Folder) + "', '" + SqlText(i.Hyperlink) + "', '" + SqlText(i.HyperlinkExists) + "', '" + SqlText(i.LastAccessDate) + "', '" + SqlText(i.LastModificationDate) + "', '" + SqlText(i.LinkTitle) + "', '" + SqlText(i.Owner) + "', '" + SqlText(i.Position) + "', '', '', '', '', '');";
 
                 pbExport.Text = exportCounter.ToString() + " from  " + decorator.ToString() + " records inserted";
                 exportCounter += 1;
