@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -261,6 +262,31 @@ namespace Tests
             using (var d = SpreadsheetDocument.Open(Out("split", "Excel"), false))
                 Assert.Equal(new[] { "Found documents", "Hyperlinks", "OLE Links", "Link Sources", "Pivot Tables", "Bad Documents" },
                     d.WorkbookPart.Workbook.Descendants<X.Sheet>().Select(s => s.Name.Value));
+        }
+
+        [Fact]
+        public void Selector_CollectionExport_StoresEachFoundDocumentAndHyperlinkInItsTable()
+        {
+            MMain.sqlConnectionString = "Data Source=" + Path.Combine(dir, "export.db") + ";Version=3;";
+            var screen = new frmReportViewSelector();
+            screen.Show();
+            // Nothing on the screen starts this export yet; its message box with the time taken is closed.
+            Answer(null, () => typeof(frmReportViewSelector).GetMethod("PrepareExportDBCollection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null));
+            using (var c = new SQLiteConnection(MMain.sqlConnectionString))
+            {
+                c.Open();
+                List<string> rows(string sql)
+                {
+                    var got = new List<string>();
+                    using (var r = new SQLiteCommand(sql, c).ExecuteReader())
+                        while (r.Read())
+                            got.Add(string.Join("|", Enumerable.Range(0, r.FieldCount).Select(r.GetString)));
+                    return got;
+                }
+                Assert.Equal(MMain.myTSCFindDocuments.Select(d => d.Filename + "|" + d.Owner + "|" + d.TemplatePath), rows("SELECT Col1, Col12, Col13 FROM gridScanDocuments"));
+                Assert.Equal(MMain.myTSCHyperlinks.Select(h => h.Hyperlink + "|" + h.Position + "|"), rows("SELECT Col2, Col8, Col13 FROM gridHyperlinks"));
+                Assert.NotEmpty(MMain.myTSCHyperlinks);
+            }
         }
 
         [Fact]
