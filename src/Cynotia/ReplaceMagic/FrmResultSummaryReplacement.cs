@@ -270,7 +270,8 @@ namespace Cynotia.ReplaceMagic
 			lblProcessedDocuments.Text = "Processed docs: " + goodFilesCounter.ToString();
 			lblFoundDocuments.Text = "Total docs: " + MMain.TotalDocumentsFound.ToString();
 			string timeUnit = "";
-			// An unknown DashboardTime falls back to seconds and leaves the stored time unchanged.
+			string processingTime = MMain.TotalProcessingTime;
+			// An unknown DashboardTime falls back to seconds and shows the stored time unchanged.
 			switch (MMain.DashboardTime)
 			{
 				case 1:
@@ -278,14 +279,13 @@ namespace Cynotia.ReplaceMagic
 					break;
 				case 2:
 					timeUnit = "minutes";
-					// This overwrites the shared MMain.TotalProcessingTime with the converted
-					// value, so each Load divides again. For example, 5400 seconds becomes 90
-					// minutes, and a second load turns that into 1.5.
-					MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 60, 2).ToString();
+					// Only the shown value is converted; the shared MMain.TotalProcessingTime stays
+					// in seconds, so every Load shows the same time. 5400 seconds shows as 90.
+					processingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 60, 2).ToString();
 					break;
 				case 3:
 					timeUnit = "hours";
-					MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 3600, 2).ToString();
+					processingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 3600, 2).ToString();
 					break;
 				default:
 					timeUnit = "seconds";
@@ -296,7 +296,7 @@ namespace Cynotia.ReplaceMagic
 			// outside this try.
 			try
 			{
-				lblProcessingTime.Text = "Processing time: " + MMain.TotalProcessingTime.ToString() + " " + timeUnit;
+				lblProcessingTime.Text = "Processing time: " + processingTime.ToString() + " " + timeUnit;
 			}
 			catch (Exception)
 			{
