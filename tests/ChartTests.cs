@@ -462,6 +462,26 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(FrmResultSummaryReplacement))]
+        [InlineData(typeof(FrmResultSummary))]
+        public void DashboardOpenedAgainShowsTheSameTime(Type dashboard)
+        {
+            using (new CounterScope())
+            {
+                MMain.DashboardTime = 2;
+                MMain.TotalProcessingTime = "5400";
+                for (int open = 0; open < 2; open++)
+                    using (var form = (Form)Activator.CreateInstance(dashboard))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.Equal("Processing time: 90 minutes", form.Controls.Find("lblProcessingTime", true)[0].Text);
+                        form.Close();
+                    }
+            }
+        }
+
         [Fact]
         public void ReplacementDashboardWithNothingCountedShowsItsPlaceholders()
         {

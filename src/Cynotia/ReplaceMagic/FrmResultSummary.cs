@@ -714,6 +714,7 @@ namespace Cynotia.ReplaceMagic
             lblFoundDocuments.Text = "Total docs: " + MMain.TotalDocumentsFound.ToString();
 
             string processingTime;
+            string shownTime = MMain.TotalProcessingTime;
             switch (MMain.DashboardTime)
             {
                 case 1:
@@ -725,19 +726,18 @@ namespace Cynotia.ReplaceMagic
                 case 2:
                     {
                         processingTime = "minutes";
-                        // The converted value is written back into MMain.TotalProcessingTime, so
-                        // after this runs the shared value is no longer in seconds. 5400 seconds
-                        // becomes "90" here. Convert.ToDecimal turns a null value into 0.
-                        MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 60, 2).ToString();
+                        // Only the shown value is converted; the shared MMain.TotalProcessingTime
+                        // stays in seconds. 5400 seconds shows as "90" here. Convert.ToDecimal
+                        // turns a null value into 0.
+                        shownTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 60, 2).ToString();
                         break;
                     }
 
                 case 3:
                     {
                         processingTime = "hours";
-                        // 5400 seconds becomes "1.5" here. This also overwrites the shared MMain
-                        // value.
-                        MMain.TotalProcessingTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 3600, 2).ToString();
+                        // 5400 seconds shows as "1.5" here.
+                        shownTime = Math.Round(Convert.ToDecimal(MMain.TotalProcessingTime) / 3600, 2).ToString();
                         break;
                     }
 
@@ -755,7 +755,7 @@ namespace Cynotia.ReplaceMagic
             // so the catch is not reached that way.
             try
             {
-                lblProcessingTime.Text = "Processing time: " + MMain.TotalProcessingTime.ToString() + " " + processingTime;
+                lblProcessingTime.Text = "Processing time: " + shownTime.ToString() + " " + processingTime;
             }
             catch (Exception)
             {
