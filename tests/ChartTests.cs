@@ -483,6 +483,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ReplacementDashboardKeepsSizesUnderOneUnit()
+        {
+            using (new CounterScope())
+            {
+                MMain.FileSize = 2;
+                MMain.ExcelSizeCounter = 3 * 1024;
+                MMain.TextSizeCounter = 300;
+                using (var form = new FrmResultSummaryReplacement())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { 3d, 0.29 }, Slices(form.rcvDocsSize).Select(p => p.Value.Value).ToArray());
+                    Assert.Equal("Documents size: " + 3.29 + " KBytes", form.lblTotalDocumentSize.Text);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void ReplacementDashboardWithNothingCountedShowsItsPlaceholders()
         {
             using (new CounterScope())

@@ -22,15 +22,15 @@ namespace Cynotia.ReplaceMagic
 		private void frmResultSummary_Load(System.Object sender, System.EventArgs e)
 		{
 			Text = "Replacement Dashboard - " + MMain.AppProductName + " (Version " + this.ProductVersion.ToString() + ")";
-			long excelSize = 0;
-			long wordSize = 0;
-			long powerpointSize = 0;
-			long projectSize = 0;
-			long visioSize = 0;
-			long deciSize = 0;
-			long pdfSize = 0;
-			long txtSize = 0;
-			long lnkSize = 0;
+			double excelSize = 0;
+			double wordSize = 0;
+			double powerpointSize = 0;
+			double projectSize = 0;
+			double visioSize = 0;
+			double deciSize = 0;
+			double pdfSize = 0;
+			double txtSize = 0;
+			double lnkSize = 0;
 			string displayedType = "bytes";
 			// Any FileSize outside 1 to 4 leaves every size at 0 and the unit as "bytes". The size
 			// pie is then empty and the total reads 0.
@@ -49,42 +49,41 @@ namespace Cynotia.ReplaceMagic
 					displayedType = "bytes";
 					break;
 				case 2:
-					// Math.Round keeps two decimals, but Convert.ToInt64 then rounds to a whole
-					// number, half to even. So 2560 bytes (2.5) shows as 2 KBytes, and anything
-					// under half a unit becomes 0.
-					excelSize = Convert.ToInt64(Math.Round((MMain.ExcelSizeCounter / 1024.0), 2));
-					wordSize = Convert.ToInt64(Math.Round((MMain.WordSizeCounter / 1024.0), 2));
-					powerpointSize = Convert.ToInt64(Math.Round((MMain.PowerpointSizeCounter / 1024.0), 2));
-					projectSize = Convert.ToInt64(Math.Round((MMain.ProjectSizeCounter / 1024.0), 2));
-					visioSize = Convert.ToInt64(Math.Round((MMain.VisioSizeCounter / 1024.0), 2));
-					deciSize = Convert.ToInt64(Math.Round((MMain.OneNoteSizeCounter / 1024.0), 2));
-					pdfSize = Convert.ToInt64(Math.Round((MMain.PDFSizeCounter / 1024.0), 2));
-					txtSize = Convert.ToInt64(Math.Round((MMain.TextSizeCounter / 1024.0), 2));
-					lnkSize = Convert.ToInt64(Math.Round((MMain.LNKSizeCounter / 1024.0), 2));
+					// Math.Round keeps two decimals, so 2560 bytes shows as 2.5 KBytes and 300
+					// bytes as 0.29. Only a size under 0.005 of the unit becomes 0.
+					excelSize = Math.Round((MMain.ExcelSizeCounter / 1024.0), 2);
+					wordSize = Math.Round((MMain.WordSizeCounter / 1024.0), 2);
+					powerpointSize = Math.Round((MMain.PowerpointSizeCounter / 1024.0), 2);
+					projectSize = Math.Round((MMain.ProjectSizeCounter / 1024.0), 2);
+					visioSize = Math.Round((MMain.VisioSizeCounter / 1024.0), 2);
+					deciSize = Math.Round((MMain.OneNoteSizeCounter / 1024.0), 2);
+					pdfSize = Math.Round((MMain.PDFSizeCounter / 1024.0), 2);
+					txtSize = Math.Round((MMain.TextSizeCounter / 1024.0), 2);
+					lnkSize = Math.Round((MMain.LNKSizeCounter / 1024.0), 2);
 					displayedType = "KBytes";
 					break;
 				case 3:
-					excelSize = Convert.ToInt64(Math.Round((MMain.ExcelSizeCounter / 1024.0 / 1024.0), 2));
-					wordSize = Convert.ToInt64(Math.Round((MMain.WordSizeCounter / 1024.0 / 1024.0), 2));
-					powerpointSize = Convert.ToInt64(Math.Round((MMain.PowerpointSizeCounter / 1024.0 / 1024.0), 2));
-					projectSize = Convert.ToInt64(Math.Round((MMain.ProjectSizeCounter / 1024.0 / 1024.0), 2));
-					visioSize = Convert.ToInt64(Math.Round((MMain.VisioSizeCounter / 1024.0 / 1024.0), 2));
-					deciSize = Convert.ToInt64(Math.Round((MMain.OneNoteSizeCounter / 1024.0 / 1024.0), 2));
-					pdfSize = Convert.ToInt64(Math.Round((MMain.PDFSizeCounter / 1024.0 / 1024.0), 2));
-					txtSize = Convert.ToInt64(Math.Round((MMain.TextSizeCounter / 1024.0 / 1024.0), 2));
-					lnkSize = Convert.ToInt64(Math.Round((MMain.LNKSizeCounter / 1024.0 / 1024.0), 2));
+					excelSize = Math.Round((MMain.ExcelSizeCounter / 1024.0 / 1024.0), 2);
+					wordSize = Math.Round((MMain.WordSizeCounter / 1024.0 / 1024.0), 2);
+					powerpointSize = Math.Round((MMain.PowerpointSizeCounter / 1024.0 / 1024.0), 2);
+					projectSize = Math.Round((MMain.ProjectSizeCounter / 1024.0 / 1024.0), 2);
+					visioSize = Math.Round((MMain.VisioSizeCounter / 1024.0 / 1024.0), 2);
+					deciSize = Math.Round((MMain.OneNoteSizeCounter / 1024.0 / 1024.0), 2);
+					pdfSize = Math.Round((MMain.PDFSizeCounter / 1024.0 / 1024.0), 2);
+					txtSize = Math.Round((MMain.TextSizeCounter / 1024.0 / 1024.0), 2);
+					lnkSize = Math.Round((MMain.LNKSizeCounter / 1024.0 / 1024.0), 2);
 					displayedType = "MBytes";
 					break;
 				case 4:
-					excelSize = Convert.ToInt64(Math.Round((MMain.ExcelSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					wordSize = Convert.ToInt64(Math.Round((MMain.WordSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					powerpointSize = Convert.ToInt64(Math.Round((MMain.PowerpointSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					projectSize = Convert.ToInt64(Math.Round((MMain.ProjectSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					visioSize = Convert.ToInt64(Math.Round((MMain.VisioSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					deciSize = Convert.ToInt64(Math.Round((MMain.OneNoteSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					pdfSize = Convert.ToInt64(Math.Round((MMain.PDFSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					txtSize = Convert.ToInt64(Math.Round((MMain.TextSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
-					lnkSize = Convert.ToInt64(Math.Round((MMain.LNKSizeCounter / 1024.0 / 1024.0 / 1024.0), 2));
+					excelSize = Math.Round((MMain.ExcelSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					wordSize = Math.Round((MMain.WordSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					powerpointSize = Math.Round((MMain.PowerpointSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					projectSize = Math.Round((MMain.ProjectSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					visioSize = Math.Round((MMain.VisioSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					deciSize = Math.Round((MMain.OneNoteSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					pdfSize = Math.Round((MMain.PDFSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					txtSize = Math.Round((MMain.TextSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
+					lnkSize = Math.Round((MMain.LNKSizeCounter / 1024.0 / 1024.0 / 1024.0), 2);
 					displayedType = "GBytes";
 					break;
 			}
@@ -314,8 +313,8 @@ namespace Cynotia.ReplaceMagic
 				lblNumberOfBrokenLinks.Text = "Broken links: " + MMain.BrokenLinksCounterGlobal.ToString();
 			}
 			// This sums the already rounded per-type sizes, so it can differ from converting the
-			// raw total. Three 600-byte files in KBytes give 1 + 1 + 1 = 3, while 1800 / 1024 is
-			// about 1.76.
+			// raw total by a few hundredths: 600 bytes of each of three types in KBytes give
+			// 0.59 + 0.59 + 0.59 = 1.77, while 1800 / 1024 is about 1.76.
 			lblTotalDocumentSize.Text = "Documents size: " + Convert.ToString(excelSize + wordSize + powerpointSize + visioSize + projectSize + deciSize + pdfSize + txtSize + lnkSize) + " " + displayedType + "";
 		}
 
