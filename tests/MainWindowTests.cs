@@ -79,6 +79,28 @@ namespace Tests
             Assert.Equal(new[] { dir }, main.ScanLocations);
         }
 
+        [Fact]
+        public void DocumentsOverTheLengthLimitLeaveTheLocationsAsTheyWere()
+        {
+            main.Show();
+            FrmScanFiles screen = null;
+            EventHandler ok = (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    f.Close();
+                if (screen != null || (screen = Application.OpenForms.OfType<FrmScanFiles>().FirstOrDefault(f => f.Visible)) == null)
+                    return;
+                var list = (Telerik.WinControls.UI.RadListView)screen.Controls.Find("lstSelectedFiles", true)[0];
+                for (int i = 0; i < 700; i++)
+                    list.Items.Add(Path.Combine(dir, i + new string('x', 100) + ".txt"));
+                ((Telerik.WinControls.UI.RadButton)screen.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            Application.Idle += ok;
+            Entry("Documents...").PerformClick();
+            Application.Idle -= ok;
+            Assert.Equal(new[] { dir }, main.ScanLocations);
+        }
+
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
         /// <summary>Runs <paramref name="act"/> while a save dialog gets <paramref name="file"/>, Import Found Files

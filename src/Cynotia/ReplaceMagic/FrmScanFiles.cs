@@ -193,6 +193,7 @@ namespace Cynotia.ReplaceMagic
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             MMain.EF = new Collection();
+            m_canceled = false;
             m_fileSelectedFiles = getMySelectedFiles();
             if ((string.Compare(m_fileSelectedFiles, "", false) == 0))
             {
@@ -204,7 +205,6 @@ namespace Cynotia.ReplaceMagic
                 MMain.EF.Remove(j);
             }
             MMain.SearchDone = false;
-            m_canceled = false;
             // Hide, not Close, keeps the form alive so the caller can read getSelectedFiles and
             // Canceled afterwards.
             Hide();
